@@ -2,7 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.ServiceModel;
 
-
+namespace PELNOTOR.Common.BLL {
 public partial class CommonAdministrationServiceClient : System.ServiceModel.ClientBase<ICommonAdministrationService>, ICommonAdministrationService
 {
     private partial class CommonAdministrationServiceClientChannel : System.ServiceModel.ClientBase<ICommonAdministrationService>.ChannelBase<ICommonAdministrationService>, ICommonAdministrationService
@@ -403,4 +403,5 @@ public partial class CommonAdministrationServiceClient : System.ServiceModel.Cli
             return _result;
         }
     }
+}
 }

@@ -1,4 +1,5 @@
-namespace HomeAutomation.Configuration {
+namespace PELNOTOR.Common.BLL {
+    using HomeAutomation.Configuration;
     public partial class CommonAdministrationServiceClient : System.ServiceModel.ClientBase<ICommonAdministrationService>, ICommonAdministrationService {
         
         /// <summary>

@@ -88,7 +88,7 @@ namespace HomeAutomation.Configuration {
         
         private RCAlarmUser[] RCAlarmUsersField;
         
-        private RCAlarmZoneUserGroupPartition[] RCAlarmZoneUserGroupPartitionsField;
+        private HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition[] RCAlarmZoneUserGroupPartitionsField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public bool AssignedToUser {
@@ -121,7 +121,7 @@ namespace HomeAutomation.Configuration {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public RCAlarmZoneUserGroupPartition[] RCAlarmZoneUserGroupPartitions {
+        public HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition[] RCAlarmZoneUserGroupPartitions {
             get {
                 return this.RCAlarmZoneUserGroupPartitionsField;
             }

@@ -71,6 +71,7 @@ namespace Billing.BLL.Entities {
     }
 }
 
+namespace PELNOTOR.Common.BLL {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 [System.ServiceModel.ServiceContractAttribute(ConfigurationName="ICommonAdministrationService")]
 public interface ICommonAdministrationService {
@@ -304,5 +305,6 @@ public interface ICommonAdministrationService {
     System.IAsyncResult BeginGetCameraSnapshotVideoResponse(string loginUserName, string loginPassword, bool haAuthentication, VideoVerification.DB.SnapshotVideoRequest snapshotVideoRequest, System.AsyncCallback callback, object asyncState);
     
     VideoVerification.DB.SnapshotVideoResponse EndGetCameraSnapshotVideoResponse(System.IAsyncResult result);
+}
 }
 #pragma warning restore 1591

@@ -1,7 +1,7 @@
 #pragma warning disable 1591
 
-namespace Billing.BLL.Services {
-    public partial class CommonAdministrationServiceClient : System.ServiceModel.ClientBase<Billing.BLL.Services.ICommonAdministrationService>, Billing.BLL.Services.ICommonAdministrationService {
+namespace PELNOTOR.Common.BLL {
+    public partial class CommonAdministrationServiceClient : System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>, PELNOTOR.Common.BLL.ICommonAdministrationService {
         
         /// <summary>
         /// Runs through the SendOrPostCallback that InvokeAsync captured, so on a UI thread the
@@ -13,10 +13,10 @@ namespace Billing.BLL.Services {
                 // The state is always the InvokeAsyncCompletedEventArgs built by ClientBase.
                 // Results holds the object[] returned by the matching OnEnd method, and Error is
                 // set instead when the call failed.
-                System.ServiceModel.ClientBase<Billing.BLL.Services.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<Billing.BLL.Services.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 // The typed event args read the reply from Results[0]. If OnEnd returned more or
                 // fewer values, this wrapper and OnEnd would have to change together.
-                this.SendArmDisarmATConnandToDeviceCompleted(this, new Billing.BLL.Services.SendArmDisarmATConnandToDeviceCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.SendArmDisarmATConnandToDeviceCompleted(this, new SendArmDisarmATConnandToDeviceCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -30,10 +30,10 @@ namespace Billing.BLL.Services {
             // call. Without the null checks, each call would allocate new delegates that point to
             // the same methods.
             if ((this.onBeginSendArmDisarmATConnandToDeviceDelegate == null)) {
-                this.onBeginSendArmDisarmATConnandToDeviceDelegate = new System.ServiceModel.ClientBase<Billing.BLL.Services.ICommonAdministrationService>.BeginOperationDelegate(this.OnBeginSendArmDisarmATConnandToDevice);
+                this.onBeginSendArmDisarmATConnandToDeviceDelegate = new System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.BeginOperationDelegate(this.OnBeginSendArmDisarmATConnandToDevice);
             }
             if ((this.onEndSendArmDisarmATConnandToDeviceDelegate == null)) {
-                this.onEndSendArmDisarmATConnandToDeviceDelegate = new System.ServiceModel.ClientBase<Billing.BLL.Services.ICommonAdministrationService>.EndOperationDelegate(this.OnEndSendArmDisarmATConnandToDevice);
+                this.onEndSendArmDisarmATConnandToDeviceDelegate = new System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.EndOperationDelegate(this.OnEndSendArmDisarmATConnandToDevice);
             }
             if ((this.onSendArmDisarmATConnandToDeviceCompletedDelegate == null)) {
                 this.onSendArmDisarmATConnandToDeviceCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnSendArmDisarmATConnandToDeviceCompleted);
@@ -54,14 +54,14 @@ namespace Billing.BLL.Services {
         /// attribute hides it from IntelliSense.
         /// </summary>
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult Billing.BLL.Services.ICommonAdministrationService.BeginGetCameraSnapshotResponse(string loginUserName, string loginPassword, string endpointClientName, string imei, VideoVerification.DB.CameraSnapshotRequest cameraSnapshotRequest, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult PELNOTOR.Common.BLL.ICommonAdministrationService.BeginGetCameraSnapshotResponse(string loginUserName, string loginPassword, string endpointClientName, string imei, VideoVerification.DB.CameraSnapshotRequest cameraSnapshotRequest, System.AsyncCallback callback, object asyncState) {
             // The channel sends the request. The callback fires when the reply or a fault arrives,
             // and asyncState is passed back unchanged.
             return base.Channel.BeginGetCameraSnapshotResponse(loginUserName, loginPassword, endpointClientName, imei, cameraSnapshotRequest, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        VideoVerification.DB.CameraSnapshotResponse Billing.BLL.Services.ICommonAdministrationService.EndGetCameraSnapshotResponse(System.IAsyncResult result) {
+        VideoVerification.DB.CameraSnapshotResponse PELNOTOR.Common.BLL.ICommonAdministrationService.EndGetCameraSnapshotResponse(System.IAsyncResult result) {
             // Rethrows any fault or communication error from the call, so the exception surfaces
             // here rather than in Begin.
             return base.Channel.EndGetCameraSnapshotResponse(result);
@@ -80,7 +80,7 @@ namespace Billing.BLL.Services {
             VideoVerification.DB.CameraSnapshotRequest cameraSnapshotRequest = ((VideoVerification.DB.CameraSnapshotRequest)(inValues[4]));
             // Calls through the interface cast because the Begin method is an explicit
             // implementation and cannot be reached on this directly.
-            return ((Billing.BLL.Services.ICommonAdministrationService)(this)).BeginGetCameraSnapshotResponse(loginUserName, loginPassword, endpointClientName, imei, cameraSnapshotRequest, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginGetCameraSnapshotResponse(loginUserName, loginPassword, endpointClientName, imei, cameraSnapshotRequest, callback, asyncState);
         }
         
         /// <summary>
@@ -88,7 +88,7 @@ namespace Billing.BLL.Services {
         /// becomes e.Results for the completed event.
         /// </summary>
         private object[] OnEndGetCameraSnapshotResponse(System.IAsyncResult result) {
-            VideoVerification.DB.CameraSnapshotResponse retVal = ((Billing.BLL.Services.ICommonAdministrationService)(this)).EndGetCameraSnapshotResponse(result);
+            VideoVerification.DB.CameraSnapshotResponse retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndGetCameraSnapshotResponse(result);
             return new object[] {
                     retVal};
         }
@@ -99,10 +99,10 @@ namespace Billing.BLL.Services {
         /// </summary>
         private void OnGetCameraSnapshotResponseCompleted(object state) {
             if ((this.GetCameraSnapshotResponseCompleted != null)) {
-                System.ServiceModel.ClientBase<Billing.BLL.Services.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<Billing.BLL.Services.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 // GetCameraSnapshotResponseCompletedEventArgs takes the snapshot reply from
                 // Results[0]. When Error is set, reading that result is not meaningful.
-                this.GetCameraSnapshotResponseCompleted(this, new Billing.BLL.Services.GetCameraSnapshotResponseCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetCameraSnapshotResponseCompleted(this, new GetCameraSnapshotResponseCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -114,10 +114,10 @@ namespace Billing.BLL.Services {
         public void GetCameraSnapshotResponseAsync(string loginUserName, string loginPassword, string endpointClientName, string imei, VideoVerification.DB.CameraSnapshotRequest cameraSnapshotRequest, object userState) {
             // Lazy, cached creation of the delegates, as in the other Async methods.
             if ((this.onBeginGetCameraSnapshotResponseDelegate == null)) {
-                this.onBeginGetCameraSnapshotResponseDelegate = new System.ServiceModel.ClientBase<Billing.BLL.Services.ICommonAdministrationService>.BeginOperationDelegate(this.OnBeginGetCameraSnapshotResponse);
+                this.onBeginGetCameraSnapshotResponseDelegate = new System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.BeginOperationDelegate(this.OnBeginGetCameraSnapshotResponse);
             }
             if ((this.onEndGetCameraSnapshotResponseDelegate == null)) {
-                this.onEndGetCameraSnapshotResponseDelegate = new System.ServiceModel.ClientBase<Billing.BLL.Services.ICommonAdministrationService>.EndOperationDelegate(this.OnEndGetCameraSnapshotResponse);
+                this.onEndGetCameraSnapshotResponseDelegate = new System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.EndOperationDelegate(this.OnEndGetCameraSnapshotResponse);
             }
             if ((this.onGetCameraSnapshotResponseCompletedDelegate == null)) {
                 this.onGetCameraSnapshotResponseCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnGetCameraSnapshotResponseCompleted);
@@ -138,12 +138,12 @@ namespace Billing.BLL.Services {
         /// helpers.
         /// </summary>
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult Billing.BLL.Services.ICommonAdministrationService.BeginGetCameraSnapshotVideoResponse(string loginUserName, string loginPassword, bool haAuthentication, VideoVerification.DB.SnapshotVideoRequest snapshotVideoRequest, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult PELNOTOR.Common.BLL.ICommonAdministrationService.BeginGetCameraSnapshotVideoResponse(string loginUserName, string loginPassword, bool haAuthentication, VideoVerification.DB.SnapshotVideoRequest snapshotVideoRequest, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginGetCameraSnapshotVideoResponse(loginUserName, loginPassword, haAuthentication, snapshotVideoRequest, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        VideoVerification.DB.SnapshotVideoResponse Billing.BLL.Services.ICommonAdministrationService.EndGetCameraSnapshotVideoResponse(System.IAsyncResult result) {
+        VideoVerification.DB.SnapshotVideoResponse PELNOTOR.Common.BLL.ICommonAdministrationService.EndGetCameraSnapshotVideoResponse(System.IAsyncResult result) {
             // Any fault from the video request is thrown here when the result is collected.
             return base.Channel.EndGetCameraSnapshotVideoResponse(result);
         }
@@ -157,14 +157,14 @@ namespace Billing.BLL.Services {
             string loginPassword = ((string)(inValues[1]));
             bool haAuthentication = ((bool)(inValues[2]));
             VideoVerification.DB.SnapshotVideoRequest snapshotVideoRequest = ((VideoVerification.DB.SnapshotVideoRequest)(inValues[3]));
-            return ((Billing.BLL.Services.ICommonAdministrationService)(this)).BeginGetCameraSnapshotVideoResponse(loginUserName, loginPassword, haAuthentication, snapshotVideoRequest, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginGetCameraSnapshotVideoResponse(loginUserName, loginPassword, haAuthentication, snapshotVideoRequest, callback, asyncState);
         }
         
         /// <summary>
         /// A one-element array holding the video reply, later read as Results[0].
         /// </summary>
         private object[] OnEndGetCameraSnapshotVideoResponse(System.IAsyncResult result) {
-            VideoVerification.DB.SnapshotVideoResponse retVal = ((Billing.BLL.Services.ICommonAdministrationService)(this)).EndGetCameraSnapshotVideoResponse(result);
+            VideoVerification.DB.SnapshotVideoResponse retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndGetCameraSnapshotVideoResponse(result);
             return new object[] {
                     retVal};
         }
@@ -175,8 +175,8 @@ namespace Billing.BLL.Services {
         /// </summary>
         private void OnGetCameraSnapshotVideoResponseCompleted(object state) {
             if ((this.GetCameraSnapshotVideoResponseCompleted != null)) {
-                System.ServiceModel.ClientBase<Billing.BLL.Services.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<Billing.BLL.Services.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetCameraSnapshotVideoResponseCompleted(this, new Billing.BLL.Services.GetCameraSnapshotVideoResponseCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                this.GetCameraSnapshotVideoResponseCompleted(this, new GetCameraSnapshotVideoResponseCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -186,10 +186,10 @@ namespace Billing.BLL.Services {
         /// </summary>
         public void GetCameraSnapshotVideoResponseAsync(string loginUserName, string loginPassword, bool haAuthentication, VideoVerification.DB.SnapshotVideoRequest snapshotVideoRequest, object userState) {
             if ((this.onBeginGetCameraSnapshotVideoResponseDelegate == null)) {
-                this.onBeginGetCameraSnapshotVideoResponseDelegate = new System.ServiceModel.ClientBase<Billing.BLL.Services.ICommonAdministrationService>.BeginOperationDelegate(this.OnBeginGetCameraSnapshotVideoResponse);
+                this.onBeginGetCameraSnapshotVideoResponseDelegate = new System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.BeginOperationDelegate(this.OnBeginGetCameraSnapshotVideoResponse);
             }
             if ((this.onEndGetCameraSnapshotVideoResponseDelegate == null)) {
-                this.onEndGetCameraSnapshotVideoResponseDelegate = new System.ServiceModel.ClientBase<Billing.BLL.Services.ICommonAdministrationService>.EndOperationDelegate(this.OnEndGetCameraSnapshotVideoResponse);
+                this.onEndGetCameraSnapshotVideoResponseDelegate = new System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.EndOperationDelegate(this.OnEndGetCameraSnapshotVideoResponse);
             }
             if ((this.onGetCameraSnapshotVideoResponseCompletedDelegate == null)) {
                 this.onGetCameraSnapshotVideoResponseCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnGetCameraSnapshotVideoResponseCompleted);
@@ -207,17 +207,17 @@ namespace Billing.BLL.Services {
         /// every operation goes through the explicit BeginInvoke/EndInvoke calls below instead of a
         /// runtime-generated proxy.
         /// </summary>
-        protected override Billing.BLL.Services.ICommonAdministrationService CreateChannel() {
+        protected override PELNOTOR.Common.BLL.ICommonAdministrationService CreateChannel() {
             return new CommonAdministrationServiceClientChannel(this);
         }
         
-        private partial class CommonAdministrationServiceClientChannel : ChannelBase<Billing.BLL.Services.ICommonAdministrationService>, Billing.BLL.Services.ICommonAdministrationService {
+        private partial class CommonAdministrationServiceClientChannel : ChannelBase<PELNOTOR.Common.BLL.ICommonAdministrationService>, PELNOTOR.Common.BLL.ICommonAdministrationService {
             
             /// <summary>
             /// Binds the channel to the owning client, so it shares that client's endpoint, binding
             /// and state.
             /// </summary>
-            public CommonAdministrationServiceClientChannel(System.ServiceModel.ClientBase<Billing.BLL.Services.ICommonAdministrationService> client) : 
+            public CommonAdministrationServiceClientChannel(System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService> client) : 
                     base(client) {
             }
             

@@ -246,6 +246,7 @@ namespace HomeAutomation.DB.LINQ
             [EnumMember] Alarm       = 3,
             [EnumMember] ExtLatch    = 4,
             [EnumMember] ExtPush     = 5,
+            RCAlarm_Regime          = 4,      // alarm partition of an RC alarm controller (the app lays out regime 3 and 4 as partitions)
         };
 
         [System.CodeDom.Compiler.GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

@@ -1,5 +1,4 @@
 using PELNOTOR.Common.BLL;
-using PELNOTOR.Common.BLL.SnapshotsServices;
 using System;
 using System.Collections.Generic;
 using Android.Graphics;

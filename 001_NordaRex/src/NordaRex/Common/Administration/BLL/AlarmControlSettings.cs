@@ -32,7 +32,7 @@ namespace NordaRex.Common.Administration.BLL {
         
         private bool PairedRequiredField;
         
-        private int ResponseStateField;
+        private ResponseStateEnum ResponseStateField;
         
         private string SerialNumberField;
         
@@ -197,7 +197,7 @@ namespace NordaRex.Common.Administration.BLL {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public int ResponseState
+        public ResponseStateEnum ResponseState
         {
             get
             {

@@ -1,6 +1,7 @@
 #pragma warning disable 1591
 
-namespace NordaRex.Common.Administration.BLL {
+namespace PELNOTOR.Common.BLL {
+    using NordaRex.Common.Administration.BLL;
     
     public partial class CommonAdministrationServiceClient : System.ServiceModel.ClientBase<ICommonAdministrationService>, ICommonAdministrationService {
         /// <summary>
@@ -11,7 +12,7 @@ namespace NordaRex.Common.Administration.BLL {
         /// </summary>
         private void OnGetSystemNotificationMessageCompleted(object state) {
             if ((this.GetSystemNotificationMessageCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 // e.Results is the object[] returned by OnEndGetSystemNotificationMessage. When
                 // the call faulted or was cancelled, Error or Cancelled carries that state
                 // instead, and Results may not hold a usable value.
@@ -77,7 +78,7 @@ namespace NordaRex.Common.Administration.BLL {
             string password = ((string)(inValues[1]));
             // Casting this to the interface is the only way to reach the explicit interface
             // implementations above. A plain method call would not compile.
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginHAUserValidation(userName, password, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginHAUserValidation(userName, password, callback, asyncState);
         }
         
         /// <summary>
@@ -85,7 +86,7 @@ namespace NordaRex.Common.Administration.BLL {
         /// Results[0], so this shape must stay a one-element array.
         /// </summary>
         private object[] OnEndHAUserValidation(System.IAsyncResult result) {
-            NordaRex.Common.Administration.BLL.HAUserSettingsResponse retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndHAUserValidation(result);
+            NordaRex.Common.Administration.BLL.HAUserSettingsResponse retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndHAUserValidation(result);
             return new object[] {
                     retVal};
         }
@@ -96,7 +97,7 @@ namespace NordaRex.Common.Administration.BLL {
         /// </summary>
         private void OnHAUserValidationCompleted(object state) {
             if ((this.HAUserValidationCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 this.HAUserValidationCompleted(this, new HAUserValidationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
@@ -139,7 +140,7 @@ namespace NordaRex.Common.Administration.BLL {
             string loginUserName = ((string)(inValues[0]));
             string loginPassword = ((string)(inValues[1]));
             System.Guid userGuid = ((System.Guid)(inValues[2]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginGetHAUserSettingsByGuid(loginUserName, loginPassword, userGuid, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginGetHAUserSettingsByGuid(loginUserName, loginPassword, userGuid, callback, asyncState);
         }
         
         /// <summary>
@@ -147,14 +148,14 @@ namespace NordaRex.Common.Administration.BLL {
         /// GetHAUserSettingsByGuidCompletedEventArgs.
         /// </summary>
         private object[] OnEndGetHAUserSettingsByGuid(System.IAsyncResult result) {
-            NordaRex.Common.Administration.BLL.HAUserSettingsResponse retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndGetHAUserSettingsByGuid(result);
+            NordaRex.Common.Administration.BLL.HAUserSettingsResponse retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndGetHAUserSettingsByGuid(result);
             return new object[] {
                     retVal};
         }
         
         private void OnGetHAUserSettingsByGuidCompleted(object state) {
             if ((this.GetHAUserSettingsByGuidCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 this.GetHAUserSettingsByGuidCompleted(this, new GetHAUserSettingsByGuidCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
@@ -205,7 +206,7 @@ namespace NordaRex.Common.Administration.BLL {
             string loginUserName = ((string)(inValues[0]));
             string loginPassword = ((string)(inValues[1]));
             HomeAutomation.DB.LINQ.HAUserSettings haUserSettings = ((HomeAutomation.DB.LINQ.HAUserSettings)(inValues[2]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginSetHAUserSettings(loginUserName, loginPassword, haUserSettings, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginSetHAUserSettings(loginUserName, loginPassword, haUserSettings, callback, asyncState);
         }
         
         /// <summary>
@@ -213,7 +214,7 @@ namespace NordaRex.Common.Administration.BLL {
         /// event args type has to expect that type at Results[0].
         /// </summary>
         private object[] OnEndSetHAUserSettings(System.IAsyncResult result) {
-            NordaRex.Common.Administration.BLL.HAUserSettingsUpdateResponse retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndSetHAUserSettings(result);
+            NordaRex.Common.Administration.BLL.HAUserSettingsUpdateResponse retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndSetHAUserSettings(result);
             return new object[] {
                     retVal};
         }
@@ -224,7 +225,7 @@ namespace NordaRex.Common.Administration.BLL {
         /// </summary>
         private void OnSetHAUserSettingsCompleted(object state) {
             if ((this.SetHAUserSettingsCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 this.SetHAUserSettingsCompleted(this, new SetHAUserSettingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
@@ -273,14 +274,14 @@ namespace NordaRex.Common.Administration.BLL {
             string loginUserName = ((string)(inValues[0]));
             string loginPassword = ((string)(inValues[1]));
             string imei = ((string)(inValues[2]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginGetRCAlarmOfflineSettings(loginUserName, loginPassword, imei, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginGetRCAlarmOfflineSettings(loginUserName, loginPassword, imei, callback, asyncState);
         }
         
         /// <summary>
         /// A one-element result array holding the RCAlarmOfflineSettingsResponse.
         /// </summary>
         private object[] OnEndGetRCAlarmOfflineSettings(System.IAsyncResult result) {
-            NordaRex.Common.Administration.BLL.RCAlarmOfflineSettingsResponse retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndGetRCAlarmOfflineSettings(result);
+            NordaRex.Common.Administration.BLL.RCAlarmOfflineSettingsResponse retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndGetRCAlarmOfflineSettings(result);
             return new object[] {
                     retVal};
         }
@@ -290,7 +291,7 @@ namespace NordaRex.Common.Administration.BLL {
         /// </summary>
         private void OnGetRCAlarmOfflineSettingsCompleted(object state) {
             if ((this.GetRCAlarmOfflineSettingsCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 this.GetRCAlarmOfflineSettingsCompleted(this, new GetRCAlarmOfflineSettingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
@@ -338,14 +339,14 @@ namespace NordaRex.Common.Administration.BLL {
         /// </summary>
         private System.IAsyncResult OnBeginResetHAUserPass(object[] inValues, System.AsyncCallback callback, object asyncState) {
             HomeAutomation.DB.LINQ.ResetHAUserPassRequest resetHAUserPass = ((HomeAutomation.DB.LINQ.ResetHAUserPassRequest)(inValues[0]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginResetHAUserPass(resetHAUserPass, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginResetHAUserPass(resetHAUserPass, callback, asyncState);
         }
         
         /// <summary>
         /// BooleanResponse is wrapped as the one element of the result array.
         /// </summary>
         private object[] OnEndResetHAUserPass(System.IAsyncResult result) {
-            NordaRex.Common.Administration.BLL.BooleanResponse retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndResetHAUserPass(result);
+            NordaRex.Common.Administration.BLL.BooleanResponse retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndResetHAUserPass(result);
             return new object[] {
                     retVal};
         }
@@ -355,7 +356,7 @@ namespace NordaRex.Common.Administration.BLL {
         /// </summary>
         private void OnResetHAUserPassCompleted(object state) {
             if ((this.ResetHAUserPassCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 this.ResetHAUserPassCompleted(this, new ResetHAUserPassCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
@@ -396,14 +397,14 @@ namespace NordaRex.Common.Administration.BLL {
             string loginUserName = ((string)(inValues[0]));
             string loginPassword = ((string)(inValues[1]));
             NordaRex.Common.Administration.BLL.EnableRemoteArmRequest enableRemoteArmRequest = ((NordaRex.Common.Administration.BLL.EnableRemoteArmRequest)(inValues[2]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginEnableRemoteArm(loginUserName, loginPassword, enableRemoteArmRequest, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginEnableRemoteArm(loginUserName, loginPassword, enableRemoteArmRequest, callback, asyncState);
         }
         
         /// <summary>
         /// The BooleanResponse result is placed at Results[0].
         /// </summary>
         private object[] OnEndEnableRemoteArm(System.IAsyncResult result) {
-            NordaRex.Common.Administration.BLL.BooleanResponse retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndEnableRemoteArm(result);
+            NordaRex.Common.Administration.BLL.BooleanResponse retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndEnableRemoteArm(result);
             return new object[] {
                     retVal};
         }
@@ -413,7 +414,7 @@ namespace NordaRex.Common.Administration.BLL {
         /// </summary>
         private void OnEnableRemoteArmCompleted(object state) {
             if ((this.EnableRemoteArmCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 this.EnableRemoteArmCompleted(this, new EnableRemoteArmCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
@@ -461,14 +462,14 @@ namespace NordaRex.Common.Administration.BLL {
             string loginUserName = ((string)(inValues[0]));
             string loginPassword = ((string)(inValues[1]));
             NordaRex.Common.Administration.BLL.DisableRemoteArmRequest disableRemoteArmRequest = ((NordaRex.Common.Administration.BLL.DisableRemoteArmRequest)(inValues[2]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginDisableRemoteArm(loginUserName, loginPassword, disableRemoteArmRequest, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginDisableRemoteArm(loginUserName, loginPassword, disableRemoteArmRequest, callback, asyncState);
         }
         
         /// <summary>
         /// The BooleanResponse result is placed at Results[0].
         /// </summary>
         private object[] OnEndDisableRemoteArm(System.IAsyncResult result) {
-            NordaRex.Common.Administration.BLL.BooleanResponse retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndDisableRemoteArm(result);
+            NordaRex.Common.Administration.BLL.BooleanResponse retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndDisableRemoteArm(result);
             return new object[] {
                     retVal};
         }
@@ -478,7 +479,7 @@ namespace NordaRex.Common.Administration.BLL {
         /// </summary>
         private void OnDisableRemoteArmCompleted(object state) {
             if ((this.DisableRemoteArmCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 this.DisableRemoteArmCompleted(this, new DisableRemoteArmCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
@@ -527,14 +528,14 @@ namespace NordaRex.Common.Administration.BLL {
             string loginUserName = ((string)(inValues[0]));
             string loginPassword = ((string)(inValues[1]));
             HomeAutomation.Configuration.JoinSplitUsers joinSplitUsers = ((HomeAutomation.Configuration.JoinSplitUsers)(inValues[2]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginJoinSplitControllersUsers(loginUserName, loginPassword, joinSplitUsers, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginJoinSplitControllersUsers(loginUserName, loginPassword, joinSplitUsers, callback, asyncState);
         }
         
         /// <summary>
         /// The BooleanResponse result is placed at Results[0].
         /// </summary>
         private object[] OnEndJoinSplitControllersUsers(System.IAsyncResult result) {
-            NordaRex.Common.Administration.BLL.BooleanResponse retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndJoinSplitControllersUsers(result);
+            NordaRex.Common.Administration.BLL.BooleanResponse retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndJoinSplitControllersUsers(result);
             return new object[] {
                     retVal};
         }
@@ -544,7 +545,7 @@ namespace NordaRex.Common.Administration.BLL {
         /// </summary>
         private void OnJoinSplitControllersUsersCompleted(object state) {
             if ((this.JoinSplitControllersUsersCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 this.JoinSplitControllersUsersCompleted(this, new JoinSplitControllersUsersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
@@ -593,7 +594,7 @@ namespace NordaRex.Common.Administration.BLL {
             string loginUserName = ((string)(inValues[0]));
             string loginPassword = ((string)(inValues[1]));
             HomeAutomation.Configuration.AddDeviceToHAUserRequest deviceToHAUserRequest = ((HomeAutomation.Configuration.AddDeviceToHAUserRequest)(inValues[2]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginAddDeviceToHAUser(loginUserName, loginPassword, deviceToHAUserRequest, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginAddDeviceToHAUser(loginUserName, loginPassword, deviceToHAUserRequest, callback, asyncState);
         }
     }
 }

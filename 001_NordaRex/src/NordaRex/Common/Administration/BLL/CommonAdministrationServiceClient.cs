@@ -1,9 +1,10 @@
 #pragma warning disable 1591
 
-namespace NordaRex.Common.Administration.BLL {
+namespace PELNOTOR.Common.BLL {
+    using NordaRex.Common.Administration.BLL;
     
     
-    public partial class CommonAdministrationServiceClient : System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>, NordaRex.Common.Administration.BLL.ICommonAdministrationService {
+    public partial class CommonAdministrationServiceClient : System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>, PELNOTOR.Common.BLL.ICommonAdministrationService {
         
         /// <summary>
         /// 
@@ -52,14 +53,14 @@ namespace NordaRex.Common.Administration.BLL {
         /// event-based GetAlarmControlLabelsAsync instead.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NordaRex.Common.Administration.BLL.ICommonAdministrationService.BeginGetAlarmControlLabels(string loginUserName, string loginPassword, NordaRex.Common.Administration.BLL.AlarmControlLabelsRequest alarmControlLabelsRequest, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult PELNOTOR.Common.BLL.ICommonAdministrationService.BeginGetAlarmControlLabels(string loginUserName, string loginPassword, NordaRex.Common.Administration.BLL.AlarmControlLabelsRequest alarmControlLabelsRequest, System.AsyncCallback callback, object asyncState) {
             // base.Channel creates and opens the channel on first access, so the first call
             // through this client also sets up the connection.
             return base.Channel.BeginGetAlarmControlLabels(loginUserName, loginPassword, alarmControlLabelsRequest, callback, asyncState);
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        NordaRex.Common.Administration.BLL.AlarmControlLabelsResponse NordaRex.Common.Administration.BLL.ICommonAdministrationService.EndGetAlarmControlLabels(System.IAsyncResult result) {
+        NordaRex.Common.Administration.BLL.AlarmControlLabelsResponse PELNOTOR.Common.BLL.ICommonAdministrationService.EndGetAlarmControlLabels(System.IAsyncResult result) {
             // The result object must be the one returned by the matching
             // BeginGetAlarmControlLabels on this channel.
             return base.Channel.EndGetAlarmControlLabels(result);
@@ -73,14 +74,14 @@ namespace NordaRex.Common.Administration.BLL {
             NordaRex.Common.Administration.BLL.AlarmControlLabelsRequest alarmControlLabelsRequest = ((NordaRex.Common.Administration.BLL.AlarmControlLabelsRequest)(inValues[2]));
             // The cast to the interface is needed because BeginGetAlarmControlLabels is
             // implemented explicitly and cannot be reached through this otherwise.
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginGetAlarmControlLabels(loginUserName, loginPassword, alarmControlLabelsRequest, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginGetAlarmControlLabels(loginUserName, loginPassword, alarmControlLabelsRequest, callback, asyncState);
         }
         
         private object[] OnEndGetAlarmControlLabels(System.IAsyncResult result) {
             // If the service faulted or the channel failed, this End call throws. ClientBase
             // catches that and hands it to the completion step as Error instead of raising it
             // here.
-            NordaRex.Common.Administration.BLL.AlarmControlLabelsResponse retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndGetAlarmControlLabels(result);
+            NordaRex.Common.Administration.BLL.AlarmControlLabelsResponse retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndGetAlarmControlLabels(result);
             // The single return value goes at index 0, and the matching event args read it from
             // that index.
             return new object[] {
@@ -93,7 +94,7 @@ namespace NordaRex.Common.Administration.BLL {
             if ((this.GetAlarmControlLabelsCompleted != null)) {
                 // ClientBase passes its own InvokeAsyncCompletedEventArgs as the posted state, so
                 // this cast holds for every call started through GetAlarmControlLabelsAsync.
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 // e.Results is the array built in OnEndGetAlarmControlLabels, or null when the
                 // call failed or was cancelled. The typed args read it lazily, so a handler must
                 // check Error and Cancelled before reading the result.
@@ -133,12 +134,12 @@ namespace NordaRex.Common.Administration.BLL {
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NordaRex.Common.Administration.BLL.ICommonAdministrationService.BeginAddAlarmZoneUserGroupPartition(string loginUserName, string loginPassword, string imei, HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition alarmZoneUserGroupPartition, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult PELNOTOR.Common.BLL.ICommonAdministrationService.BeginAddAlarmZoneUserGroupPartition(string loginUserName, string loginPassword, string imei, HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition alarmZoneUserGroupPartition, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginAddAlarmZoneUserGroupPartition(loginUserName, loginPassword, imei, alarmZoneUserGroupPartition, callback, asyncState);
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition NordaRex.Common.Administration.BLL.ICommonAdministrationService.EndAddAlarmZoneUserGroupPartition(System.IAsyncResult result) {
+        HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition PELNOTOR.Common.BLL.ICommonAdministrationService.EndAddAlarmZoneUserGroupPartition(System.IAsyncResult result) {
             return base.Channel.EndAddAlarmZoneUserGroupPartition(result);
         }
         
@@ -152,13 +153,13 @@ namespace NordaRex.Common.Administration.BLL {
             string imei = ((string)(inValues[2]));
             // A null partition passes this cast unchanged and goes to the service as null.
             HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition alarmZoneUserGroupPartition = ((HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition)(inValues[3]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginAddAlarmZoneUserGroupPartition(loginUserName, loginPassword, imei, alarmZoneUserGroupPartition, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginAddAlarmZoneUserGroupPartition(loginUserName, loginPassword, imei, alarmZoneUserGroupPartition, callback, asyncState);
         }
         
         private object[] OnEndAddAlarmZoneUserGroupPartition(System.IAsyncResult result) {
             // If the service faults, this throws, and the error reaches
             // AddAlarmZoneUserGroupPartitionCompleted through e.Error.
-            HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndAddAlarmZoneUserGroupPartition(result);
+            HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndAddAlarmZoneUserGroupPartition(result);
             // The partition the service sends back is returned, not the one the caller passed in.
             // It is placed at index 0 for the event args.
             return new object[] {
@@ -168,7 +169,7 @@ namespace NordaRex.Common.Administration.BLL {
         private void OnAddAlarmZoneUserGroupPartitionCompleted(object state) {
             // Without a subscriber the returned partition and any error are lost.
             if ((this.AddAlarmZoneUserGroupPartitionCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 // Reading the result from these args after a failure or cancellation throws, so
                 // check e.Error first.
                 this.AddAlarmZoneUserGroupPartitionCompleted(this, new AddAlarmZoneUserGroupPartitionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
@@ -216,12 +217,12 @@ namespace NordaRex.Common.Administration.BLL {
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NordaRex.Common.Administration.BLL.ICommonAdministrationService.BeginRemoveAlarmZoneUserGroupPartition(string loginUserName, string loginPassword, HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition alarmZoneUserGroupPartition, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult PELNOTOR.Common.BLL.ICommonAdministrationService.BeginRemoveAlarmZoneUserGroupPartition(string loginUserName, string loginPassword, HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition alarmZoneUserGroupPartition, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginRemoveAlarmZoneUserGroupPartition(loginUserName, loginPassword, alarmZoneUserGroupPartition, callback, asyncState);
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        bool NordaRex.Common.Administration.BLL.ICommonAdministrationService.EndRemoveAlarmZoneUserGroupPartition(System.IAsyncResult result) {
+        bool PELNOTOR.Common.BLL.ICommonAdministrationService.EndRemoveAlarmZoneUserGroupPartition(System.IAsyncResult result) {
             return base.Channel.EndRemoveAlarmZoneUserGroupPartition(result);
         }
         
@@ -232,12 +233,12 @@ namespace NordaRex.Common.Administration.BLL {
             string loginUserName = ((string)(inValues[0]));
             string loginPassword = ((string)(inValues[1]));
             HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition alarmZoneUserGroupPartition = ((HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition)(inValues[2]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginRemoveAlarmZoneUserGroupPartition(loginUserName, loginPassword, alarmZoneUserGroupPartition, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginRemoveAlarmZoneUserGroupPartition(loginUserName, loginPassword, alarmZoneUserGroupPartition, callback, asyncState);
         }
         
         private object[] OnEndRemoveAlarmZoneUserGroupPartition(System.IAsyncResult result) {
             // The service answers with a bool, which is boxed into index 0 of the result array.
-            bool retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndRemoveAlarmZoneUserGroupPartition(result);
+            bool retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndRemoveAlarmZoneUserGroupPartition(result);
             return new object[] {
                     retVal};
         }
@@ -245,7 +246,7 @@ namespace NordaRex.Common.Administration.BLL {
         private void OnRemoveAlarmZoneUserGroupPartitionCompleted(object state) {
             // Without a subscriber the bool answer is dropped.
             if ((this.RemoveAlarmZoneUserGroupPartitionCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 this.RemoveAlarmZoneUserGroupPartitionCompleted(this, new RemoveAlarmZoneUserGroupPartitionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
@@ -288,12 +289,12 @@ namespace NordaRex.Common.Administration.BLL {
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NordaRex.Common.Administration.BLL.ICommonAdministrationService.BeginDeleteAlarmZoneUserGroupPartition(string loginUserName, string loginPassword, bool haAuthentication, string imei, HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition alarmZoneUserGroupPartition, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult PELNOTOR.Common.BLL.ICommonAdministrationService.BeginDeleteAlarmZoneUserGroupPartition(string loginUserName, string loginPassword, bool haAuthentication, string imei, HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition alarmZoneUserGroupPartition, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginDeleteAlarmZoneUserGroupPartition(loginUserName, loginPassword, haAuthentication, imei, alarmZoneUserGroupPartition, callback, asyncState);
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        bool NordaRex.Common.Administration.BLL.ICommonAdministrationService.EndDeleteAlarmZoneUserGroupPartition(System.IAsyncResult result) {
+        bool PELNOTOR.Common.BLL.ICommonAdministrationService.EndDeleteAlarmZoneUserGroupPartition(System.IAsyncResult result) {
             return base.Channel.EndDeleteAlarmZoneUserGroupPartition(result);
         }
         
@@ -309,20 +310,20 @@ namespace NordaRex.Common.Administration.BLL {
             bool haAuthentication = ((bool)(inValues[2]));
             string imei = ((string)(inValues[3]));
             HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition alarmZoneUserGroupPartition = ((HomeAutomation.DB.LINQ.AlarmZoneUserGroupPartition)(inValues[4]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginDeleteAlarmZoneUserGroupPartition(loginUserName, loginPassword, haAuthentication, imei, alarmZoneUserGroupPartition, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginDeleteAlarmZoneUserGroupPartition(loginUserName, loginPassword, haAuthentication, imei, alarmZoneUserGroupPartition, callback, asyncState);
         }
         
         private object[] OnEndDeleteAlarmZoneUserGroupPartition(System.IAsyncResult result) {
             // A faulted call throws here, and the exception is delivered as e.Error instead of a
             // bool.
-            bool retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndDeleteAlarmZoneUserGroupPartition(result);
+            bool retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndDeleteAlarmZoneUserGroupPartition(result);
             return new object[] {
                     retVal};
         }
         
         private void OnDeleteAlarmZoneUserGroupPartitionCompleted(object state) {
             if ((this.DeleteAlarmZoneUserGroupPartitionCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 // The bool is read from Results[0] only when the call succeeded.
                 this.DeleteAlarmZoneUserGroupPartitionCompleted(this, new DeleteAlarmZoneUserGroupPartitionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
@@ -372,12 +373,12 @@ namespace NordaRex.Common.Administration.BLL {
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NordaRex.Common.Administration.BLL.ICommonAdministrationService.BeginGetNotificationChannels(string loginUserName, string loginPassword, string imei, string phoneIMEI, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult PELNOTOR.Common.BLL.ICommonAdministrationService.BeginGetNotificationChannels(string loginUserName, string loginPassword, string imei, string phoneIMEI, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginGetNotificationChannels(loginUserName, loginPassword, imei, phoneIMEI, callback, asyncState);
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        NordaRex.Common.Administration.BLL.NotificationChannelResponse NordaRex.Common.Administration.BLL.ICommonAdministrationService.EndGetNotificationChannels(System.IAsyncResult result) {
+        NordaRex.Common.Administration.BLL.NotificationChannelResponse PELNOTOR.Common.BLL.ICommonAdministrationService.EndGetNotificationChannels(System.IAsyncResult result) {
             return base.Channel.EndGetNotificationChannels(result);
         }
         
@@ -390,12 +391,12 @@ namespace NordaRex.Common.Administration.BLL {
             string loginPassword = ((string)(inValues[1]));
             string imei = ((string)(inValues[2]));
             string phoneIMEI = ((string)(inValues[3]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginGetNotificationChannels(loginUserName, loginPassword, imei, phoneIMEI, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginGetNotificationChannels(loginUserName, loginPassword, imei, phoneIMEI, callback, asyncState);
         }
         
         private object[] OnEndGetNotificationChannels(System.IAsyncResult result) {
             // A faulted call throws here, and ClientBase reports it through e.Error.
-            NordaRex.Common.Administration.BLL.NotificationChannelResponse retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndGetNotificationChannels(result);
+            NordaRex.Common.Administration.BLL.NotificationChannelResponse retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndGetNotificationChannels(result);
             return new object[] {
                     retVal};
         }
@@ -403,7 +404,7 @@ namespace NordaRex.Common.Administration.BLL {
         private void OnGetNotificationChannelsCompleted(object state) {
             // Without a subscriber the channel list and any error are dropped.
             if ((this.GetNotificationChannelsCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 this.GetNotificationChannelsCompleted(this, new GetNotificationChannelsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
@@ -431,12 +432,12 @@ namespace NordaRex.Common.Administration.BLL {
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NordaRex.Common.Administration.BLL.ICommonAdministrationService.BeginAddNotificationChannel(string loginUserName, string loginPassword, NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel notificationChannel, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult PELNOTOR.Common.BLL.ICommonAdministrationService.BeginAddNotificationChannel(string loginUserName, string loginPassword, NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel notificationChannel, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginAddNotificationChannel(loginUserName, loginPassword, notificationChannel, callback, asyncState);
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel NordaRex.Common.Administration.BLL.ICommonAdministrationService.EndAddNotificationChannel(System.IAsyncResult result) {
+        NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel PELNOTOR.Common.BLL.ICommonAdministrationService.EndAddNotificationChannel(System.IAsyncResult result) {
             return base.Channel.EndAddNotificationChannel(result);
         }
         
@@ -448,13 +449,13 @@ namespace NordaRex.Common.Administration.BLL {
             string loginUserName = ((string)(inValues[0]));
             string loginPassword = ((string)(inValues[1]));
             NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel notificationChannel = ((NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel)(inValues[2]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginAddNotificationChannel(loginUserName, loginPassword, notificationChannel, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginAddNotificationChannel(loginUserName, loginPassword, notificationChannel, callback, asyncState);
         }
         
         private object[] OnEndAddNotificationChannel(System.IAsyncResult result) {
             // The returned channel is the one the service sends back and is placed at index 0 for
             // the event args.
-            NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndAddNotificationChannel(result);
+            NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndAddNotificationChannel(result);
             return new object[] {
                     retVal};
         }
@@ -462,7 +463,7 @@ namespace NordaRex.Common.Administration.BLL {
         private void OnAddNotificationChannelCompleted(object state) {
             // Without a subscriber the returned channel and any error are dropped.
             if ((this.AddNotificationChannelCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 this.AddNotificationChannelCompleted(this, new AddNotificationChannelCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
@@ -490,12 +491,12 @@ namespace NordaRex.Common.Administration.BLL {
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NordaRex.Common.Administration.BLL.ICommonAdministrationService.BeginRemoveNotificationChannel(string loginUserName, string loginPassword, NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel notificationChannel, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult PELNOTOR.Common.BLL.ICommonAdministrationService.BeginRemoveNotificationChannel(string loginUserName, string loginPassword, NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel notificationChannel, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginRemoveNotificationChannel(loginUserName, loginPassword, notificationChannel, callback, asyncState);
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        bool NordaRex.Common.Administration.BLL.ICommonAdministrationService.EndRemoveNotificationChannel(System.IAsyncResult result) {
+        bool PELNOTOR.Common.BLL.ICommonAdministrationService.EndRemoveNotificationChannel(System.IAsyncResult result) {
             return base.Channel.EndRemoveNotificationChannel(result);
         }
         
@@ -507,13 +508,13 @@ namespace NordaRex.Common.Administration.BLL {
             string loginUserName = ((string)(inValues[0]));
             string loginPassword = ((string)(inValues[1]));
             NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel notificationChannel = ((NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel)(inValues[2]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginRemoveNotificationChannel(loginUserName, loginPassword, notificationChannel, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginRemoveNotificationChannel(loginUserName, loginPassword, notificationChannel, callback, asyncState);
         }
         
         private object[] OnEndRemoveNotificationChannel(System.IAsyncResult result) {
             // The bool answer is boxed into index 0, and a fault throws instead and reaches the
             // handler as e.Error.
-            bool retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndRemoveNotificationChannel(result);
+            bool retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndRemoveNotificationChannel(result);
             return new object[] {
                     retVal};
         }
@@ -521,7 +522,7 @@ namespace NordaRex.Common.Administration.BLL {
         private void OnRemoveNotificationChannelCompleted(object state) {
             // Without a subscriber the answer and any error are dropped.
             if ((this.RemoveNotificationChannelCompleted != null)) {
-                System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<NordaRex.Common.Administration.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
+                System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PELNOTOR.Common.BLL.ICommonAdministrationService>.InvokeAsyncCompletedEventArgs)(state));
                 this.RemoveNotificationChannelCompleted(this, new RemoveNotificationChannelCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
@@ -550,14 +551,14 @@ namespace NordaRex.Common.Administration.BLL {
         }
 
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NordaRex.Common.Administration.BLL.ICommonAdministrationService.BeginGetSystemNotificationMessage(string loginUserName, string loginPassword, bool haUserAuthentication, NordaRex.Infrastructure.NotificationMessages.DAL.SystemMessagesRequest systemMessagesRequest, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult PELNOTOR.Common.BLL.ICommonAdministrationService.BeginGetSystemNotificationMessage(string loginUserName, string loginPassword, bool haUserAuthentication, NordaRex.Infrastructure.NotificationMessages.DAL.SystemMessagesRequest systemMessagesRequest, System.AsyncCallback callback, object asyncState) {
             // base.Channel opens the channel on first access, so this call may also be the one
             // that connects.
             return base.Channel.BeginGetSystemNotificationMessage(loginUserName, loginPassword, haUserAuthentication, systemMessagesRequest, callback, asyncState);
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        NordaRex.Infrastructure.NotificationMessages.DAL.SystemMessagesResponse NordaRex.Common.Administration.BLL.ICommonAdministrationService.EndGetSystemNotificationMessage(System.IAsyncResult result) {
+        NordaRex.Infrastructure.NotificationMessages.DAL.SystemMessagesResponse PELNOTOR.Common.BLL.ICommonAdministrationService.EndGetSystemNotificationMessage(System.IAsyncResult result) {
             return base.Channel.EndGetSystemNotificationMessage(result);
         }
         
@@ -572,12 +573,12 @@ namespace NordaRex.Common.Administration.BLL {
             // user name and password and before the request object.
             bool haUserAuthentication = ((bool)(inValues[2]));
             NordaRex.Infrastructure.NotificationMessages.DAL.SystemMessagesRequest systemMessagesRequest = ((NordaRex.Infrastructure.NotificationMessages.DAL.SystemMessagesRequest)(inValues[3]));
-            return ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).BeginGetSystemNotificationMessage(loginUserName, loginPassword, haUserAuthentication, systemMessagesRequest, callback, asyncState);
+            return ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).BeginGetSystemNotificationMessage(loginUserName, loginPassword, haUserAuthentication, systemMessagesRequest, callback, asyncState);
         }
         
         private object[] OnEndGetSystemNotificationMessage(System.IAsyncResult result) {
             // A faulted call throws here, and the result goes to index 0 of the returned array.
-            NordaRex.Infrastructure.NotificationMessages.DAL.SystemMessagesResponse retVal = ((NordaRex.Common.Administration.BLL.ICommonAdministrationService)(this)).EndGetSystemNotificationMessage(result);
+            NordaRex.Infrastructure.NotificationMessages.DAL.SystemMessagesResponse retVal = ((PELNOTOR.Common.BLL.ICommonAdministrationService)(this)).EndGetSystemNotificationMessage(result);
             return new object[] {
                     retVal};
         }

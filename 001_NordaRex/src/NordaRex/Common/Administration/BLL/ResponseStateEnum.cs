@@ -30,6 +30,10 @@ namespace NordaRex.Common.Administration.BLL
         [EnumMember]
         HACommunicationError = 512,
         [EnumMember]
-        Error = 1024
+        Error = 1024,
+        [EnumMember]
+        Error_NoInternet = 2048,
+        [EnumMember]
+        ErrorCloudRequest = 4096
     }
 }
