@@ -11,9 +11,6 @@ using Android.Views;
 using Android.Widget;
 
 using HomeAutomation.DB;
-using HomeAutomation.UI.Client.Mobile.Contracts;
-using HomeAutomation.UI.Client.Mobile.Models;
-using HomeAutomation.UI.Client.Mobile.Editors;
 using System.Threading;
 using System.Threading.Tasks;
 using System.IO;

@@ -840,7 +840,7 @@ namespace PELNOTOR.Mobile
         }
 
         private void Client_GetMobileDevicesInfoCompleted(object sender,
-                                               NordaRex.Common.Administration.BLL.GetMobileDevicesInfoCompletedEventArgs e)
+                                               PELNOTOR.Common.BLL.GetMobileDevicesInfoCompletedEventArgs e)
         {
             try
             {

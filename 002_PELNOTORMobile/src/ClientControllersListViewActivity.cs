@@ -15,7 +15,7 @@ using System.Collections.Generic;
 using Android.Support.V4.View;
 using Android.Support.V7.Widget;
 using Android.Runtime;
-using NordarexCache = PELNOTOR.Mobile.Classes.NordarexCache;
+using NordarexCache = PELNOTOR.Mobile.NordarexCache;
 using AlertDialog = Android.App.AlertDialog;
 using Exception = System.Exception;
 

@@ -1,7 +1,6 @@
 using Android.App;
 using Android.OS;
 using Android.Widget;
-using PELNOTOR.Mobile.Activities;
 using System;
 using System.Text.RegularExpressions;
 using PELNOTOR.Mobile.Translations;

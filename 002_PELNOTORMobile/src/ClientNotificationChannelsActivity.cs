@@ -8,7 +8,7 @@ using System.Linq;
 using PELNOTOR.Common.BLL;
 using NordaRex.Common.Administration.BLL;
 using NordaRex.Infrastructure.NotificationMessages.DAL;
-using NordaRex.Infrastructure.NotificationMessages.BLL;
+using NotificationChannel = NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel;
 using PELNOTOR.Mobile.FCM;
 using Android.Support.V7.App;
 using AlertDialog = Android.App.AlertDialog;

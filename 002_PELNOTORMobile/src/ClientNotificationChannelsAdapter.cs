@@ -8,6 +8,7 @@ using PELNOTOR.Common.BLL;
 using NordaRex.Common.Administration.BLL;
 using System.Linq;
 using NordaRex.Infrastructure.NotificationMessages.DAL;
+using NotificationChannel = NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel;
 
 namespace PELNOTOR.Mobile
 {

@@ -11,11 +11,9 @@ using Android.Views;
 using Android.Widget;
 using Java.Lang;
 using PELNOTOR.Common.BLL;
-using PELNOTOR.Common.BLL.Proxies;
 using PELNOTOR.Mobile.Translations;
 using NordaRex.Common;
 using NordaRex.Common.Administration.BLL;
-using NordaRex.Common.Utilities;
 
 namespace PELNOTOR.Mobile
 {

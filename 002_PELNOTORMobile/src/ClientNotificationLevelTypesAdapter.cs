@@ -16,6 +16,8 @@ using NordaRex.Common;
 using NordaRex.Common.Administration.BLL;
 using DAL = NordaRex.Infrastructure.NotificationMessages.DAL;
 using NordaRex.Infrastructure.NotificationMessages.DAL;
+using NotificationChannel = NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel;
+using Activity = Android.App.Activity;
 using System.Diagnostics;
 
 namespace PELNOTOR.Mobile

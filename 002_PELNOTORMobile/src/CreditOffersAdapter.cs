@@ -15,7 +15,6 @@ using HomeAutomation.DB.LINQ;
 using NordaRex.Common.Administration;
 using HomeAutomation.DB;
 
-using HomeAutomation.Devices.Models;
 
 using PELNOTOR.Common.BLL;
 

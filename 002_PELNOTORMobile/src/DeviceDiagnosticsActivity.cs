@@ -12,7 +12,6 @@ using PELNOTOR.Common.BLL;
 using NordaRex.Common.Administration.BLL;
 using System.ServiceModel;
 using Android.Support.V7.App;
-using PELNOTOR.Mobile.Classes.CustomToast;
 
 namespace PELNOTOR.Mobile
 {	

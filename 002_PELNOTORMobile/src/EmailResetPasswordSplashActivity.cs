@@ -9,15 +9,11 @@ using Android.Views;
 using Android.Widget;
 using System.ServiceModel;
 using PELNOTOR.Mobile;
-using NordaRex.Common.Domain;
 using NordaRex.Common.Administration.BLL;
-using NordaRex.Common.Administration.BLL.Domain;
-using PELNOTOR.Mobile.Adapter;
 using PELNOTOR.Mobile.Classes;
 using PELNOTOR.Common.BLL;
-using PELNOTOR.Mobile.Classes.LogTool;
+using PELNOTOR.Mobile.Classes;
 using Android.Support.V4.App;
-using PELNOTOR.Mobile.Classes.ClientDataStructures;
 using SQLite;
 
 namespace PELNOTOR.Mobile

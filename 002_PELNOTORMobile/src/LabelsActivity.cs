@@ -7,6 +7,7 @@ using PELNOTOR.Mobile.Classes;
 using PELNOTOR.Mobile.Library;
 using PELNOTOR.Mobile.Translations;
 using NordaRex.Common.Administration.BLL;
+using PELNOTOR.Common.BLL;
 using Android.App;
 using Android.Content;
 using Android.OS;

@@ -14,7 +14,6 @@ using PELNOTOR.Mobile.Translations;
 using PELNOTOR.Mobile.Classes;
 using Android.Widget;
 using Android.Content;
-using EltaTia.BusinessServices;
 using NordaRex.Common;
 
 using Android.Support.V7.App;

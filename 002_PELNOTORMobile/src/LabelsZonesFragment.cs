@@ -8,7 +8,7 @@ using Android.Views;
 using Android.Widget;
 using Android.Util;
 using PELNOTOR.Common.BLL.Helpers;
-using PELNOTOR.Mobile.Classes.LogTool;
+using PELNOTOR.Mobile.Classes;
 using System;
 
 namespace PELNOTOR.Mobile

@@ -11,7 +11,6 @@ using PELNOTOR.Common.BLL;
 using PELNOTOR.Common.BLL.Helpers;
 using PELNOTOR.Mobile.Translations;
 using NordaRex.Infrastructure.NotificationMessages.DAL;
-using Xamarin.Controls;
 using LogTool = PELNOTOR.Mobile.Classes.LogTool;
 using Android.Views;
 using Android.Graphics;

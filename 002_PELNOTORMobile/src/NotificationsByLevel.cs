@@ -6,6 +6,7 @@ using Android.Views;
 using Android.Widget;
 using Android.Content.PM;
 using NordaRex.Infrastructure.NotificationMessages.DAL;
+using NotificationChannel = NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel;
 
 namespace PELNOTOR.Mobile
 {

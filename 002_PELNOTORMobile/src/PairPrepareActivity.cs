@@ -4,11 +4,9 @@ using Android.OS;
 using Android.Widget;
 using Android.Views;
 using Android.Content.PM;
-using PELNOTOR.Mobile.Lib;
 using Android.Support.V7.App;
 using NordaRex.Common.Administration.BLL;
 
-using PELNOTOR.Mobile.Lib;
 using System.Timers;
 
 using PELNOTOR.Mobile;

@@ -15,11 +15,9 @@ using Newtonsoft.Json;
 
 using NordaRex.Common.Administration.BLL;
 using HomeAutomation.DB.LINQ;
-using NordaRex.Common.Administration.BLL.HomeAutomation.DB.LINQ;
 using PELNOTOR.Mobile;
 
 using SQLite;
-using PELNOTOR.Mobile.LIB.Database;
 
 namespace PELNOTOR.Mobile
 {

@@ -13,7 +13,6 @@ using Android.Support.V7.App;
 using Android.Support.V4.App;
 using NordaRex.Common.Administration.BLL;
 using System.Net.Mail;
-using AndroidHUD;
 
 namespace PELNOTOR.Mobile
 {

@@ -11,7 +11,7 @@ using Android.Views;
 using Android.Widget;
 using HomeAutomation.DB.LINQ;
 using PELNOTOR.Common.BLL;
-using PELNOTOR.Mobile.Classes.LogTool;
+using PELNOTOR.Mobile.Classes;
 using NordaRex.Common.Administration.BLL;
 
 namespace PELNOTOR.Mobile

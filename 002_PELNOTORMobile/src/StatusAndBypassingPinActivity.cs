@@ -11,9 +11,6 @@ namespace PELNOTOR.Mobile
 	using Android.Views;
 	using Android.Widget;
 	using Mobile;
-	using Mobile.ADemonService;
-	using Mobile.EventArgs;
-	using Mobile.RCHelper;
 	using Mobile.Translations;
 	using Newtonsoft.Json;
 	using Android.Support.V7.App;

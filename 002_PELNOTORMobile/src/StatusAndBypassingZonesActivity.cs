@@ -12,8 +12,7 @@ using Android.Views;
 using Android.Widget;
 using HomeAutomation.DB.LINQ;
 using PELNOTOR.Common.BLL;
-using PELNOTOR.Mobile.Adapters;
-using PELNOTOR.Mobile.Classes.LogTool;
+using PELNOTOR.Mobile.Classes;
 using Newtonsoft.Json;
 using NordaRex.Common.Administration.BLL;
 

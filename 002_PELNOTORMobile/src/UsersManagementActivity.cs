@@ -14,10 +14,9 @@ using Android.Util;
 using Java.Lang;
 using HomeAutomation.Configuration;
 using PELNOTOR.Common.BLL;
-using PELNOTOR.Mobile.Classes.LogTool;
+using static PELNOTOR.Mobile.Classes.LogTool;
 using NordaRex.Common.Administration.BLL;
 using Environment = System.Environment;
-using Exception = PELNOTOR.Mobile.Classes.LogTool.Exception;
 
 
 namespace PELNOTOR.Mobile

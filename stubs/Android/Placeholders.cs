@@ -5,8 +5,6 @@ namespace Android.Locations { static class Placeholder { } }
 namespace Android.Text.Method { static class Placeholder { } }
 namespace Android.Webkit { static class Placeholder { } }
 namespace Java.Nio.FileNio { static class Placeholder { } }
-namespace AndroidHUD { static class Placeholder { } }
-namespace Xamarin.Controls { static class Placeholder { } }
 namespace Android.Support.V4.Widget { static class Placeholder { } }
 namespace Android.Text.Format { static class Placeholder { } }
 namespace Android.Text.Style { static class Placeholder { } }

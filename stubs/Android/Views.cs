@@ -1,4 +1,4 @@
-// Stand-in for Android.Views and Android.Views.InputMethods (Mono.Android): a view tree inflated from the app's layout XML, menus from its menu XML, events raised in code.
+// Stand-in for Android.Views, Android.Views.InputMethods and the platform ids Android.Resource (Mono.Android): a view tree inflated from the app's layout XML, menus from its menu XML, events raised in code.
 using System;
 using System.Collections.Generic;
 using System.IO;

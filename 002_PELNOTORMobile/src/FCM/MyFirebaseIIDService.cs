@@ -7,7 +7,6 @@ using Android.Telephony;
 using Android.Util;
 using Firebase.Iid;
 using PELNOTOR.Common.BLL;
-using PELNOTOR.Common.BLL.NordarexCommonAdministrationService;
 using PELNOTOR.Mobile.Translations;
 using NordaRex.Infrastructure.NotificationMessages.DAL;
 using System;

@@ -1,4 +1,5 @@
 using Android.App;
+using Gcm.Client;
 using Android.Content;
 using Android.Util;
 

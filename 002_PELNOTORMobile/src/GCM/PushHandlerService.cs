@@ -1,6 +1,7 @@
 using System;
 using System.ServiceModel;
 using Android.App;
+using Gcm.Client;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;

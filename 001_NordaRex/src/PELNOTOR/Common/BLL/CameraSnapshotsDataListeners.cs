@@ -32,14 +32,14 @@ namespace PELNOTOR.Common.BLL
 
         #region Members
 
-        public object CameraSnapshotBitmap;
+        public Bitmap CameraSnapshotBitmap;
 
         public Boolean DeleteSnapshotOnSuccess = false;
 
         public List<CameraSnapshotRequest> CameraSnapshots;
-        public List<Object> CameraSnapshotBitmaps;
+        public List<Bitmap> CameraSnapshotBitmaps;
 
-        public List<Object> CameraSnapshotVideoBitmaps;
+        public List<Bitmap> CameraSnapshotVideoBitmaps;
 
         public Object CameraSnapshotLock = new Object();
 
@@ -304,7 +304,7 @@ namespace PELNOTOR.Common.BLL
                             {
                                 CameraSnapshotCurrentIdx = 0;
                                 CameraSnapshots = new List<CameraSnapshotRequest>();
-                                CameraSnapshotBitmaps = new List<Object>();
+                                CameraSnapshotBitmaps = new List<Bitmap>();
                                 CameraSnapshots.Add(requestSnapshotRequest);
                                 CameraSnapshotBitmaps.Add(snapshotBitmap);
                             }
@@ -523,7 +523,7 @@ namespace PELNOTOR.Common.BLL
                         }
                         else
                         {
-                            CameraSnapshotVideoBitmaps = new List<Object>();
+                            CameraSnapshotVideoBitmaps = new List<Bitmap>();
                         }
 
                         foreach (String snapshotData64 in snapshotResponse.SnapshotsData64)
