@@ -290,7 +290,7 @@ namespace PELNOTOR.Mobile
                 {
                     if (e.Result != null)
                     {
-                        if (e.Result.ResponseState == ResponseStateEnum.SUCCESS)
+                        if (e.Result.ResponseState == ResponseStateEnum.OK)
                         {
                             // Tells ClientControllerTabsActivity to reload permissions and device
                             // data, then closes this screen.

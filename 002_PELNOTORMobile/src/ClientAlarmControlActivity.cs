@@ -337,7 +337,7 @@ namespace PELNOTOR.Mobile
                     return;
                 }
                 var newPrepaymentExpirationDate = e.Result.ExpirationTime;
-                if (e.Result.ResponseState == ResponseStateEnum.Success)
+                if (e.Result.ResponseState == ResponseStateEnum.OK)
                 {
                     NordarexCache nordarexCache = new NordarexCache();
 
@@ -476,7 +476,7 @@ namespace PELNOTOR.Mobile
         {
             RunOnUiThread(new Runnable(() =>
             {
-                if (e.Action == NotificationEventAction.Start)
+                if (e.Action == LocalNotificationAction.ShowNotification)
                 {
                     List<CustomNotification> creditNotifications = new List<CustomNotification>();
                     if (e.NotificationTypes.Contains(LocalNotificationType.LowCredits))
@@ -1567,10 +1567,10 @@ namespace PELNOTOR.Mobile
             if (externalDevice.Regime == 3 || externalDevice.Regime == 2 || externalDevice.Regime == 4)
             {
                 if (externalDevice != null	//ignore null.
-                    && externalDevice.DeviceState != ExternalDevice.DeviceStateEnum.Unknown)	// ignore device that are not armed, or disarmed.
+                    && externalDevice.DeviceState != ExternalDevice.DeviceStateEnum.NONE)	// ignore device that are not armed, or disarmed.
                 {
                     //if the state is armed - TurnDeviceOff.
-                    if (externalDevice.DeviceState == ExternalDevice.DeviceStateEnum.Armed && !string.IsNullOrEmpty(externalDevice.OffCommand))
+                    if (externalDevice.DeviceState == ExternalDevice.DeviceStateEnum.ON && !string.IsNullOrEmpty(externalDevice.OffCommand))
                     {
                         if (externalDevice.OffPINRequired != null && externalDevice.OffPINRequired.Value == true)
                         {
@@ -1588,7 +1588,7 @@ namespace PELNOTOR.Mobile
                         }
                     }
                     //if the state is disarmed - TurnDeviceOn.
-                    else if (externalDevice.DeviceState == ExternalDevice.DeviceStateEnum.Disarmed && !string.IsNullOrEmpty(externalDevice.OnCommand))
+                    else if (externalDevice.DeviceState == ExternalDevice.DeviceStateEnum.OFF && !string.IsNullOrEmpty(externalDevice.OnCommand))
                     {
                         if (externalDevice.OnPINRequired != null && externalDevice.OnPINRequired.Value == true)
                         {
@@ -1799,7 +1799,7 @@ namespace PELNOTOR.Mobile
             }
             AlarmIMEIUserNumber aIMEIUN = null;
 
-            desiredDeviceState = ExternalDevice.DeviceStateEnum.Armed;
+            desiredDeviceState = ExternalDevice.DeviceStateEnum.ON;
             //alarm zone
             if (ExternalDeviceAlarm.Regime == 1 || ExternalDeviceAlarm.Regime == 2 || ExternalDeviceAlarm.Regime == 4 || ExternalDeviceAlarm.Regime == 5)
             {
@@ -1952,7 +1952,7 @@ namespace PELNOTOR.Mobile
             }
             AlarmIMEIUserNumber aIMEIUN = null;
 
-            desiredDeviceState = ExternalDevice.DeviceStateEnum.Disarmed;
+            desiredDeviceState = ExternalDevice.DeviceStateEnum.OFF;
             //Manufacturer zone
             if (ExternalDeviceAlarm.Regime == 2 || ExternalDeviceAlarm.Regime == 4)
             {
@@ -2103,21 +2103,21 @@ namespace PELNOTOR.Mobile
             }
             if (ExternalDeviceAlarm.Regime == 3 || ExternalDeviceAlarm.Regime == 2 || ExternalDeviceAlarm.Regime == 4)
             {
-                if (desiredDeviceState == ExternalDevice.DeviceStateEnum.Disarmed)
+                if (desiredDeviceState == ExternalDevice.DeviceStateEnum.OFF)
                 {
-                    ExternalDeviceAlarm.DeviceState = ExternalDevice.DeviceStateEnum.Disarmed;
-                    ExternalDeviceAlarm.DeviceStateExt = ExternalDevice.DeviceStateExtEnum.DisarmedWithUnaffected;
+                    ExternalDeviceAlarm.DeviceState = ExternalDevice.DeviceStateEnum.OFF;
+                    ExternalDeviceAlarm.DeviceStateExt = ExternalDevice.DeviceStateExtEnum.RCAlarm_Disarmed;
                 }
                 else
                 {
-                    ExternalDeviceAlarm.DeviceState = ExternalDevice.DeviceStateEnum.Armed;
+                    ExternalDeviceAlarm.DeviceState = ExternalDevice.DeviceStateEnum.ON;
                     if (StayArmClicked)
                     {
-                        ExternalDeviceAlarm.DeviceStateExt = ExternalDevice.DeviceStateExtEnum.ArmedStay;
+                        ExternalDeviceAlarm.DeviceStateExt = ExternalDevice.DeviceStateExtEnum.RCAlarm_StayArmed;
                     }
                     else
                     {
-                        ExternalDeviceAlarm.DeviceStateExt = ExternalDevice.DeviceStateExtEnum.ArmedAway;
+                        ExternalDeviceAlarm.DeviceStateExt = ExternalDevice.DeviceStateExtEnum.RCAlarm_FullArmed;
                     }
                 }
             }
@@ -2144,7 +2144,7 @@ namespace PELNOTOR.Mobile
             }
             else
             {
-                ResponseState = (int)ResponseStateEnum.Success;
+                ResponseState = (int)ResponseStateEnum.OK;
             }
             // Cleared in place rather than replaced, so an adapter that already holds this list
             // sees it empty until rebuilt.
@@ -2224,7 +2224,7 @@ namespace PELNOTOR.Mobile
 
                         // In failover, only regime 3 and 4 rows whose state is Unknown are flagged
                         // as UnknownState.
-                        if (isDeviceInFailover && externalDevice.DeviceState == ExternalDevice.DeviceStateEnum.Unknown)
+                        if (isDeviceInFailover && externalDevice.DeviceState == ExternalDevice.DeviceStateEnum.NONE)
                         {
                             if (externalDevice.Regime == 3 || externalDevice.Regime == 4)
                             {
@@ -2524,7 +2524,7 @@ namespace PELNOTOR.Mobile
                     // hidden below.
                     if (!IsWaitArmDisarmToCompleteThreadStarted && IsWaitArmDisarmToCompleteStarted
                         && exDevice != null
-                        && exDevice.ExternalDevice.DeviceState != ExternalDevice.DeviceStateEnum.Unknown)
+                        && exDevice.ExternalDevice.DeviceState != ExternalDevice.DeviceStateEnum.NONE)
                     {
                         if (string.IsNullOrEmpty(DeviceKeybusMode) || DeviceKeybusMode == "NONE")
                         {
@@ -2849,13 +2849,13 @@ namespace PELNOTOR.Mobile
                         // failover when the partition is absent or its state is Unknown.
                         if (!isDeviceInFailover || foundExternalDevice != null &&
                             foundExternalDevice.ExternalDevice.DeviceState !=
-                            ExternalDevice.DeviceStateEnum.Unknown)
+                            ExternalDevice.DeviceStateEnum.NONE)
                         {
                             RunOnUiThread(new Runnable(() =>
                             {
                                 AlertDialog.Builder alert = new AlertDialog.Builder(this);
                                 alert.SetTitle(Language.text_error);
-                                if (desiredDeviceState == ExternalDevice.DeviceStateEnum.Armed)
+                                if (desiredDeviceState == ExternalDevice.DeviceStateEnum.ON)
                                 {
                                     alert.SetMessage(Language.error_could_not_arm);
                                 }
@@ -2878,14 +2878,14 @@ namespace PELNOTOR.Mobile
                         // the state Unknown. Convert.ToInt32 throws on a non-digit, and the catch
                         // below turns that into the generic sending error.
                         var armDisarmStatus = newAlarmPushEvent.Code.Substring(6, 1);
-                        ExternalDevice.DeviceStateEnum deviceStatus = ExternalDevice.DeviceStateEnum.Unknown;
+                        ExternalDevice.DeviceStateEnum deviceStatus = ExternalDevice.DeviceStateEnum.NONE;
                         if (Convert.ToInt32(armDisarmStatus) == 1)
                         {
-                            deviceStatus = ExternalDevice.DeviceStateEnum.Disarmed;
+                            deviceStatus = ExternalDevice.DeviceStateEnum.OFF;
                         }
                         else if (Convert.ToInt32(armDisarmStatus) == 3)
                         {
-                            deviceStatus = ExternalDevice.DeviceStateEnum.Armed;
+                            deviceStatus = ExternalDevice.DeviceStateEnum.ON;
                         }
                         // Despite the error title, this branch is the push-confirmed success case.
                         // It shows a warning-style message and then reloads the list.
@@ -2897,7 +2897,7 @@ namespace PELNOTOR.Mobile
                                 {
                                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
                                     alert.SetTitle(Language.text_error);
-                                    if (desiredDeviceState == ExternalDevice.DeviceStateEnum.Armed)
+                                    if (desiredDeviceState == ExternalDevice.DeviceStateEnum.ON)
                                     {
                                         alert.SetMessage(Language.text_arm_with_warning);
                                     }
@@ -2922,13 +2922,13 @@ namespace PELNOTOR.Mobile
                         {
                             if (!isDeviceInFailover || foundExternalDevice != null &&
                                 foundExternalDevice.ExternalDevice.DeviceState !=
-                                ExternalDevice.DeviceStateEnum.Unknown)
+                                ExternalDevice.DeviceStateEnum.NONE)
                             {
                                 RunOnUiThread(new Runnable(() =>
                                 {
                                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
                                     alert.SetTitle(Language.text_error);
-                                    if (desiredDeviceState == ExternalDevice.DeviceStateEnum.Armed)
+                                    if (desiredDeviceState == ExternalDevice.DeviceStateEnum.ON)
                                     {
                                         alert.SetMessage(
                                             Language.error_unexpected_response_could_not_arm);
@@ -3103,18 +3103,18 @@ namespace PELNOTOR.Mobile
         {
             if (ExternalDeviceExtendedList != null)
             {
-                if ((ResponseState & (int)ResponseStateEnum.Success) == (int)ResponseStateEnum.Success || NordarexCache.IsDeviceInFailOverState(ClientControllerTabsActivity.SelectedIMEI))
+                if ((ResponseState & (int)ResponseStateEnum.OK) == (int)ResponseStateEnum.OK || NordarexCache.IsDeviceInFailOverState(ClientControllerTabsActivity.SelectedIMEI))
                 {
                     UpdateExternalDeviceAdapter();
                 }
                 else if (showErrors)
                 {
                     var error = string.Empty;
-                    if ((ResponseState & (int)ResponseStateEnum.WrongUsernameOrPassword) == (int)ResponseStateEnum.WrongUsernameOrPassword)
+                    if ((ResponseState & (int)ResponseStateEnum.AuthenticationError) == (int)ResponseStateEnum.AuthenticationError)
                     {
                         error = Language.error_wrong_username_or_password;
                     }
-                    else if ((ResponseState & (int)ResponseStateEnum.NotConnected) == (int)ResponseStateEnum.NotConnected)
+                    else if ((ResponseState & (int)ResponseStateEnum.ConnectionError) == (int)ResponseStateEnum.ConnectionError)
                     {
                         error = Language.error_device_is_not_connected;
                     }
@@ -3122,7 +3122,7 @@ namespace PELNOTOR.Mobile
                     {
                         error = Language.error_communication_error;
                     }
-                    else if ((ResponseState & (int)ResponseStateEnum.ConfigurationIssue) == (int)ResponseStateEnum.ConfigurationIssue)
+                    else if ((ResponseState & (int)ResponseStateEnum.DeviceDataError) == (int)ResponseStateEnum.DeviceDataError)
                     {
                         error = Language.error_configuration_error;
                     }

@@ -181,78 +181,78 @@ namespace PELNOTOR.Mobile
 
                         switch (selectedValue)
                         {
-                            case (int)AlarmSettingsMenu.ChangeLoginPassword:
+                            case (int)SettingsTypes.UserSettings:
 
                                 activityIntent = new Intent(this,
                                     typeof(UserSettingsPasswordActivity));
                                 // Both password cases open the same activity, and only this extra
                                 // tells it which password is being changed.
-                                activityIntent.PutExtra("ReturnActivityType", (int)Screens.LoginPassword);
+                                activityIntent.PutExtra("ReturnActivityType", (int)ReturnActivityTypesEnum.UserSettingsPasswordActivity);
                                 StartActivity(activityIntent);
                                 break;
 
-                            case (int)AlarmSettingsMenu.ChangeRemoteSetupPassword:
+                            case (int)SettingsTypes.RemoteArmDisarm:
 
                                 activityIntent = new Intent(this,
                                     typeof(UserSettingsPasswordActivity));
-                                activityIntent.PutExtra("ReturnActivityType", (int)Screens.RemoteSetupPassword);
+                                activityIntent.PutExtra("ReturnActivityType", (int)ReturnActivityTypesEnum.RemoteArmDisarmActivity);
                                 StartActivity(activityIntent);
                                 break;
 
-                            case (int)AlarmSettingsMenu.ChangeNotificationSettings:
+                            case (int)SettingsTypes.NotificationLevels:
 
                                 activityIntent = new Intent(this,
                                     typeof(ClientNotificationLevelTypesActivity));
                                 StartActivity(activityIntent);
                                 break;
 
-                            case (int)AlarmSettingsMenu.ChangeNotificationChannelsSettings:
+                            case (int)SettingsTypes.NotificationChannels:
 
                                 activityIntent = new Intent(this,
                                     typeof(ClientNotificationChannelsActivity));
                                 StartActivity(activityIntent);
                                 break;
 
-                            case (int)AlarmSettingsMenu.Credits:
+                            case (int)SettingsTypes.Credits:
 
                                 activityIntent = new Intent(this,
                                     typeof(CreditsActivity));
                                 StartActivity(activityIntent);
                                 break;
 
-                            case (int)AlarmSettingsMenu.TransactionHistory:
+                            case (int)SettingsTypes.CreditHistory:
 
                                 activityIntent = new Intent(this,
                                     typeof(TransactionHistoryActivity));
                                 StartActivity(activityIntent);
                                 break;
 
-                            case (int)AlarmSettingsMenu.DeviceDiagnostics:
+                            case (int)SettingsTypes.DeviceDiagnostics:
 
                                 activityIntent = new Intent(this, typeof(DeviceDiagnosticsActivity));
                                 StartActivity(activityIntent);
                                 break;
 
-                            case (int)AlarmSettingsMenu.UsersManagement:
+                            case (int)SettingsTypes.UsersManagement:
 
                                 activityIntent = new Intent(this, typeof(UsersManagementActivity));
                                 StartActivity(activityIntent);
                                 break;
 
-                            case (int)AlarmSettingsMenu.AddNewController:
+                            case (int)SettingsTypes.AddNewController:
 
                                 activityIntent = new Intent(this, typeof(AddNewControllerActivity));
                                 StartActivity(activityIntent);
                                 break;
 
                             // The gate control entry opens the labels screen.
-                            case (int)AlarmSettingsMenu.GateControl:
+                            case (int)SettingsTypes.Labels:
 
                                 activityIntent = new Intent(this, typeof(LabelsActivity));
                                 StartActivity(activityIntent);
                                 break;
 
-                            case (int)AlarmSettingsMenu.Vouchers:
+                            case (int)SettingsTypes.Vouchers:
 
                                 activityIntent = new Intent(this, typeof(VoucherFillActivity));
                                 StartActivity(activityIntent);

@@ -213,10 +213,10 @@ namespace PELNOTOR.Mobile
                         
                         DeviceStatusesRequest req = new DeviceStatusesRequest() { IMEI = currentSelectedImei, RequestMask = (int)DeviceRequestMaskEnum.LatestDeviceStatus, DeviceRequestMaskEnum = DeviceRequestMaskEnum.LatestDeviceStatus };
                         client.GetDeviceStatusesAsync(
-                            username: ClientPreferences.GetUserName(this.ApplicationContext),
-                            password: ClientPreferences.GetPassword(this.ApplicationContext),
-                            callRtls: true,
-                            request: req);
+                            loginUserName: ClientPreferences.GetUserName(this.ApplicationContext),
+                            loginPassword: ClientPreferences.GetPassword(this.ApplicationContext),
+                            haAuthentication: true,
+                            deviceStatusesRequest: req);
                         #endregion
                     }
                     #endregion
@@ -228,10 +228,10 @@ namespace PELNOTOR.Mobile
                         
                         DeviceStatusesRequest req = new DeviceStatusesRequest() { IMEI = currentSelectedImei, RequestMask = (int)DeviceRequestMaskEnum.LatestDeviceStatus, DeviceRequestMaskEnum = DeviceRequestMaskEnum.LatestDeviceStatus };
                         client.GetDeviceStatusesAsync(
-                            username: ClientPreferences.GetUserName(this.ApplicationContext),
-                            password: ClientPreferences.GetPassword(this.ApplicationContext),
-                            callRtls: true,
-                            request: req);
+                            loginUserName: ClientPreferences.GetUserName(this.ApplicationContext),
+                            loginPassword: ClientPreferences.GetPassword(this.ApplicationContext),
+                            haAuthentication: true,
+                            deviceStatusesRequest: req);
                     }
                     #endregion
                     #region it hasnt expired and its not about to expire soon, clear list if it isnt cleared already
@@ -266,7 +266,7 @@ namespace PELNOTOR.Mobile
                 DateTime? prepaymentExpirationDate = e.Result.ExpirationTime;
 
                 #region Response OK
-                if (e.Result.ResponseState == ResponseStateEnum.Ok)
+                if (e.Result.ResponseState == ResponseStateEnum.OK)
                 {
                     #region if prepayment date has changed, update it
                     NordarexCache nordaRexCache = new NordarexCache(false);
@@ -397,7 +397,7 @@ namespace PELNOTOR.Mobile
         private void notificationManager_OnTriggerNotification(NotificationEventArgs e)
         {
             RunOnUiThread(() => {
-                if (e.Action == NotificationAction.Add)
+                if (e.Action == LocalNotificationAction.ShowNotification)
                 {
                     List<CustomNotification> items = new List<CustomNotification>();
                     if (e.NotificationTypes.Contains(LocalNotificationType.LowCredits))

@@ -24,9 +24,9 @@ namespace PELNOTOR.Mobile
         /// <summary>
         /// Public and shared with the caller; edits show at the next refresh.
         /// </summary>
-        public List<MenuSetting> MenuSettingList;
+        public List<ClientControllerTabsActivity.MenuSetting> MenuSettingList;
 
-        public ClientControllerTabsMenuSettingsAdapter(Activity activity, List<MenuSetting> menuSettingList)
+        public ClientControllerTabsMenuSettingsAdapter(Activity activity, List<ClientControllerTabsActivity.MenuSetting> menuSettingList)
         {
             _activity = activity;
             MenuSettingList = menuSettingList;

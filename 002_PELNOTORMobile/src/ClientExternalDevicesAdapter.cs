@@ -68,7 +68,7 @@ namespace PELNOTOR.Mobile
                 // This code treats bit value 4 of the partition troubles mask as panic. Panic and
                 // the Alarm extended state both switch the row into cancel-button mode.
                 var inPanicPartITrouble = (externalDeviceExtended.ExternalDevice.PartitionTroublesMask & 4) != 0;
-                var inAlarmPartIAlarm = externalDeviceExtended.ExternalDevice.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.Alarm;
+                var inAlarmPartIAlarm = externalDeviceExtended.ExternalDevice.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.RCAlarm_InAlarm;
 
                 if (inPanicPartITrouble || inAlarmPartIAlarm)
                     isNotReadyOrTroubles = true;
@@ -153,7 +153,7 @@ namespace PELNOTOR.Mobile
                             }
                         }
 
-                        if (externalDeviceExtended.ExternalDevice.DeviceState != ExternalDevice.DeviceStateEnum.Disconnected)
+                        if (externalDeviceExtended.ExternalDevice.DeviceState != ExternalDevice.DeviceStateEnum.NONE)
                         {
                             // The zone info icon needs three things: the permission flag, a
                             // non-null zone list and at least one zone. Otherwise it stays hidden.
@@ -171,7 +171,7 @@ namespace PELNOTOR.Mobile
                                 ImageViewAlarmControlStateInformation.Visibility = ViewStates.Gone;
                             }
 
-                            if (externalDeviceExtended.ExternalDevice.DeviceState == ExternalDevice.DeviceStateEnum.Disarmed)
+                            if (externalDeviceExtended.ExternalDevice.DeviceState == ExternalDevice.DeviceStateEnum.OFF)
                             {
                                 var appLabel = Mobile.ClientPreferences.GetApplicationLabel(_activity.ApplicationContext, _activity.ApplicationInfo);
                                 // The disarmed and armed images pick a variant drawable when the
@@ -215,10 +215,10 @@ namespace PELNOTOR.Mobile
                                     {
                                         TextViewAlarmControlState.Text = GetDisarmedStatusLabel();
                                     }
-                                    else if (externalDeviceExtended.ExternalDevice.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.ReadyToArm)
+                                    else if (externalDeviceExtended.ExternalDevice.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.RCAlarm_NotReady)
                                     {
-                                        // The not-ready suffix is appended when DeviceStateExt
-                                        // equals ReadyToArm, as the code is written.
+                                        // The not-ready suffix is appended when the partition is
+                                        // not ready to arm.
                                         TextViewAlarmControlState.Text = GetDisarmedStatusLabel() + " " + Translations.Language.text_not_ready_addition;
                                     }
                                     else
@@ -227,7 +227,7 @@ namespace PELNOTOR.Mobile
                                     }
                                 }
                             }
-                            else if (externalDeviceExtended.ExternalDevice.DeviceState == ExternalDevice.DeviceStateEnum.Armed)
+                            else if (externalDeviceExtended.ExternalDevice.DeviceState == ExternalDevice.DeviceStateEnum.ON)
                             {
                                 var appLabel = Mobile.ClientPreferences.GetApplicationLabel(_activity.ApplicationContext, _activity.ApplicationInfo);
                                 if (appLabel.Equals("Jalvedex Remote App"))
@@ -259,11 +259,11 @@ namespace PELNOTOR.Mobile
                                     {
                                         TextViewAlarmControlState.Text = GetArmedStatusLabel();
                                     }
-                                    else if (externalDeviceExtended.ExternalDevice.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.Stayed)
+                                    else if (externalDeviceExtended.ExternalDevice.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.RCAlarm_StayArmed)
                                     {
                                         TextViewAlarmControlState.Text = GetStayArmedStatusLabel();
                                     }
-                                    else if (externalDeviceExtended.ExternalDevice.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.Arming)
+                                    else if (externalDeviceExtended.ExternalDevice.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.RCAlarm_WaitExitTime)
                                     {
                                         TextViewAlarmControlState.Text = Translations.Language.text_arming;
                                     }
@@ -361,11 +361,11 @@ namespace PELNOTOR.Mobile
                         if (externalDeviceExtended.ExternalDevice.Regime == 2)
                         {
                             ImageViewCustomActionState.Enabled = true;
-                            if (externalDeviceExtended.ExternalDevice.DeviceState == ExternalDevice.DeviceStateEnum.On)
+                            if (externalDeviceExtended.ExternalDevice.DeviceState == ExternalDevice.DeviceStateEnum.ON)
                             {
                                 ImageViewCustomActionState.SetImageResource(Resource.Drawable.image_button_on);
                             }
-                            else if (externalDeviceExtended.ExternalDevice.DeviceState == ExternalDevice.DeviceStateEnum.Off)
+                            else if (externalDeviceExtended.ExternalDevice.DeviceState == ExternalDevice.DeviceStateEnum.OFF)
                             {
                                 ImageViewCustomActionState.SetImageResource(Resource.Drawable.image_button_off);
                             }
@@ -458,7 +458,7 @@ namespace PELNOTOR.Mobile
                     alarmControlState.Text = GetArmedStatusLabel() + " " + Translations.Language.text_panic_addition;
                     buttonAlarmControlArmDisarm.Text = GetDisarmButtonLabel();
                     
-                    if ((externalDeviceExtended?.ExternalDevice?.DeviceStateExt) ==  ExternalDevice.DeviceStateExtEnum.Stayed)
+                    if ((externalDeviceExtended?.ExternalDevice?.DeviceStateExt) ==  ExternalDevice.DeviceStateExtEnum.RCAlarm_StayArmed)
                         alarmControlState.Text = GetStayArmedStatusLabel() + " " + Translations.Language.text_panic_addition;
                 }
                 else
@@ -553,14 +553,14 @@ namespace PELNOTOR.Mobile
             var returnValue = false;
 
             if (externalDevice.ZonesInfo != null)
-                returnValue = externalDevice.ZonesInfo.Any(x => x.ZoneState == ZoneInfo.ZoneStateEnum.Bypassed);
+                returnValue = externalDevice.ZonesInfo.Any(x => x.ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED);
 
             return returnValue;
         }
 
         bool IsStayArmStatusAllowed(ExternalDeviceExtended externalDeviceExtended)
         {
-            if (!string.IsNullOrEmpty(externalDeviceExtended.ExternalDevice.OnStayCommand) && externalDeviceExtended.ExternalDevice.DeviceState == ExternalDevice.DeviceStateEnum.Disarmed)
+            if (!string.IsNullOrEmpty(externalDeviceExtended.ExternalDevice.OnStayCommand) && externalDeviceExtended.ExternalDevice.DeviceState == ExternalDevice.DeviceStateEnum.OFF)
                 return true;
 
             return false;
@@ -579,7 +579,7 @@ namespace PELNOTOR.Mobile
             var layoutZonesRFSXInputZonesFourthLine = view.FindViewById<LinearLayout>(Resource.Id.LinearLayoutZonesRFSXInputZonesFourthLine);
             var latestLayout = new LinearLayout(view.Context);
             var isMoreZonesThanFitOnDisplay = false;
-            var zoneStateForMoreZones = ZoneInfo.ZoneStateEnum.Normal;
+            var zoneStateForMoreZones = ZoneInfo.ZoneStateEnum.ZONESTATE_CLOSED;
 
             //Initialize and fill-in List with zone info in case no information was passed
             var zonesInfoList = new List<ZoneInfo>();
@@ -625,20 +625,20 @@ namespace PELNOTOR.Mobile
                             // colour of the "..." marker.
                             isMoreZonesThanFitOnDisplay = true;
 
-							if (zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.InAlarm ||
-                                zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.InTrouble ||
-                                zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.Open ||
-                                zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.OpenOnStayArm)
+							if (zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_IN_ALARM ||
+                                zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_TAMPERED ||
+                                zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_VIOLATED ||
+                                zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_VIOLATED)
                             {
                                 // The first alarm-like overflow zone wins and stops the scan. A
                                 // bypassed zone only sets yellow, and a later alarm-like zone can
                                 // still override it.
-                                zoneStateForMoreZones = ZoneInfo.ZoneStateEnum.InAlarm;
+                                zoneStateForMoreZones = ZoneInfo.ZoneStateEnum.ZONESTATE_IN_ALARM;
                                 break;
                             }
-                            else if (zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.Bypassed)
+                            else if (zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED)
                             {
-                                zoneStateForMoreZones = ZoneInfo.ZoneStateEnum.Bypassed;
+                                zoneStateForMoreZones = ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED;
                             }
                         }
                     }
@@ -671,17 +671,17 @@ namespace PELNOTOR.Mobile
                             // 20 zones shows 16 numbers plus "...".
                             isMoreZonesThanFitOnDisplay = true;
 
-                            if (zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.InAlarm ||
-                                zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.InTrouble ||
-                                zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.Open ||
-                                zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.OpenOnStayArm)
+                            if (zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_IN_ALARM ||
+                                zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_TAMPERED ||
+                                zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_VIOLATED ||
+                                zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_VIOLATED)
                             {
-                                zoneStateForMoreZones = ZoneInfo.ZoneStateEnum.InAlarm;
+                                zoneStateForMoreZones = ZoneInfo.ZoneStateEnum.ZONESTATE_IN_ALARM;
                                 break;
                             }
-                            else if (zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.Bypassed)
+                            else if (zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED)
                             {
-                                zoneStateForMoreZones = ZoneInfo.ZoneStateEnum.Bypassed;
+                                zoneStateForMoreZones = ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED;
                             }
                         }
                     }
@@ -721,16 +721,15 @@ namespace PELNOTOR.Mobile
 
             switch (zoneState)
             {
-                case ZoneInfo.ZoneStateEnum.Normal:
+                case ZoneInfo.ZoneStateEnum.ZONESTATE_CLOSED:
                     textViewForZone.SetTextColor(new Android.Graphics.Color(51, 191, 87));//Returned to normal--Green
                     break;
-                case ZoneInfo.ZoneStateEnum.InAlarm:
-                case ZoneInfo.ZoneStateEnum.Open:
-                case ZoneInfo.ZoneStateEnum.OpenOnStayArm:
-                case ZoneInfo.ZoneStateEnum.InTrouble:
+                case ZoneInfo.ZoneStateEnum.ZONESTATE_IN_ALARM:
+                case ZoneInfo.ZoneStateEnum.ZONESTATE_VIOLATED:
+                case ZoneInfo.ZoneStateEnum.ZONESTATE_TAMPERED:
                     textViewForZone.SetTextColor(new Android.Graphics.Color(179, 32, 23));//Red--ALARM
                     break;
-                case ZoneInfo.ZoneStateEnum.Bypassed:
+                case ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED:
                     textViewForZone.SetTextColor(new Android.Graphics.Color(249, 169, 11));//Yellow--Bypassed
                     break;
                 // States without a colour, such as unknown values, are added but hidden.

@@ -1132,7 +1132,7 @@ namespace PELNOTOR.Mobile
                 backupCheckbox.Visibility = ViewStates.Visible;
 
                 // Tests the MobilePhone flag in the bit mask stored for this device.
-                if ((ClientPreferences.GetChannelTypesMask(ApplicationContext, CommonAdministrationClient.IMEI) & PELNOTOR.Common.BLL.ChannelTypes.MobilePhone) == PELNOTOR.Common.BLL.ChannelTypes.MobilePhone)
+                if ((ClientPreferences.GetChannelTypesMask(ApplicationContext, CommonAdministrationClient.IMEI) & (int)ChannelTypesEnum.MobilePhone) == (int)ChannelTypesEnum.MobilePhone)
                 {
                     backupCheckboxLayout.Visibility = ViewStates.Visible;
                     tvPhonenumber.Visibility = checkBoxSMSBackup.Checked ? ViewStates.Visible : ViewStates.Gone;

@@ -190,7 +190,7 @@ namespace PELNOTOR.Mobile
 
                 // A failed response keeps the adapter already in place and shows an error chosen
                 // from the response state.
-                if (responseState == ResponseStateEnum.Ok && ListViewNotificationChannels != null)
+                if (responseState == ResponseStateEnum.OK && ListViewNotificationChannels != null)
                 {
                     this.IClientNotificationChannelsAdapter = new ClientNotificationChannelsAdapter(this, AlarmSettingsListeners.Instance.NotificationChannelsList, responseState);
                     ListViewNotificationChannels.Adapter = this.IClientNotificationChannelsAdapter;
@@ -200,11 +200,11 @@ namespace PELNOTOR.Mobile
                 {
                     // Mostrar cartel de error!!!
                     String lError = string.Empty;
-                    if (responseState == ResponseStateEnum.CommunicationsError)
+                    if (responseState == ResponseStateEnum.CommunicationError)
                     {
                         lError = Translations.Language.error_communication_error;
                     }
-                    else if (responseState == ResponseStateEnum.ServerError)
+                    else if (responseState == ResponseStateEnum.ExceptionError)
                     {
                         lError = Translations.Language.error_server_error;
                     }

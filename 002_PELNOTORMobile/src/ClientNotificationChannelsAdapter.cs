@@ -111,9 +111,9 @@ namespace PELNOTOR.Mobile
                                          : NotificationChannelsList[position].Address;
                     textViewType.Text = GetNotificationChanelDesc((NotificationTypeEnum)this.NotificationChannelsList[position].Type);
 
-                    imageViewDelete.Enabled = this.LastResponseState == ResponseStateEnum.Ok;
+                    imageViewDelete.Enabled = this.LastResponseState == ResponseStateEnum.OK;
 
-                    if (this.LastResponseState == ResponseStateEnum.Ok)
+                    if (this.LastResponseState == ResponseStateEnum.OK)
                     {
                         // The click handler is attached only when the row is first inflated. A
                         // recycled row keeps the handler it got then, including the position

@@ -102,7 +102,7 @@ namespace PELNOTOR.Mobile
                                             // The progress dialog is hidden only on success; on
                                             // any other state the error alert appears with the
                                             // dialog still up.
-                                            if (e.Result.ResponseState == ResponseStateEnum.Completed)
+                                            if (e.Result.ResponseState == ResponseStateEnum.OK)
                                             {
                                                 progressDialog.Hide();
 
@@ -242,7 +242,7 @@ namespace PELNOTOR.Mobile
                                         {
                                             HideProgressDialog();
 
-                                            if (responseState == ResponseStateEnum.Completed && ListViewNotificationLevelTypes != null)
+                                            if (responseState == ResponseStateEnum.OK && ListViewNotificationLevelTypes != null)
                                             {
                                                 // On a completed response this needs an adapter
                                                 // already built by a previous load.
@@ -254,11 +254,11 @@ namespace PELNOTOR.Mobile
                                             {
                                                 var errorMessage = string.Empty;
 
-                                                if (responseState == ResponseStateEnum.InterfaceError)
+                                                if (responseState == ResponseStateEnum.HACommunicationError)
                                                 {
                                                     errorMessage = Language.error_communication_error;
                                                 }
-                                                else if (responseState == ResponseStateEnum.NetworkError)
+                                                else if (responseState == ResponseStateEnum.CommunicationError)
                                                 {
                                                     errorMessage = Language.error_server_error;
                                                 }

@@ -376,7 +376,7 @@ namespace PELNOTOR.Mobile
         {
             RunOnUiThread(() =>
             {
-                if (e.Action == NotificationAction.Show)
+                if (e.Action == LocalNotificationAction.ShowNotification)
                 {
                     var notifications = new List<CustomNotification>();
                     if (e.NotificationTypes.Contains(LocalNotificationType.LowCredits))

@@ -187,7 +187,7 @@ namespace PELNOTOR.Mobile
 			this.RunOnUiThread(new Java.Lang.Runnable(() =>
 			{
 				HideProgressDialog();
-				if (responseState == ResponseStateEnum.SUCCESS && ListViewUsersZonesPartitions != null)
+				if (responseState == ResponseStateEnum.OK && ListViewUsersZonesPartitions != null)
 				{
 					int type = Intent.GetIntExtra("UserZonePartitionType", (int)UserZonePartitionEnum.Zone);
 					// A new adapter is built so filtering by type and the enabled state of delete
@@ -199,11 +199,11 @@ namespace PELNOTOR.Mobile
 				else
 				{
 					string briefMessage = string.Empty;
-					if (responseState == ResponseStateEnum.DESERIALIZE_DATA_INVALID_DATA)
+					if (responseState == ResponseStateEnum.IncomingDataError)
 					{
 						briefMessage = Language.error_communication_error;
 					}
-					else if (responseState == ResponseStateEnum.COMMUNICATION_ERROR)
+					else if (responseState == ResponseStateEnum.CommunicationError)
 					{
 						briefMessage = Language.error_server_error;
 					}

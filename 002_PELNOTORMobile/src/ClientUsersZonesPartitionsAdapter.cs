@@ -106,13 +106,13 @@ namespace PELNOTOR.Mobile
 					
 					// Delete is enabled only when the last load succeeded, so stale data cannot be
 					// deleted.
-					imgDeleteZonePartition.Enabled = (this.LastResponseState == ResponseStateEnum.SUCCESS);
+					imgDeleteZonePartition.Enabled = (this.LastResponseState == ResponseStateEnum.OK);
 					// The position is stored in the tag because recycled views keep their first
 					// click handler; the handler reads the current tag.
 					imgDeleteZonePartition.Tag = position;
 					// The handler is attached only to freshly inflated views, so recycling never
 					// stacks duplicate handlers.
-					if (this.LastResponseState == ResponseStateEnum.SUCCESS && convertView == null)
+					if (this.LastResponseState == ResponseStateEnum.OK && convertView == null)
 					{
 						imgDeleteZonePartition.Click += delegate (object sender, EventArgs e)
 						{

@@ -108,7 +108,7 @@ namespace PELNOTOR.Mobile
         // to loading packets; only the list contents are skipped.
         void creditsListener_OnGetPriceList(GetPaymentPriceListsCompletedEventArgs e)
         {
-            if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.Ok)
+            if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.OK)
             {
                 List<string> prices = new List<string>();
                 if (e.Result.PaymentPriceLists != null)
@@ -155,7 +155,7 @@ namespace PELNOTOR.Mobile
 
         void creditsListener_OnGetPackets(GetPaymentPacketsCompletedEventArgs e)
         {
-            if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.Ok)
+            if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.OK)
             {
                 // UI changes are posted to the UI thread because the callback may arrive on
                 // another thread.
@@ -168,9 +168,9 @@ namespace PELNOTOR.Mobile
                         {
                             // Credits are cast to int for the title, so a fractional credit count
                             // is truncated, e.g. 10.9 shows as "10 credits".
-                            creditOffers.Add(new CreditOfferItems() { Price = paymentPacket.Price, Title = ((int)paymentPacket.Credits).ToString() + " " + PELNOTOR.Mobile.Translations.Language.text_credits, Credits = (int)paymentPacket.Credits, Currency = paymentPacket.Currency});
+                            creditOffers.Add(new CreditOfferItems() { Price = (double)paymentPacket.Price, Title = ((int)paymentPacket.Credits).ToString() + " " + PELNOTOR.Mobile.Translations.Language.text_credits, Credits = (int)paymentPacket.Credits, Currency = paymentPacket.Currency});
 
-                            creditsItems.Add(new CreditsItems() {  creditOfferItems = new CreditOfferItems() { Price = paymentPacket.Price, Title = ((int)paymentPacket.Credits).ToString() + " " + PELNOTOR.Mobile.Translations.Language.text_credits, Credits = (int)paymentPacket.Credits, Currency = paymentPacket.Currency}, PriceListItem = null});
+                            creditsItems.Add(new CreditsItems() {  creditOfferItems = new CreditOfferItems() { Price = (double)paymentPacket.Price, Title = ((int)paymentPacket.Credits).ToString() + " " + PELNOTOR.Mobile.Translations.Language.text_credits, Credits = (int)paymentPacket.Credits, Currency = paymentPacket.Currency}, PriceListItem = null});
                         }
                     }
 
@@ -228,7 +228,7 @@ namespace PELNOTOR.Mobile
         // A non-Ok response leaves the balance and due date as they were.
         void creditsListener_OnGetUserCredits(GetUserCreditAndSubscriptionsCompletedEventArgs e)
         {
-            if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.Ok)
+            if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.OK)
             {
                 this.RunOnUiThread(() =>
                     {

@@ -108,7 +108,7 @@ namespace PELNOTOR.Mobile
                     (_activity as ClientSnapshotsListViewActivity).OpenCreditsActivity();
                 }
             }
-            else if (customNotification.Type == CustomNotificationType.Voucher)
+            else if (customNotification.Type == CustomNotificationType.Vouchers)
             {
                 if (_activity is ClientAlarmControlActivity)
                 {

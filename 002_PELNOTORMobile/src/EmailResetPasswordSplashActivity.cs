@@ -12,7 +12,6 @@ using PELNOTOR.Mobile;
 using NordaRex.Common.Administration.BLL;
 using PELNOTOR.Mobile.Classes;
 using PELNOTOR.Common.BLL;
-using PELNOTOR.Mobile.Classes;
 using Android.Support.V4.App;
 using SQLite;
 

@@ -302,7 +302,7 @@ namespace PELNOTOR.Mobile
             {
                 if (e.Result != null)
                 {
-                    if (e.Result.ResponseState == ResponseStateEnum.Success)
+                    if (e.Result.ResponseState == ResponseStateEnum.OK)
                     {
                         if (e.Result.AlarmZoneUserGroupPartitions != null)
                         {

@@ -198,7 +198,7 @@ namespace PELNOTOR.Mobile
 
                 // Counts outputs set up for stay mode with a stay command; all remaining outputs
                 // count as full-arm ones.
-                int _countOfStayExitConfiguredOutputs = _listofwXternalDevices.Count(x => !string.IsNullOrEmpty(x.ExternalDevice.OnStayCommand) && x.ExternalDevice.DeviceState == ExternalDevice.DeviceStateEnum.StayMode);
+                int _countOfStayExitConfiguredOutputs = _listofwXternalDevices.Count(x => !string.IsNullOrEmpty(x.ExternalDevice.OnStayCommand) && x.ExternalDevice.DeviceState == ExternalDevice.DeviceStateEnum.STAYON);
 
                 int _countOfFullArmConfiguredOutputs = _listofwXternalDevices.Count() - _countOfStayExitConfiguredOutputs;
 
@@ -274,7 +274,7 @@ namespace PELNOTOR.Mobile
                             ExternalDeviceExtended _externalDeviceExtended = new ExternalDeviceExtended();
                             _externalDeviceExtended.ExternalDevice = _device;
 
-                            if (_isDeviceInFailOver && _device.DeviceState == ExternalDevice.DeviceStateEnum.Unknown)
+                            if (_isDeviceInFailOver && _device.DeviceState == ExternalDevice.DeviceStateEnum.NONE)
                             {
                                 if (_device.Regime == (int)RegimeValues.UNKNOWN || _device.Regime == (int)RegimeValues.Virtual)
                                 {

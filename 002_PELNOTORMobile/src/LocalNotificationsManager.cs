@@ -52,7 +52,7 @@ namespace PELNOTOR.Mobile
         {
             try
             {
-                if (e.Result.ResponseState == ResponseStateEnum.Success && e.Result.UserCreditAndSubscriptions.UserCredit != null)
+                if (e.Result.ResponseState == ResponseStateEnum.OK && e.Result.UserCreditAndSubscriptions.UserCredit != null)
                 {
                     userCredits = e.Result.UserCreditAndSubscriptions;
 
@@ -73,15 +73,15 @@ namespace PELNOTOR.Mobile
                         DateTime expirationDate = userCredits.ControllerSubscriptions[0].LastSubscription;
                         switch (userCredits.ControllerSubscriptions[0].SubscriptionTypeEnum)
                         {
-                            case SubscriptionTypeEnum.Day:
+                            case SubscriptionTypeEnum.Weekly:
                                 expirationDate.AddDays(7);
                                 break;
 
-                            case SubscriptionTypeEnum.Month:
+                            case SubscriptionTypeEnum.Monthly:
                                 expirationDate.AddMonths(1);
                                 break;
 
-                            case SubscriptionTypeEnum.Year:
+                            case SubscriptionTypeEnum.Yearly:
                                 expirationDate.AddYears(1);
                                 break;
                         }

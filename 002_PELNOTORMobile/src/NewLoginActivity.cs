@@ -964,7 +964,7 @@ namespace PELNOTOR.Mobile
                     }));
 
                     NordaRex.Common.Administration.BLL.HAUserSettingsResponse serverResponse = e.Result;
-                    if (serverResponse != null && serverResponse.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.Success)
+                    if (serverResponse != null && serverResponse.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.OK)
                     {
                         if (NordarexCache.AddUserSettings(serverResponse.HAUserSettings))
                         {
@@ -1034,7 +1034,7 @@ namespace PELNOTOR.Mobile
                             return;
                         }
                     }
-                    else if (serverResponse != null && serverResponse.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.InvalidLoginCredentials)
+                    else if (serverResponse != null && serverResponse.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.AuthenticationError)
                     {
                         RunOnUiThread(new Java.Lang.Runnable(() =>
                         {
@@ -1154,7 +1154,7 @@ namespace PELNOTOR.Mobile
 
             try
             {
-                if (e.Result != null && e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.Success)
+                if (e.Result != null && e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.OK)
                 {
                     ClientPreferences.SetSystemSettingsRequestedDate(this.ApplicationContext, DateTime.Now.Ticks);
                 }
@@ -1546,7 +1546,7 @@ namespace PELNOTOR.Mobile
                             HideProgressDialog();
                         }));
 
-                        if (result != null && result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.Success)
+                        if (result != null && result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.OK)
                         {
                             if (NordarexCache.AddUserSettings(result.HAUserSettings))
                             {
@@ -1616,7 +1616,7 @@ namespace PELNOTOR.Mobile
                                 return;
                             }
                         }
-                        else if (result != null && result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.InvalidLoginCredentials)
+                        else if (result != null && result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.AuthenticationError)
                         {
                             this.RunOnUiThread(new Java.Lang.Runnable(() =>
                             {

@@ -37,7 +37,7 @@ namespace PELNOTOR.Mobile
         /// Passing false skips opening the database, which the static helpers use when they only
         /// need the binary files; db then stays null and every ringtone method becomes a no-op.
         /// </summary>
-        public NordarexCache(bool loadSQL)
+        public NordarexCache(bool loadSQL = false)
         {
             lock (LockObject)
             {

@@ -38,7 +38,7 @@ namespace PELNOTOR.Mobile
 
             NotificationChannels.Clear();
 
-            int lChannelTypesMask = ClientPreferences.GetChannelTypesMask(_activity.ApplicationContext, CommonAdministrationClient.IMEI);
+            int lChannelTypesMask = ClientPreferences.GetChannelTypesMask(_activity.ApplicationContext, PELNOTOR.Common.BLL.CommonAdministrationClient.IMEI);
 
             // Here is where it is determined if you have Push, Email or SMS
 

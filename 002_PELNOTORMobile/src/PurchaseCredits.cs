@@ -88,7 +88,7 @@ namespace PELNOTOR.Mobile
         /// </summary>
         private void creditsListener_OnGetPriceList(GetPaymentPriceListsCompletedEventArgs e)
         {
-            if (e.Result.ResponseState == ResponseStateEnum.Success)
+            if (e.Result.ResponseState == ResponseStateEnum.OK)
             {
                 RunOnUiThread(() =>
                 {

@@ -765,7 +765,7 @@ namespace PELNOTOR.Mobile
                    builder.SetPositiveButton(PELNOTOR.Mobile.Translations.Language.text_ok, (sender1, e1) => { });
                    builder.Show();
                }
-               else if (allowRemoteAccessUserResponse.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.NOK)
+               else if (allowRemoteAccessUserResponse.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.Error)
                 {
                     // Here ResponseResult is used without a null check. A null result would throw
                     // on the UI thread.

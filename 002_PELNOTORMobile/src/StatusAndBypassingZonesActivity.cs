@@ -198,7 +198,7 @@ namespace PELNOTOR.Mobile
             {
                 if (e.Result != null)
                 {
-                    if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.HAULGResponseSuccess)
+                    if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.OK)
                     {
                         // A successful response with a null list leaves the screen untouched. A
                         // non-null list is filtered first, so only Type 0 entries serve as zone
@@ -240,7 +240,7 @@ namespace PELNOTOR.Mobile
                     ZoneInfo[] zones = selectedPartition.ZonesInfo;
                     // This only clears the permission, never sets it. An armed partition hides
                     // Save and Cancel even for a user who is allowed to bypass.
-                    if(selectedPartition.DeviceState == ExternalDevice.DeviceStateEnum.Armed)
+                    if(selectedPartition.DeviceState == ExternalDevice.DeviceStateEnum.ON)
                     {
                         CanBypass = false;
                     }
@@ -833,7 +833,7 @@ namespace PELNOTOR.Mobile
             bool check = false;
             if (externalDevice.ZonesInfo != null)
             {
-                check = externalDevice.ZonesInfo.Any(x => x.ZoneState == ZoneInfo.ZoneStateEnum.Bypassed);
+                check = externalDevice.ZonesInfo.Any(x => x.ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED);
             }
             return check;
         }
@@ -856,9 +856,9 @@ namespace PELNOTOR.Mobile
                     string textToSet = string.Empty;
                     // Only Disarmed and Armed produce a status text. Any other state leaves it
                     // empty, so the label ends with text_is and a trailing space.
-                    if (currentPartition?.DeviceState == ExternalDevice.DeviceStateEnum.Disarmed)
+                    if (currentPartition?.DeviceState == ExternalDevice.DeviceStateEnum.OFF)
                     {
-                        if (currentPartition?.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.DisarmNotReady)
+                        if (currentPartition?.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.RCAlarm_NotReady)
                         {
                             textToSet = ClientExternalDevicesAdapter.GetDisarmedStatusLabel("Disarmed") + " " + Translations.Language.text_not_ready_addition;
                         }
@@ -867,11 +867,11 @@ namespace PELNOTOR.Mobile
                             textToSet = ClientExternalDevicesAdapter.GetDisarmedStatusLabel("Disarmed");
                         }
                     }
-                    else if (currentPartition?.DeviceState == ExternalDevice.DeviceStateEnum.Armed)
+                    else if (currentPartition?.DeviceState == ExternalDevice.DeviceStateEnum.ON)
                     {
                         if (CheckForAnyBypassedZones(currentPartition))
                         {
-                            if (currentPartition?.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.Stay)
+                            if (currentPartition?.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.RCAlarm_StayArmed)
                             {
                                 textToSet = ClientExternalDevicesAdapter.GetStayArmedStatusLabel("Armed Stay") + " " + Translations.Language.text_with_bypass_addition;
                             }
@@ -882,7 +882,7 @@ namespace PELNOTOR.Mobile
                         }
                         else
                         {
-                            if (currentPartition?.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.Stay)
+                            if (currentPartition?.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.RCAlarm_StayArmed)
                             {
                                 textToSet = ClientExternalDevicesAdapter.GetStayArmedStatusLabel("Armed Stay");
                             }

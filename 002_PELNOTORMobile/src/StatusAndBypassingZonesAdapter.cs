@@ -126,17 +126,17 @@ namespace PELNOTOR.Mobile
                 /*Display the Zone Name and reporting number*/
 
                 /*Display the statut of a zone wether it is open, closed, or bypassed*/
-                if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.Open) // Open
+                if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_VIOLATED) // Open
                 {
                     imageViewZoneStatus.SetImageResource(Resource.Drawable.zone_opened);
                     textViewZoneStatus.Text = Language.text_opened;
                 }
-                else if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.Closed) // Closed
+                else if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_CLOSED) // Closed
                 {
                     imageViewZoneStatus.SetImageResource(Resource.Drawable.device_sensor_closed);
                     textViewZoneStatus.Text = Language.text_closed;
                 }
-                else if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.Bypassed) // Bypassed
+                else if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED) // Bypassed
                 {
                     imageViewZoneStatus.SetImageResource(Resource.Drawable.device_sensor_bypassed);
 
@@ -153,17 +153,17 @@ namespace PELNOTOR.Mobile
                     
                     textViewZoneStatus.Text = Language.text_bypassed;
                 }
-                else if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.Tampered) // Tampered
+                else if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_TAMPERED) // Tampered
                 {
                     imageViewZoneStatus.SetImageResource(Resource.Drawable.zone_opened);
                     textViewZoneStatus.Text = Language.text_tampered;
                 }
-                else if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.SupervisionLost) // Supervision lost
+                else if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_SUPERVISION_LOST) // Supervision lost
                 {
                     imageViewZoneStatus.SetImageResource(Resource.Drawable.zone_opened);
                     textViewZoneStatus.Text = Language.text_supervision_lost;
                 }
-                else if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.InAlarm) // In alarm
+                else if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_IN_ALARM) // In alarm
                 {
                     imageViewZoneStatus.SetImageResource(Resource.Drawable.zone_opened);
                     textViewZoneStatus.Text = Language.text_in_alarm;
@@ -179,7 +179,7 @@ namespace PELNOTOR.Mobile
                 // restored look.
                 if (_listOfZones[position].Unbypassed)
                 {
-                    _listOfZones[position].ZoneInfo.ZoneState = ZoneInfo.ZoneStateEnum.Closed;
+                    _listOfZones[position].ZoneInfo.ZoneState = ZoneInfo.ZoneStateEnum.ZONESTATE_CLOSED;
                     imageViewZoneStatus.SetImageResource(Resource.Drawable.lock_unbypass_clicked);
                     imageViewBypassZone.SetImageResource(Resource.Drawable.lock_bypass);
                     textViewZoneStatus.Text = Language.text_unbypassed;
@@ -189,7 +189,7 @@ namespace PELNOTOR.Mobile
                 /*Display the bypass button of a zone*/
                 if ((_activity as StatusAndBypassingZonesActivity)?.CanBypass == false)
                 {
-                    if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.Bypassed)
+                    if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED)
                     {
                         imageViewBypassZone.SetImageResource(Resource.Drawable.lock_bypass_clicked_disabled);
                     }
@@ -216,7 +216,7 @@ namespace PELNOTOR.Mobile
                     // on the activity and shared by every row.
                     imageViewBypassZone.Click += (sender, e) =>
                     {
-                        if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.Bypassed) // is the zone is Bypassed then, press the button to Unbypass.
+                        if (_listOfZones[position].ZoneInfo.ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED) // is the zone is Bypassed then, press the button to Unbypass.
                         {
                             // A Bypassed zone that is in ZonesToBypass was bypassed only locally,
                             // so the click cancels that request instead of queuing a restore.
@@ -239,7 +239,7 @@ namespace PELNOTOR.Mobile
                                 }
                                 // Marked Closed so the next click takes the bypass branch, which
                                 // then cancels this pending restore.
-                                _listOfZones[position].ZoneInfo.ZoneState = ZoneInfo.ZoneStateEnum.Closed;
+                                _listOfZones[position].ZoneInfo.ZoneState = ZoneInfo.ZoneStateEnum.ZONESTATE_CLOSED;
                                 imageViewZoneStatus.SetImageResource(Resource.Drawable.lock_unbypass_clicked);
                                 imageViewBypassZone.SetImageResource(Resource.Drawable.lock_bypass);
                                 textViewZoneStatus.Text = Language.text_unbypassed;
@@ -255,7 +255,7 @@ namespace PELNOTOR.Mobile
                             {                               
                                 StatusAndBypassingZonesActivity.ZonesToUnbypass.Remove(_listOfZones[position].ZoneInfo.ZoneID);
 
-                                _listOfZones[position].ZoneInfo.ZoneState = ZoneInfo.ZoneStateEnum.Bypassed;
+                                _listOfZones[position].ZoneInfo.ZoneState = ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED;
                                 imageViewZoneStatus.SetImageResource(Resource.Drawable.device_sensor_bypassed);
 
                                 if (ClientPreferences.GetApplicationLabel(_activity.ApplicationContext, _activity.ApplicationInfo).Equals("My Home Alarm"))
@@ -276,7 +276,7 @@ namespace PELNOTOR.Mobile
                                 {
                                     StatusAndBypassingZonesActivity.ZonesToBypass.Add(_listOfZones[position].ZoneInfo.ZoneID);
                                 }
-                                _listOfZones[position].ZoneInfo.ZoneState = ZoneInfo.ZoneStateEnum.Bypassed;
+                                _listOfZones[position].ZoneInfo.ZoneState = ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED;
                                 imageViewZoneStatus.SetImageResource(Resource.Drawable.device_sensor_bypassed);
 
                                 if (ClientPreferences.GetApplicationLabel(_activity.ApplicationContext, _activity.ApplicationInfo).Equals("My Home Alarm"))

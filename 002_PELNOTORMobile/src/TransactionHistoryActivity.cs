@@ -100,7 +100,7 @@ namespace PELNOTOR.Mobile
             {
                 // On failure or missing credit the old balance is kept, and history is still
                 // fetched.
-                if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.Success
+                if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.OK
                     && e.Result.UserCreditAndSubscriptions.UserCredit != null)
                 {
                     userBalance = e.Result.UserCreditAndSubscriptions.UserCredit.Credits;
@@ -161,7 +161,7 @@ namespace PELNOTOR.Mobile
         {
             // On failure the chain stops here, so the purchase handler never runs and the progress
             // dialog stays shown.
-            if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.Success)
+            if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.OK)
             {
                 var username = ClientPreferences.GetUserName(this.ApplicationContext);
                 var password = ClientPreferences.GetPassword(this.ApplicationContext);
@@ -189,7 +189,7 @@ namespace PELNOTOR.Mobile
 
         void listener_OnGetPurchaseHistory(GetPurchaseHistoriesCompletedEventArgs e)
         {
-            if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.Success)
+            if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.OK)
             {
                 this.RunOnUiThread(() =>
                                    {

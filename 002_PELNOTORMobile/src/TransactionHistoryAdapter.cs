@@ -81,7 +81,7 @@ namespace PELNOTOR.Mobile
 
                 // Both sides are compared as ints, so PurchaseAction and TransactionAction must
                 // share the same numeric values.
-                if ((int)_items[position].PurchaseAction == (int)TransactionAction.Purchase)
+                if ((int)_items[position].PurchaseAction == (int)PurchaseActions.Buy)
                 {
                     // Format argument {0} is the credit amount.
                     itemDescription.Text = string.Format(Translations.Language.text_purchased_credits, _items[position].Credits);

@@ -259,7 +259,7 @@ namespace PELNOTOR.Mobile
 			RunOnUiThread (() => {
 				HideProgressDialog ();
 
-				if (e.Result.ResponseState == ResponseStateEnum.Normal)
+				if (e.Result.ResponseState == ResponseStateEnum.OK)
 				{
 					// When the login name or password changed, every branch below shows a dialog
 					// and returns, so the language handling further down is skipped. A full

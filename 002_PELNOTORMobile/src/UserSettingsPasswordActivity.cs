@@ -131,7 +131,7 @@ namespace PELNOTOR.Mobile
                 var inputMethodManager = GetSystemService(InputMethodService) as InputMethodManager;
                 inputMethodManager.HideSoftInputFromWindow(passText.WindowToken, 0);
 
-                if (returnActivityType == ReturnActivityTypesEnum.UserSettingsActivity)
+                if (returnActivityType == ReturnActivityTypesEnum.UserSettingsPasswordActivity)
                 {
                     var userSettingsActivityIntent = new Intent(this, typeof(UserSettingsActivity));
                     StartActivity(userSettingsActivityIntent);

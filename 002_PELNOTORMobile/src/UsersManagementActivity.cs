@@ -14,7 +14,7 @@ using Android.Util;
 using Java.Lang;
 using HomeAutomation.Configuration;
 using PELNOTOR.Common.BLL;
-using static PELNOTOR.Mobile.Classes.LogTool;
+using PELNOTOR.Mobile.Classes;
 using NordaRex.Common.Administration.BLL;
 using Environment = System.Environment;
 
@@ -168,7 +168,7 @@ namespace PELNOTOR.Mobile
 			catch (System.Exception exception)
 			{
 				// On failure the client stays null and the service call in OnResume will throw.
-				Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", exception, "Exception message came from the 'catch' case in 'InitializeCommonAddministrationServiceClient' method in UsersManagementActivity");
+				LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", exception, "Exception message came from the 'catch' case in 'InitializeCommonAddministrationServiceClient' method in UsersManagementActivity");
 			}
 		}
 
@@ -183,7 +183,7 @@ namespace PELNOTOR.Mobile
 			if (userToEdit.LoginName == ClientPreferences.GetUserName(ApplicationContext))
 			{
 				Intent intentEditCurrentUser = new Intent(this, typeof(UserSettingsPasswordActivity));
-				intentEditCurrentUser.PutExtra("ReturnActivityType", (int)ReturnActivityTypeEnum.ReturnToUserManagement);
+				intentEditCurrentUser.PutExtra("ReturnActivityType", (int)ReturnActivityTypesEnum.ReturnToUserManagement);
 				StartActivity(intentEditCurrentUser);
 				return;
 			}
@@ -363,7 +363,7 @@ namespace PELNOTOR.Mobile
 			// Checking if there is any error on result, in this case if any communications errors occurred
 			if (e.Error != null)
 			{
-				Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", e.Error, "Error message came from the 'GetRCAlarmOfflineSettingsCompleted' method in UsersManagementActivity");
+				LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", e.Error, "Error message came from the 'GetRCAlarmOfflineSettingsCompleted' method in UsersManagementActivity");
 
 				TryToHandleCommunicationErrors(e);
 
@@ -376,7 +376,7 @@ namespace PELNOTOR.Mobile
 				// A null Result with no Error shows nothing: no list reload and no alert.
 				if (e.Result != null)
 				{
-					if (e.Result.ResponseState == ResponseStateEnum.Successfull)
+					if (e.Result.ResponseState == ResponseStateEnum.OK)
 					{
 						// RCAlarmOfflineSettings is dereferenced without a null check; if it is
 						// null the catch below only logs, and the progress dialog has already been
@@ -398,7 +398,7 @@ namespace PELNOTOR.Mobile
 			}
 			catch (System.Exception exception)
 			{
-				Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", exception, "Exception message came from the 'catch' case in 'GetRCAlarmOfflineSettingsCompleted' method in UsersManagementActivity");
+				LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", exception, "Exception message came from the 'catch' case in 'GetRCAlarmOfflineSettingsCompleted' method in UsersManagementActivity");
 			}
 		}
 
@@ -470,7 +470,7 @@ namespace PELNOTOR.Mobile
 				}
 				catch (System.Exception exception)
 				{
-					Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", exception, "Exception message came from the 'catch' case in 'GetFilteredExtendedUsers' method in UsersManagementActivity");
+					LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", exception, "Exception message came from the 'catch' case in 'GetFilteredExtendedUsers' method in UsersManagementActivity");
 					return new List<RCAlarmUserExtended>();
 				}
 			}
@@ -529,7 +529,7 @@ namespace PELNOTOR.Mobile
 			}
 			catch (System.Exception exception)
 			{
-				Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", exception, "Exception message came from the 'catch' case in 'ExtendRCAlarmUsersList' method in UsersManagementActivity");
+				LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", exception, "Exception message came from the 'catch' case in 'ExtendRCAlarmUsersList' method in UsersManagementActivity");
 				return new List<RCAlarmUserExtended>();
 			}
 		}

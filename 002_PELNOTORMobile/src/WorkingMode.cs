@@ -35,6 +35,7 @@ namespace PELNOTOR.Mobile
         /// Values are implicit, starting at 0; inserting a member shifts later values.
         /// </summary>
         UserSettingsPasswordActivity,
-        RemoteArmDisarmActivity
+        RemoteArmDisarmActivity,
+        ReturnToUserManagement
     }
 }

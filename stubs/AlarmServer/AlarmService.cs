@@ -55,13 +55,19 @@ namespace AlarmServer
             Type t = typeof(T);
             if (t == typeof(bool)) return default;
             if (t == typeof(string)) return (T)(object)WrongUser;
-            var state = t.GetProperty("ResponseState");
-            if (t.IsArray || (state == null && MessageMembers.All(n => t.GetProperty(n) == null)))
+            if (t.IsArray || (t.GetProperty("ResponseState") == null && MessageMembers.All(n => t.GetProperty(n) == null)))
                 throw new SoapFaultException("Wrong user or password");
-            object o = Activator.CreateInstance(t);
-            state?.SetValue(o, state.PropertyType == typeof(int) ? 4 : Enum.ToObject(state.PropertyType, (int)ResponseStateEnum.AuthenticationError));
+            T o = WithState((T)Activator.CreateInstance(t), ResponseStateEnum.AuthenticationError);
             foreach (var n in MessageMembers) t.GetProperty(n)?.SetValue(o, WrongUser);
-            return (T)o;
+            return o;
+        }
+
+        /// <summary>Sets ResponseState whether the contract declares it as the enum or as an int.</summary>
+        static T WithState<T>(T o, ResponseStateEnum value)
+        {
+            var p = typeof(T).GetProperty("ResponseState");
+            p?.SetValue(o, p.PropertyType == typeof(int) ? (int)value : Enum.ToObject(p.PropertyType, (int)value));
+            return o;
         }
 
         /// <summary>The controller with this IMEI, only when the user is linked to it.</summary>
@@ -398,16 +404,16 @@ namespace AlarmServer
         public AlarmControlSettings GetAlarmControlUserSettings(UserRecord u, AlarmControlSettingsRequest request)
         {
             var c = Ctl(u, request?.IMEI);
-            if (c == null) return new AlarmControlSettings { IMEI = request?.IMEI, ResponseState = ResponseStateEnum.Error };
+            if (c == null) return WithState(new AlarmControlSettings { IMEI = request?.IMEI }, ResponseStateEnum.Error);
             var link = S.LinkOf(c, u);
             var partitions = c.ExternalDevices.Where(d => d.Regime == 3 || d.Regime == 4).ToList();
-            return new AlarmControlSettings
+            return WithState(new AlarmControlSettings
             {
-                IMEI = c.IMEI, SerialNumber = c.Device.SerialNumber, Connected = c.Device.Connected, Failover = false, ResponseState = ResponseStateEnum.OK,
+                IMEI = c.IMEI, SerialNumber = c.Device.SerialNumber, Connected = c.Device.Connected, Failover = false,
                 PairedRequired = c.RequiresPairing && string.IsNullOrEmpty(link.RemotePIN), EnableBypass = link.BypassEnable == true,
                 EnableZonesState = c.EnableZonesState, ExternalDevices = c.ExternalDevices.ToArray(), AlarmControlLabels = c.ButtonLabels, StateDate = DateTime.UtcNow,
                 ArmedState = (int)(partitions.Any(d => d.DeviceState == ExternalDevice.DeviceStateEnum.ON) ? AlarmControlEnum.Armed : AlarmControlEnum.Disarmed),
-            };
+            }, ResponseStateEnum.OK);
         }
 
         public AlarmControlLabelsResponse GetAlarmControlLabels(string loginUserName, string loginPassword, AlarmControlLabelsRequest alarmControlLabelsRequest)

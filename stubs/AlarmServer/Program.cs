@@ -1,7 +1,6 @@
 // Stand-in for the alarm server (not part of the project): console start, e.g. `dotnet run --project stubs/AlarmServer -- --urls http://127.0.0.1:5080`.
 using System;
 using System.Linq;
-using System.Threading;
 
 namespace AlarmServer
 {
@@ -28,10 +27,7 @@ namespace AlarmServer
                 return 0;
             });
             Console.WriteLine("Ctrl+C stops.");
-            var stop = new ManualResetEventSlim();
-            Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stop.Set(); };
-            AppDomain.CurrentDomain.ProcessExit += (sender, e) => stop.Set();
-            stop.Wait();
+            server.WaitForShutdown();
             return 0;
         }
     }

@@ -10,6 +10,7 @@ using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Hosting.Server.Features;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -144,6 +145,9 @@ namespace AlarmServer
             }
             catch (FormatException) { return (null, null); }
         }
+
+        /// <summary>Blocks until the host shuts down (Ctrl+C or SIGTERM, or Stop from another thread).</summary>
+        public void WaitForShutdown() => app.WaitForShutdownAsync().GetAwaiter().GetResult();
 
         public void Stop()
         {

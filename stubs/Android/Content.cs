@@ -97,6 +97,8 @@ namespace Android.Content
     public class Intent : Java.Lang.Object
     {
         public const string ActionView = "android.intent.action.VIEW";
+        public const string ActionDial = "android.intent.action.DIAL";
+        public const string ActionSendto = "android.intent.action.SENDTO";
 
         public Intent() { }
         public Intent(string action) { Action = action; }

@@ -9,6 +9,7 @@ using Firebase.Iid;
 using PELNOTOR.Common.BLL;
 using PELNOTOR.Mobile.Translations;
 using NordaRex.Infrastructure.NotificationMessages.DAL;
+using NotificationChannel = NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel;
 using System;
 using System.Linq;
 using System.ServiceModel;

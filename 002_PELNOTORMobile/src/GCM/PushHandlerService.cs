@@ -9,6 +9,8 @@ using Android.Telephony;
 using Android.Util;
 using PELNOTOR.Common.BLL;
 using NordaRex.Infrastructure.NotificationMessages.DAL;
+using NotificationChannel = NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel;
+using PELNOTOR.Mobile.FCM;
 using System.Text;
 using Android.Net;
 using System.Globalization;

@@ -71,4 +71,16 @@ namespace HomeAutomation.Configuration
 
         STAY_ARMED = StayArmed,
     }
+
+    /// <summary>
+    /// Regime of an external device (ExternalDevice.Regime): 3 and 4 are the alarm partitions, the others are outputs.
+    /// </summary>
+    public enum RegimeValues : int
+    {
+        AlarmOnly = 1,
+        OutOnly = 2,
+        UNKNOWN = 3,
+        Virtual = 4,
+        ExitDelayWithOutDisarm = 5,
+    }
 }

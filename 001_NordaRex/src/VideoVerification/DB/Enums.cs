@@ -1,5 +1,9 @@
 namespace VideoVerification.DB
 {
+    /// <summary>
+    /// Alarm level kinds, and the event requests the app passes as server-events mask:
+    /// EventsRecorded = alarm messages (2), EventsNewest = alarm messages and DB snapshots (2 + 4).
+    /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="TriggerTypes", Namespace="http://schemas.datacontract.org/2004/07/VideoVerification.DB")]
     public enum TriggerTypes : int
@@ -11,28 +15,28 @@ namespace VideoVerification.DB
         Alarm = 1,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        Trouble = 2,
+        EventsRecorded = 2,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        Warning = 3,
+        Trouble = 3,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        Info = 4,
+        Warning = 4,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        Test = 5,
+        Info = 5,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        System = 6,
+        EventsNewest = 6,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        Camera = 7,
+        Test = 7,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        EventsNewest = 8,
+        System = 8,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        EventsRecorded = 9,
+        Camera = 9,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Continuation = 10,

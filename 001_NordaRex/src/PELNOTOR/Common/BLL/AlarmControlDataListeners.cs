@@ -10,7 +10,7 @@ using System.Text.RegularExpressions;
 
 namespace PELNOTOR.Common.BLL
 {
-    public delegate void AlarmControlSettingsHandler(AlarmControlSettings alarmControlSettings, ResponseStateEnum responseState);
+    public delegate void AlarmControlSettingsHandler(AlarmControlSettings alarmControlSettings, int responseState);
     public delegate void AlarmControlAlarmMessagesResponseHandler(bool onUpdate, ErrorHandler errorHandler);
     public delegate void AlarmControlSendCommandsHandler(string commandResult, string sendCommand, ErrorHandler errorHandler);
     public delegate void AlarmControlSendArmDisarmCommandsHandler(ArmDisarmATConnandResponse armDisarmATConnandResponse, string sendCommand, ErrorHandler errorHandler);
@@ -177,7 +177,7 @@ namespace PELNOTOR.Common.BLL
                         {
                             LastAlarmControlSettings = new AlarmControlSettings();
                             LastAlarmControlSettings.IMEI = imei;
-                            LastAlarmControlSettings.ResponseState = ResponseStateEnum.Error_NoInternet;
+                            LastAlarmControlSettings.ResponseState = (int)ResponseStateEnum.Error_NoInternet;
                         }
                     }
 
@@ -217,7 +217,7 @@ namespace PELNOTOR.Common.BLL
                 {
                     LastAlarmControlSettings = new AlarmControlSettings();
                     LastAlarmControlSettings.IMEI = imei;
-                    LastAlarmControlSettings.ResponseState = ResponseStateEnum.ErrorCloudRequest;
+                    LastAlarmControlSettings.ResponseState = (int)ResponseStateEnum.ErrorCloudRequest;
                 }
 
                 bool onUpdate = false;

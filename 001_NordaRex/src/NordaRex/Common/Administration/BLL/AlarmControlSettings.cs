@@ -32,7 +32,7 @@ namespace NordaRex.Common.Administration.BLL {
         
         private bool PairedRequiredField;
         
-        private ResponseStateEnum ResponseStateField;
+        private int ResponseStateField;
         
         private string SerialNumberField;
         
@@ -197,7 +197,7 @@ namespace NordaRex.Common.Administration.BLL {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ResponseStateEnum ResponseState
+        public int ResponseState
         {
             get
             {

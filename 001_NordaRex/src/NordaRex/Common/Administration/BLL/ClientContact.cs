@@ -7,9 +7,15 @@ namespace NordaRex.Common.Administration.BLL {
         
         private byte[] BackgroundLogoImageField;
         
+        private string EmailField;
+        
         private int IDField;
         
         private string[] IMEIsField;
+        
+        private string NameField;
+        
+        private string PhoneField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] BackgroundLogoImage {
@@ -18,6 +24,16 @@ namespace NordaRex.Common.Administration.BLL {
             }
             set {
                 this.BackgroundLogoImageField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Email {
+            get {
+                return this.EmailField;
+            }
+            set {
+                this.EmailField = value;
             }
         }
         
@@ -38,6 +54,26 @@ namespace NordaRex.Common.Administration.BLL {
             }
             set {
                 this.IMEIsField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Name {
+            get {
+                return this.NameField;
+            }
+            set {
+                this.NameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Phone {
+            get {
+                return this.PhoneField;
+            }
+            set {
+                this.PhoneField = value;
             }
         }
     }

@@ -14,6 +14,10 @@ namespace NordaRex.Common.Administration.BLL
         ConnectionRefused = 6
     }
 
+    /// <summary>
+    /// Kinds of notification channel, as bits of a channel-types mask; a push channel is 32 (the FCM
+    /// registration sends Type 32, and NotificationsByLevel tells push channels by it).
+    /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.FlagsAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="ChannelTypesEnum", Namespace="http://schemas.datacontract.org/2004/07/NordaRex.Common.Administration.BLL")]
@@ -23,13 +27,13 @@ namespace NordaRex.Common.Administration.BLL
         None = 0,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        eEmail = 1,
+        eSMSMessage = 1,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        eSMSMessage = 2,
+        eEmail = 2,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        ePushMessage = 4,
+        ePushMessage = 32,
 
         EMail = eEmail,
 

@@ -33,22 +33,22 @@ namespace NordaRex.Infrastructure.NotificationMessages.DAL
         None = 0,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        eEmail = 1,
+        eSMSMessage = 1,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        eSMSMessage = 2,
+        eEmail = 2,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        ePushMessage = 4,
+        eMS_Email = 4,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        eMS_Email = 8,
+        eClipFromDevice = 8,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        eClipFromDevice = 16,
+        eSMSFromDevice = 16,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        eSMSFromDevice = 32,
+        ePushMessage = 32,
 
         GoogleCloudMessaging = ePushMessage,
     }

@@ -1,0 +1,74 @@
+using System;
+using PELNOTOR.Common.BLL;
+using PELNOTOR.Mobile.Classes;
+using PELNOTOR.Mobile.Translations;
+
+namespace PELNOTOR.Mobile
+{
+    /// <summary>
+    /// Completion handlers the save paths subscribe (missing part of the partial class, written after the Delete handler in LabelsActivity).
+    /// </summary>
+    public partial class LabelsAddNewOrEditActivity
+    {
+        private void CommonAdministrationServiceClient_AddAlarmZoneUserGroupPartitionCompleted(object sender, AddAlarmZoneUserGroupPartitionCompletedEventArgs e)
+        {
+            HideProgressDialog();
+
+            if (e.Error != null)
+            {
+                LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", e.Error, "Error message came from the 'CommonAdministrationServiceClient_AddAlarmZoneUserGroupPartitionCompleted' method in LabelsAddNewOrEditActivity");
+
+                TryToHandleCommunicationErrors(e);
+                return;
+            }
+
+            try
+            {
+                if (e.Result != null)
+                {
+                    if (_isUiControl)
+                        CacheTheEditedLabelAsync(ApplicationContext, _editTextCode.Text, _editTextLabel.Text);
+
+                    Finish();
+                }
+                else
+                {
+                    ShowAlertDialog(Language.error_getting_information_from_server);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", ex, "Exception message came from the 'catch' case in 'CommonAdministrationServiceClient_AddAlarmZoneUserGroupPartitionCompleted' method in LabelsAddNewOrEditActivity");
+            }
+        }
+
+        private void _commonAdministrationServiceClient_InsertExternalDevicesCompleted(object sender, InsertExternalDevicesCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", e.Error, "Error message came from the '_commonAdministrationServiceClient_InsertExternalDevicesCompleted' method in LabelsAddNewOrEditActivity");
+
+                TryToHandleCommunicationErrors(e);
+                return;
+            }
+
+            try
+            {
+                if (e.Result)
+                {
+                    CacheTheEditedOutputLabelAsync(ApplicationContext, int.Parse(_codeToEdit), _editTextLabel.Text);
+
+                    Finish();
+                }
+                else
+                {
+                    ShowAlertDialog(Language.error_getting_information_from_server);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", ex, "Exception message came from the 'catch' case in '_commonAdministrationServiceClient_InsertExternalDevicesCompleted' method in LabelsAddNewOrEditActivity");
+            }
+        }
+    }
+}

@@ -1,0 +1,104 @@
+// The example that does the Android host's part and no more: it points the app at a server, starts the app's
+// MainLauncher (SplashActivity) on the Android stand-in and drives it from stdin, printing the screen after each command.
+//   dotnet run --project examples/Phone -- --server http://127.0.0.1:5080 [--data DIR]
+// Commands: screen | tap ID | type ID TEXT | item ID POSITION | menu ID | back | wait SECONDS | quit
+using System;
+using System.Collections.Concurrent;
+using System.Threading;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using PELNOTOR.Common.BLL;
+using PELNOTOR.Mobile;
+
+static class Program
+{
+    static int Main(string[] args)
+    {
+        string server = null;
+        for (int i = 0; i + 1 < args.Length; i++)
+        {
+            if (args[i] == "--server") server = args[++i].TrimEnd('/');
+            else if (args[i] == "--data") ActivityHost.DataDir = args[++i];
+        }
+        if (server == null)
+        {
+            Console.Error.WriteLine("usage: Phone --server http://127.0.0.1:PORT [--data DIR]");
+            return 2;
+        }
+
+        ClientPreferences.BLL_Server_Address = server;
+        ClientPreferences.BLL_Server_Address_Backup = server;
+        ClientPreferences.DefaultEndPointURL = server + "/CommonAdministrationService/";
+        ClientPreferences.DefaultEndPointURLBackup = server + "/CommonAdministrationService/";
+        CommonAdministrationClient.BLL_Server_Address = server;
+
+        ActivityHost.StartMainLauncher(typeof(SplashActivity).Assembly);
+        Settle(2);
+        Console.WriteLine(ActivityHost.DescribeScreen());
+
+        var lines = new BlockingCollection<string>();
+        new Thread(() =>
+        {
+            string line;
+            while ((line = Console.ReadLine()) != null) lines.Add(line);
+            lines.CompleteAdding();
+        }) { IsBackground = true }.Start();
+
+        while (!lines.IsCompleted)
+        {
+            ActivityHost.Pump();
+            if (!lines.TryTake(out string command, 50)) continue;
+            if (command.Trim() == "quit") break;
+            try
+            {
+                Run(command.Trim());
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("! " + e.Message);
+            }
+            Console.WriteLine(ActivityHost.DescribeScreen());
+        }
+        return 0;
+    }
+
+    static void Run(string command)
+    {
+        string[] word = command.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+        if (word.Length == 0 || word[0] == "screen") return;
+        switch (word[0])
+        {
+            case "tap": View(word[1]).PerformClick(); break;
+            case "type": ((TextView)View(word[1])).Text = word.Length > 2 ? word[2] : ""; break;
+            case "item":
+                ((ListView)View(word[1])).PerformItemClick(int.Parse(word[2]));
+                break;
+            case "menu":
+                ActivityHost.PressMenu();
+                if (!ActivityHost.SelectMenuItem(Id(word[1]))) Console.WriteLine("! no menu item " + word[1]);
+                break;
+            case "back": ActivityHost.Back(); break;
+            case "wait": Settle(double.Parse(word[1])); return;
+            default: Console.WriteLine("! unknown command: " + word[0]); return;
+        }
+        Settle(1.5);
+    }
+
+    // Lets the app's queued work and its server round trips run for a while.
+    static void Settle(double seconds)
+    {
+        ActivityHost.PumpUntil(() => false, TimeSpan.FromSeconds(seconds));
+    }
+
+    static View View(string name)
+    {
+        return ActivityHost.FindView<View>(Id(name)) ?? throw new InvalidOperationException("no view " + name + " on this screen");
+    }
+
+    static int Id(string name)
+    {
+        var field = typeof(Resource.Id).GetField(name) ?? throw new InvalidOperationException("no id " + name);
+        return (int)field.GetValue(null);
+    }
+}
