@@ -70,7 +70,7 @@ namespace AlarmServer
             builder.WebHost.UseUrls(url.TrimEnd('/'));
             app = builder.Build();
             app.Run(HandleAsync);
-            app.StartAsync().GetAwaiter().GetResult();
+            Task.Run(() => app.StartAsync()).GetAwaiter().GetResult();
             string bound = app.Services.GetService(typeof(Microsoft.AspNetCore.Hosting.Server.IServer)) is Microsoft.AspNetCore.Hosting.Server.IServer server
                 ? server.Features.Get<IServerAddressesFeature>()?.Addresses.FirstOrDefault() : null;
             BaseUrl = (bound ?? url).TrimEnd('/');
@@ -152,7 +152,8 @@ namespace AlarmServer
         public void Stop()
         {
             Service.CancelAllWaits();
-            app.StopAsync().GetAwaiter().GetResult();
+            // On the pool, so a caller's SynchronizationContext (the app's main looper) is not needed to finish.
+            Task.Run(() => app.StopAsync()).GetAwaiter().GetResult();
         }
 
         public void Dispose()
