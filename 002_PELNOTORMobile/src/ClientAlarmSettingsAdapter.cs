@@ -76,6 +76,7 @@ namespace PELNOTOR.Mobile
 				if (bPushNotification) 
                 {
 					settingsItems.Add(new SettingsItems() { Title = Translations.Language.text_notifications, Image = Resource.Drawable.notifications, SettingsType = SettingsTypes.NotificationChannels });
+					settingsItems.Add(new SettingsItems() { Title = Translations.Language.text_notification_levels, Image = Resource.Drawable.notifications, SettingsType = SettingsTypes.NotificationLevels });
 				}
 
                 ControllerPermitions controllerPermitions = null;

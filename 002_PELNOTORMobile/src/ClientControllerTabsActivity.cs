@@ -881,7 +881,7 @@ namespace PELNOTOR.Mobile
                         noDevicesInfo.Add(allDevicesInfo);
                         cache.SetDevicesInfo(noDevicesInfo);
                         string endpointUrl = ClientPreferences.GetCommonAdministrationServiceUrl(this.ApplicationContext);
-                        GeneralDeviceDataListeners.Instance.GetGeneralDevicesData(endpointUrl, FilterNameEnum.All, allDevicesInfo.IMEI);
+                        GeneralDeviceDataListeners.Instance.GetGeneralDevicesData(endpointUrl, FilterNameEnum.IMEI, allDevicesInfo.IMEI);
                     }
                     else
                     {
@@ -910,7 +910,7 @@ namespace PELNOTOR.Mobile
                                     if (cachedStatuses != null && cachedStatuses.Count == 1)
                                     {
                                         string endpointUrl = ClientPreferences.GetCommonAdministrationServiceUrl(this.ApplicationContext);
-                                        GeneralDeviceDataListeners.Instance.GetGeneralDevicesData(endpointUrl, FilterNameEnum.All, cachedStatuses.FirstOrDefault().IMEI);
+                                        GeneralDeviceDataListeners.Instance.GetGeneralDevicesData(endpointUrl, FilterNameEnum.IMEI, cachedStatuses.FirstOrDefault().IMEI);
                                     }
 
                                     #endregion Get General Device Data - check if there is only one controller
@@ -978,7 +978,7 @@ namespace PELNOTOR.Mobile
                                 if (cachedStatuses != null && cachedStatuses.Count == 1)
                                 {
                                     string endpointUrl = ClientPreferences.GetCommonAdministrationServiceUrl(this.ApplicationContext);
-                                    GeneralDeviceDataListeners.Instance.GetGeneralDevicesData(endpointUrl, FilterNameEnum.All, cachedStatuses.FirstOrDefault().IMEI);
+                                    GeneralDeviceDataListeners.Instance.GetGeneralDevicesData(endpointUrl, FilterNameEnum.IMEI, cachedStatuses.FirstOrDefault().IMEI);
                                 }
 
                                 #endregion Get General Device Data - check if there is only one controller
@@ -1746,6 +1746,7 @@ namespace PELNOTOR.Mobile
                 MenuSettingList.Add(new MenuSetting { SettingID = 2, SettingCode = "Contacts", SettingName = PELNOTOR.Mobile.Translations.Language.text_contacts, SettingParameters = "", SettingOwner = this });
             }
             GeneralDeviceData data = GetCurrentGeneralDeviceData();
+            MenuSettingList.Add(new MenuSetting { SettingID = 4, SettingCode = "Messages", SettingName = PELNOTOR.Mobile.Translations.Language.text_messages, SettingParameters = "", SettingOwner = this });
             MenuSettingList.Add(new MenuSetting { SettingID = 3, SettingCode = "Logout", SettingName = PELNOTOR.Mobile.Translations.Language.text_log_out, SettingParameters = "", SettingOwner = this });
         }
 
@@ -1889,7 +1890,7 @@ namespace PELNOTOR.Mobile
                         string endpointUrl = ClientPreferences.GetCommonAdministrationServiceUrl(this.ApplicationContext);
                         // The result arrives in GetGeneralDevicesDataCompleted, which restarts the
                         // activity for the new IMEI.
-                        GeneralDeviceDataListeners.Instance.GetGeneralDevicesData(endpointUrl, FilterNameEnum.All, clickedIMEI);
+                        GeneralDeviceDataListeners.Instance.GetGeneralDevicesData(endpointUrl, FilterNameEnum.IMEI, clickedIMEI);
                     }
                 }
             }

@@ -110,7 +110,7 @@ namespace PELNOTOR.Mobile
 
                 if (e.Result != null && e.Result.ResponseState == ResponseStateEnum.OK)
                 {
-                    SetResult(Result.Ok);
+                    // UsersManagementActivity reloads its list when it comes back to the front.
                     Finish();
                 }
                 else

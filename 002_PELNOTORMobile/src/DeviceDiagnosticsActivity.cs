@@ -206,7 +206,7 @@ namespace PELNOTOR.Mobile
             GeneralDeviceDataListeners.Instance.GeneralDeviceDataHandlerEvents += GetGeneralDevicesDataCompleted;
             // The request runs on every resume. Returning to this screen therefore always reloads
             // the data and shows the progress dialog.
-            GeneralDeviceDataListeners.Instance.GetGeneralDevicesData (commonAdministrationServiceUrl, FilterNameEnum.One, currentDeviceIMEI);
+            GeneralDeviceDataListeners.Instance.GetGeneralDevicesData (commonAdministrationServiceUrl, FilterNameEnum.IMEI, currentDeviceIMEI);
 		}
 
         /// <summary>
@@ -695,7 +695,7 @@ namespace PELNOTOR.Mobile
 			GeneralDeviceDataListeners.Instance.LoginUserName = enteredUsername;
 			GeneralDeviceDataListeners.Instance.LoginPassword = enteredPassword;
 			GeneralDeviceDataListeners.Instance.EndpointClientName = enteredUsername;
-			GeneralDeviceDataListeners.Instance.GetGeneralDevicesData(endpointUrl, FilterNameEnum.One, currentDeviceIMEI);
+			GeneralDeviceDataListeners.Instance.GetGeneralDevicesData(endpointUrl, FilterNameEnum.IMEI, currentDeviceIMEI);
 		}
 
         /// <summary>

@@ -28,6 +28,13 @@ namespace PELNOTOR.Mobile
                 {
                     if (_isUiControl)
                         CacheTheEditedLabelAsync(ApplicationContext, _editTextCode.Text, _editTextLabel.Text);
+                    else
+                    {
+                        // The saved entry goes into the shared list its tab refills from when LabelsActivity comes back to the front.
+                        var list = e.Result.Type == 0 ? LabelsActivity.ListOfAllZones : e.Result.Type == 1 ? LabelsActivity.ListOfAllUsers : LabelsActivity.ListOfAllPartitions;
+                        list.RemoveAll(x => x.ID == e.Result.ID);
+                        list.Add(e.Result);
+                    }
 
                     Finish();
                 }

@@ -159,9 +159,9 @@ namespace PELNOTOR.Mobile
 
                 RunOnUiThread(() =>
                 {
-                    // On success this only hides the "no messages" text. The list view is not
-                    // given an adapter here.
+                    // On success the "no messages" text is hidden and the messages are listed.
                     TextViewNoMessages.Visibility = ViewStates.Gone;
+                    ListViewMessages.Adapter = new MessagesAdapter(this, e.Result.SystemMessages.ToList(), ClientControllerTabsActivity.ConvertedTimeZoneID);
                 });
             }
             catch (Exception ex)

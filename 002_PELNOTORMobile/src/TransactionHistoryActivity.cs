@@ -213,7 +213,7 @@ namespace PELNOTOR.Mobile
                                        // Each row gets the balance after its transaction, found by
                                        // undoing the newer row above it. Example: balance 50,
                                        // newest row spend 10, next row buy 30: rows get 50, then
-                                       // 50 - 10 = 40, then 40 + 30 = 70 for the row after.
+                                       // 50 + 10 = 60, then 60 - 30 = 30 for the row after.
                                        for (int idx = 0; idx < transactionHistory.Count; idx++)
                                        {
                                            if (idx == 0)
@@ -224,13 +224,12 @@ namespace PELNOTOR.Mobile
                                            {
                                                if (transactionHistory[idx - 1].PurchaseAction == PurchaseActions.Spend)
                                                {
-                                                   // The sign follows the code as written; a spend is
-                                                   // subtracted when stepping to the older row.
-                                                   balance = balance - transactionHistory[idx - 1].Credits;
+                                                   // A spend is added back when stepping to the older row.
+                                                   balance = balance + transactionHistory[idx - 1].Credits;
                                                }
                                                else
                                                {
-                                                   balance = balance + transactionHistory[idx - 1].Credits;
+                                                   balance = balance - transactionHistory[idx - 1].Credits;
                                                }
                                                
                                                transactionHistory[idx].Balance = balance;

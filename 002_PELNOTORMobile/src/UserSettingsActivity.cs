@@ -460,7 +460,7 @@ namespace PELNOTOR.Mobile
 				{
 					var dialog1 = new AlertDialog.Builder(this);
 					dialog1.SetTitle(Language.text_attention);
-					dialog1.SetMessage(Language.error_minimum_password_length);
+					dialog1.SetMessage(string.Format(Language.error_minimum_password_length, 4));
 					dialog1.SetPositiveButton(Language.text_ok, delegate {
 						
 					});

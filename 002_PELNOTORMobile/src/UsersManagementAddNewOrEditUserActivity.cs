@@ -118,6 +118,14 @@ namespace PELNOTOR.Mobile
 
         void ButtonSave_Click(object sender, EventArgs e)
         {
+            // Read-only accounts are stopped before any check or service call, as on the app's other edit screens
+            // (UsersManagementActivity leaves this check to this screen).
+            if (NordarexCache.UserSettings.ReadOnly)
+            {
+                ShowAlertDialog(Translations.Language.text_read_only_user);
+                return;
+            }
+
             if (string.IsNullOrEmpty(EditTextUserName.Text.Trim()))
             {
                 ShowAlertDialog(Translations.Language.error_username_field_is_empty);
@@ -216,7 +224,7 @@ namespace PELNOTOR.Mobile
 
                 if (e.Result != null && e.Result.ResponseState == ResponseStateEnum.OK)
                 {
-                    SetResult(Result.Ok);
+                    // UsersManagementActivity reloads its list when it comes back to the front.
                     Finish();
                 }
                 else

@@ -1,9 +1,10 @@
 // The example that does the Android host's part and no more: it points the app at a server, starts the app's
 // MainLauncher (SplashActivity) on the Android stand-in and drives it from stdin, printing the screen after each command.
 //   dotnet run --project examples/Phone -- --server http://127.0.0.1:5080 [--data DIR]
-// Commands: screen | tap ID | type ID TEXT | item ID POSITION | menu ID | back | wait SECONDS | quit
+// Commands: screen | tap ID | tap LISTID ROW [ID] | type ID TEXT | item ID POSITION | tab INDEX | dialog BUTTON | swipe ID DIRECTION | menu ID | back | wait SECONDS | quit
 using System;
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Threading;
 using Android.App;
 using Android.Views;
@@ -69,14 +70,37 @@ static class Program
         if (word.Length == 0 || word[0] == "screen") return;
         switch (word[0])
         {
-            case "tap": View(word[1]).PerformClick(); break;
+            case "tap":
+                if (word.Length > 2) // tap LISTID ROW [ID]: a view in a list row, or the row itself
+                {
+                    string[] row = word[2].Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    var rowView = ((ListView)View(word[1])).GetChildAt(int.Parse(row[0]));
+                    (row.Length > 1 ? rowView.FindViewById(Id(row[1])) : rowView).PerformClick();
+                }
+                else View(word[1]).PerformClick();
+                break;
             case "type": ((TextView)View(word[1])).Text = word.Length > 2 ? word[2] : ""; break;
             case "item":
-                ((ListView)View(word[1])).PerformItemClick(int.Parse(word[2]));
+                if (View(word[1]) is Spinner spinner) spinner.SetSelection(int.Parse(word[2])); // a spinner's choice
+                else ((ListView)View(word[1])).PerformItemClick(int.Parse(word[2]));
                 break;
             case "menu":
                 ActivityHost.PressMenu();
                 if (!ActivityHost.SelectMenuItem(Id(word[1]))) Console.WriteLine("! no menu item " + word[1]);
+                break;
+            case "tab": // tab INDEX: a tab of the TabActivity on top, else of the focused screen's action bar
+                if (ActivityHost.Current is TabActivity tabs) tabs.TabHost.TabWidget.GetChildAt(int.Parse(word[1])).PerformClick();
+                else { var bar = ((Android.Support.V7.App.AppCompatActivity)ActivityHost.Focused).SupportActionBar; bar.SelectTab(bar.GetTabAt(int.Parse(word[1]))); }
+                break;
+            case "dialog": // dialog Positive|Negative|Neutral: a button of the newest alert on screen
+                ((AlertDialog)ActivityHost.Dialogs.Last(d => d.IsShowing && d is AlertDialog)).GetButton((int)Enum.Parse<DialogButtonType>(word[1])).PerformClick();
+                break;
+            case "swipe": // swipe ID left|right|up|down: a finger drawn 100 px that way across the view
+                var swiped = View(word[1]);
+                float dx = word[2] == "left" ? -100 : word[2] == "right" ? 100 : 0, dy = word[2] == "up" ? -100 : word[2] == "down" ? 100 : 0;
+                swiped.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 200, 200, 0));
+                swiped.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Move, 200 + dx, 200 + dy, 0));
+                swiped.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 200 + dx, 200 + dy, 0));
                 break;
             case "back": ActivityHost.Back(); break;
             case "wait": Settle(double.Parse(word[1])); return;

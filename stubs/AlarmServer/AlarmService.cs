@@ -627,7 +627,7 @@ namespace AlarmServer
                 : new AlarmZoneUserGroupPartitionResponse { ResponseState = ResponseStateEnum.OK, AlarmZoneUserGroupPartitions = c.Labels.ToArray() };
         }
 
-        /// <summary>Adds a label, or renames the one with the same ID or the same type and code. A partition label also names the partition.</summary>
+        /// <summary>Adds a label, or renames the one with the same ID or the same type and code. A partition label also names the partition; a UI control label (type 4) sets that control's caption.</summary>
         public AlarmZoneUserGroupPartition AddAlarmZoneUserGroupPartition(string loginUserName, string loginPassword, string imei, AlarmZoneUserGroupPartition alarmZoneUserGroupPartition)
         {
             var u = Auth(loginUserName, loginPassword);
@@ -643,6 +643,12 @@ namespace AlarmServer
             existing.Type = l.Type; existing.Code = l.Code; existing.Name = l.Name; existing.UserID = l.UserID; existing.VariableID = l.VariableID;
             if (l.Type == 2)
                 foreach (var d in c.ExternalDevices.Where(d => (d.Regime == 3 || d.Regime == 4) && SameNumber(d.PartitionNumber, l.Code))) d.Name = l.Name;
+            if (l.Type == 4 && int.TryParse(l.Code, out int ui)) // a UI control caption: GetAlarmControlLabels serves it under that code
+            {
+                var cl = c.ControlLabels.FirstOrDefault(x => (int)x.Code == ui);
+                if (cl == null) c.ControlLabels.Add(cl = new AlarmControlLabel { Code = (AlarmControlEnum)ui });
+                cl.Label = l.Name;
+            }
             return existing;
         }
 
@@ -694,7 +700,10 @@ namespace AlarmServer
             if (c == null) return new ServerResponse { ErrorMessage = "Controller not found" };
             DateTime at = Utc(p.DateTime);
             int count = p.Count > 0 ? p.Count : int.MaxValue;
-            bool all = (p.WaitEventsMask & 6) == 0;
+            bool all = (p.WaitEventsMask & 126) == 0;
+            // Snapshot requests (PELNOTOR.Mobile.ServerEventsTypes): 4 Get, 8 GetBefore, 16 GetBeforeWholeList, 32 GetBeforeOrEqual,
+            // 64 GetBeforeOrEqualWholeList: "OrEqual" includes snapshots at the given time, "WholeList" ignores Count.
+            bool orEqual = (p.WaitEventsMask & 96) != 0, wholeList = (p.WaitEventsMask & 80) != 0;
             var response = new ServerResponse { ErrorMessage = "", ResponseEventsMask = p.WaitEventsMask, DeviceCameraSettings = c.Cameras.ToArray() };
             if (all || (p.WaitEventsMask & 2) != 0)
             {
@@ -702,11 +711,11 @@ namespace AlarmServer
                 var page = (p.BeforeDate ? found.OrderByDescending(m => m.SetTime) : found.OrderBy(m => m.SetTime)).Take(count).ToArray();
                 response.AlarmMessageResponse = new AlarmMessageResponse { AlarmMessages = page, AlarmMessagesCount = found.Count, LastAlarmID = c.Messages.Select(m => m.ID).DefaultIfEmpty(0).Max() };
             }
-            if (all || (p.WaitEventsMask & 4) != 0)
+            if (all || (p.WaitEventsMask & 124) != 0)
             {
                 int.TryParse(p.CameraID, out int camera);
-                var found = c.Snapshots.Select(s => s.Info).Where(s => (camera <= 0 || s.CameraID == camera) && (p.BeforeDate ? s.SnapshotTime < at : s.SnapshotTime > at)).ToList();
-                var page = (p.BeforeDate ? found.OrderByDescending(s => s.SnapshotTime) : found.OrderBy(s => s.SnapshotTime)).Take(count).ToArray();
+                var found = c.Snapshots.Select(s => s.Info).Where(s => (camera <= 0 || s.CameraID == camera) && ((orEqual && s.SnapshotTime == at) || (p.BeforeDate ? s.SnapshotTime < at : s.SnapshotTime > at))).ToList();
+                var page = (p.BeforeDate ? found.OrderByDescending(s => s.SnapshotTime) : found.OrderBy(s => s.SnapshotTime)).Take(wholeList ? int.MaxValue : count).ToArray();
                 response.DBCameraSnapshots = new DeviceCameraSnapshots { CameraSnapshotRequests = page, CameraSnapshotsCount = found.Count };
             }
             return response;
@@ -761,8 +770,10 @@ namespace AlarmServer
             var c = Ctl(u, p.IMEI);
             if (c == null) return new WaitServerResponse { ErrorMessage = "Controller not found", SessionID = session, ResponseState = (int)ResponseStateEnum.Error };
             var delivered = sessions[session];
-            long lastAlarm = p.ResultImmediately ? p.AlarmLastAlarmID : Math.Max(p.AlarmLastAlarmID, delivered.alarm);
-            long lastSnapshot = p.ResultImmediately ? p.CameraLastSnapshotID : Math.Max(p.CameraLastSnapshotID, delivered.snapshot);
+            // The client's own last IDs when it sends them (it drops the answer of a round it has superseded or stopped, so
+            // what this session delivered may be more than it has); the session's delivered IDs when it has none yet.
+            long lastAlarm = p.ResultImmediately || p.AlarmLastAlarmID > int.MinValue ? p.AlarmLastAlarmID : Math.Max(p.AlarmLastAlarmID, delivered.alarm);
+            long lastSnapshot = p.ResultImmediately || p.CameraLastSnapshotID > int.MinValue ? p.CameraLastSnapshotID : Math.Max(p.CameraLastSnapshotID, delivered.snapshot);
             var response = new WaitServerResponse { ErrorMessage = "", SessionID = session, ResponseState = (int)ResponseStateEnum.OK };
             if ((p.WaitEventsMask & 2) != 0)
             {
@@ -802,11 +813,12 @@ namespace AlarmServer
             var r = cameraSnapshotRequest ?? new CameraSnapshotRequest();
             if (c == null) return new CameraSnapshotResponse { CameraSnapshotRequest = r, SnapshotTimeout = true };
             var list = c.Snapshots.Where(s => r.CameraID <= 0 || s.Info.CameraID == r.CameraID).OrderBy(s => s.Info.SnapshotTime).ThenBy(s => s.Info.SnapshotDataID).ToList();
-            if (r.Source == SnapshotSourceEnum.Device && c.Cameras.Any(x => x.CameraID == r.CameraID))
+            // No time to look up (the app sends DateTime.MinValue for "make snapshot"): the device takes a new picture.
+            if (r.Source != SnapshotSourceEnum.Database && r.Navigation == SnapshotNavigationEnum.Default && r.SnapshotTime == DateTime.MinValue && c.Cameras.Any(x => x.CameraID == r.CameraID))
             {
                 if (!c.Device.Connected) return new CameraSnapshotResponse { CameraSnapshotRequest = r, SnapshotTimeout = true };
                 var now = DateTime.UtcNow;
-                return Picture(S.AppendSnapshot(c, r.CameraID, list.LastOrDefault()?.Data64 ?? OnePixelPng, now, now, TriggerTypes.SnapShot));
+                return Picture(S.AppendSnapshot(c, r.CameraID, list.LastOrDefault()?.Data64 ?? OnePixelPng, now, now, TriggerTypes.SnapShot), r.Navigation);
             }
             DateTime at = Utc(r.SnapshotTime);
             SnapshotRecord pick = r.Navigation switch
@@ -818,11 +830,17 @@ namespace AlarmServer
                 _ => list.FirstOrDefault(s => r.SnapshotDataID > 0 && s.Info.SnapshotDataID == r.SnapshotDataID)
                      ?? list.LastOrDefault(s => s.Info.SnapshotTime <= at) ?? list.FirstOrDefault(),
             };
-            return pick == null ? new CameraSnapshotResponse { CameraSnapshotRequest = r } : Picture(pick);
+            // Nothing that way: neither picture nor request (a request without picture would mean "still downloading").
+            return pick == null ? new CameraSnapshotResponse() : Picture(pick, r.Navigation);
         }
 
-        static CameraSnapshotResponse Picture(SnapshotRecord s) =>
-            new CameraSnapshotResponse { CameraSnapshotRequest = s.Info, SnapshotData64 = s.Data64, SnapshotDownloaded = 1, SnapshotTimeout = false };
+        /// <summary>The picture with a copy of its request carrying the navigation asked for (the app places it by that).</summary>
+        static CameraSnapshotResponse Picture(SnapshotRecord s, SnapshotNavigationEnum navigation)
+        {
+            var request = JsonConvert.DeserializeObject<CameraSnapshotRequest>(JsonConvert.SerializeObject(s.Info));
+            request.Navigation = navigation;
+            return new CameraSnapshotResponse { CameraSnapshotRequest = request, SnapshotData64 = s.Data64, SnapshotDownloaded = 1, SnapshotTimeout = false };
+        }
 
         const string OnePixelPng = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==";
 
@@ -939,7 +957,7 @@ namespace AlarmServer
             return new PurchaseHistoryResponse
             {
                 ResponseState = ResponseStateEnum.OK,
-                PurchaseHistories = S.Purchases.Where(p => p.UserID == u.Settings.ID && (r == null || (p.SetTime >= Utc(r.FromTime) && p.SetTime <= Utc(r.ToTime)))).ToArray(),
+                PurchaseHistories = S.Purchases.Where(p => p.UserID == u.Settings.ID && (r == null || (p.SetTime >= Utc(r.FromTime) && (r.ToTime == DateTime.MinValue || p.SetTime <= Utc(r.ToTime))))).ToArray(),
             };
         }
 
@@ -953,7 +971,7 @@ namespace AlarmServer
             {
                 ResponseState = ResponseStateEnum.OK,
                 SpendingHistories = S.Spendings.Where(s => s.UserCreditID == u.Settings.ID && (controllerID == 0 || s.ControllerID == controllerID)
-                    && (r == null || (s.SetTime >= Utc(r.FromTime) && s.SetTime <= Utc(r.ToTime)))).ToArray(),
+                    && (r == null || (s.SetTime >= Utc(r.FromTime) && (r.ToTime == DateTime.MinValue || s.SetTime <= Utc(r.ToTime))))).ToArray(),
             };
         }
 

@@ -151,7 +151,7 @@ namespace AlarmServer
         // ---- changes that wake a pending long poll ----
         public AlarmMessage AppendMessage(ControllerRecord c, string code, string levelTypeCode, string text, DateTime setTime, int? snapshotCameraID = null)
         {
-            var m = new AlarmMessage { ID = ++lastAlarmID, Code = code, LevelTypeCode = levelTypeCode, Message = text, SetTime = setTime, SnapshotCameraID = snapshotCameraID };
+            var m = new AlarmMessage { ID = ++lastAlarmID, Code = code, LevelTypeCode = levelTypeCode, Message = text, SetTime = Wall(c, setTime), SnapshotCameraID = snapshotCameraID };
             c.Messages.Add(m);
             Notify();
             return m;
@@ -165,13 +165,22 @@ namespace AlarmServer
                 Data64 = data64,
                 Info = new CameraSnapshotRequest
                 {
-                    CameraID = cameraID, CameraName = camera?.CameraName, SnapshotDataID = ++lastSnapshotID, SnapshotTime = snapshotTime,
-                    TriggerTime = triggerTime, TriggerType = triggerType, Source = SnapshotSourceEnum.Database, SnapshotPaid = true, SnapshotVideo = false,
+                    CameraID = cameraID, CameraName = camera?.CameraName, SnapshotDataID = ++lastSnapshotID, SnapshotTime = Wall(c, snapshotTime),
+                    TriggerTime = Wall(c, triggerTime), TriggerType = triggerType, Source = SnapshotSourceEnum.Database, SnapshotPaid = true, SnapshotVideo = false,
                 },
             };
             c.Snapshots.Add(s);
             Notify();
             return s;
+        }
+
+        /// <summary>A UTC time as the controller's own clock shows it (its TimeZoneID), to the second: the app reads event
+        /// and snapshot times that way (Converter.ConvertTimeToUTC with the controller's zone).</summary>
+        public static DateTime Wall(ControllerRecord c, DateTime utc)
+        {
+            DateTime t = DateTime.SpecifyKind(utc.AddTicks(-(utc.Ticks % TimeSpan.TicksPerSecond)), DateTimeKind.Utc);
+            try { t = TimeZoneInfo.ConvertTimeBySystemTimeZoneId(t, c.Device.TimeZoneID ?? "UTC"); } catch (TimeZoneNotFoundException) { }
+            return DateTime.SpecifyKind(t, DateTimeKind.Utc);
         }
 
         public void Notify()

@@ -21,7 +21,7 @@ namespace Android.App
         static string resourcesPath, dataDir;
 
         // The app's Resources folder (layout/, menu/, drawable/, values/...). Default: the first "Resources" (or "*/Resources")
-        // folder holding layout/, searching upward from the program's base directory.
+        // folder holding layout/, searching upward from the program's base directory, then from the working directory.
         public static string ResourcesPath
         {
             get { return resourcesPath ?? (resourcesPath = FindResources()); }
@@ -30,11 +30,12 @@ namespace Android.App
 
         // Where the app's files live: shared_prefs/NAME.xml, and Documents/ for the files it keeps in
         // Environment.SpecialFolder.Personal (Xamarin's app files folder; on Linux that is HOME/Documents, so Start sets HOME
-        // to DATADIR). Default: BASEDIR/android-data.
+        // to DATADIR). Default: BASEDIR/android-data. A new data folder is a fresh install: the system's notification channels
+        // of the app go with it (they outlive app starts, as on Android).
         public static string DataDir
         {
             get { return dataDir ?? Path.Combine(AppContext.BaseDirectory, "android-data"); }
-            set { dataDir = value; Android.Content.SharedPreferences.ForgetAll(); }
+            set { dataDir = value; Android.Content.SharedPreferences.ForgetAll(); notificationManager = new NotificationManager(); }
         }
 
         // The app's generated Resource class (Resource.Layout, .Id, ...). Default: the type named Resource in the app assembly.
@@ -112,7 +113,6 @@ namespace Android.App
             Directory.CreateDirectory(Path.Combine(DataDir, "Documents"));
             Environment.SetEnvironmentVariable("HOME", DataDir);
             app = null;
-            notificationManager = new NotificationManager();
             Android.Content.SharedPreferences.ForgetAll();
             Android.Runtime.AndroidEnvironment.ClearHandlers();
         }
@@ -462,6 +462,9 @@ namespace Android.App
                 sb.Append("== ").Append(top.GetType().Name);
                 if (top is TabActivity ta && ta.CurrentActivity != null) sb.Append(" / tab ").Append(ta.TabHost.CurrentTabTag).Append(": ").Append(ta.CurrentActivity.GetType().Name);
                 sb.AppendLine(Focused?.Title != null ? "  \"" + Focused.Title + "\"" : "");
+                var bar = (Focused as Android.Support.V7.App.AppCompatActivity)?.SupportActionBar;
+                if (bar != null && bar.TabCount > 0) // the action bar's tabs, the selected one in brackets
+                    sb.Append("  tabs: ").AppendLine(string.Join(" | ", Enumerable.Range(0, bar.TabCount).Select(i => bar.GetTabAt(i) == bar.SelectedTab ? "[" + bar.GetTabAt(i).Text + "]" : bar.GetTabAt(i).Text)));
                 top.Window.Decor.Describe(sb, 1);
                 var menu = Focused?.OptionsMenu;
                 if (menu != null && menu.Items.Any(i => i.IsVisible))
@@ -518,7 +521,8 @@ namespace Android.App
 
         static string FindResources()
         {
-            for (var dir = new DirectoryInfo(AppContext.BaseDirectory); dir != null; dir = dir.Parent)
+            foreach (string start in new[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory() })
+            for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
             {
                 var candidates = new[] { dir }.Concat(SafeSubdirs(dir));
                 foreach (var c in candidates)

@@ -83,13 +83,15 @@ namespace Android.Support.V4.App
         {
             Activity = activity;
             dismissing = false;
-            Dialog = OnCreateDialog(null) ?? new Dialog(activity);
-            Dialog.DismissEvent += (s, e) => Dismiss();
-            base.Add(activity, 0, tag);
+            // Added into a container view it is a plain fragment, as on Android (ShowsDialog is false then).
+            Dialog = containerId != 0 ? null : OnCreateDialog(null) ?? new Dialog(activity);
+            if (Dialog != null) Dialog.DismissEvent += (s, e) => Dismiss();
+            base.Add(activity, containerId, tag);
         }
 
         internal override void Shown()
         {
+            if (Dialog == null) return;
             if (View != null) Dialog.SetContentView(View);
             Dialog.SetCancelable(Cancelable);
             Dialog.Show();

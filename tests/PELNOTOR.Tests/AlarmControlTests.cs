@@ -1,0 +1,123 @@
+using System.Linq;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using HomeAutomation.DB.LINQ;
+using PELNOTOR.Mobile;
+using Xunit;
+
+namespace PELNOTOR.Tests
+{
+    /// <summary>Home's Status tab: arm and disarm its partitions, and bypass a zone.</summary>
+    public class AlarmControlTests
+    {
+        static void Click(Phone phone, int id) => phone.View<View>(id).PerformClick();
+
+        static View Row(Phone phone, int list, int row, int id) => phone.View<ListView>(list)?.GetChildAt(row)?.FindViewById(id);
+
+        /// <summary>The state text of partition row 0 (Ground floor) or 1 (First floor).</summary>
+        static string State(Phone phone, int row) => (Row(phone, Resource.Id.listViewExternalDevices, row, Resource.Id.TextViewAlarmControlState) as TextView)?.Text;
+
+        static void Tap(Phone phone, int row, int id) => Row(phone, Resource.Id.listViewExternalDevices, row, id).PerformClick();
+
+        static ExternalDevice Partition(Phone phone, int id) =>
+            phone.Server.State.Read(s => s.ControllerByIMEI("356000000000001").ExternalDevices.First(d => d.ID == id));
+
+        internal static void EnterPin(Phone phone, string pin)
+        {
+            phone.WaitForScreen<DisarmAlarmActivity>();
+            int[] keys = { Resource.Id.buttonPin0, Resource.Id.buttonPin1, Resource.Id.buttonPin2, Resource.Id.buttonPin3, Resource.Id.buttonPin4,
+                Resource.Id.buttonPin5, Resource.Id.buttonPin6, Resource.Id.buttonPin7, Resource.Id.buttonPin8, Resource.Id.buttonPin9 };
+            foreach (char digit in pin) Click(phone, keys[digit - '0']);
+            Click(phone, Resource.Id.buttonPinOK);
+        }
+
+        static void Alert(Phone phone, string message)
+        {
+            phone.WaitFor(() => phone.LastDialog is AlertDialog a && a.MessageText == message, "dialog \"" + message + "\"");
+            ((AlertDialog)phone.LastDialog).GetButton((int)DialogButtonType.Positive).PerformClick();
+        }
+
+        static Phone HomeStatus()
+        {
+            var phone = new Phone();
+            phone.LogIn();
+            phone.WaitFor(() => State(phone, 0) == "Disarmed", "Home's partitions");
+            return phone;
+        }
+
+        [Fact]
+        public void ArmingThenDisarmingWithThePinShowsEachStateTheServerNowHolds()
+        {
+            using var phone = HomeStatus();
+            Tap(phone, 0, Resource.Id.ButtonAlarmControlArmDisarm);
+            phone.WaitFor(() => State(phone, 0) == "Full armed", "Ground floor armed");
+            Assert.Equal(ExternalDevice.DeviceStateEnum.ON, Partition(phone, 101).DeviceState);
+
+            Tap(phone, 0, Resource.Id.ButtonAlarmControlArmDisarm);
+            EnterPin(phone, "1234");
+            phone.WaitFor(() => State(phone, 0) == "Disarmed", "Ground floor disarmed");
+            Assert.Equal(ExternalDevice.DeviceStateEnum.OFF, Partition(phone, 101).DeviceState);
+            // The long poll brings both new events back: the Reports counter counts them.
+            phone.WaitFor(() => phone.View<TextView>(Resource.Id.textViewAlarmControlNewReports).Text == "2", "two new reports", 8);
+        }
+
+        [Fact]
+        public void AWrongOrEmptyDisarmPinGetsTheCodesMessageAndLeavesThePartitionArmed()
+        {
+            using var phone = HomeStatus();
+            Tap(phone, 0, Resource.Id.ButtonAlarmControlArmStay);
+            phone.WaitFor(() => State(phone, 0) == "Stay armed", "Ground floor stay armed");
+
+            Tap(phone, 0, Resource.Id.ButtonAlarmControlArmDisarm);
+            EnterPin(phone, "5555");
+            Alert(phone, "Wrong pin");
+            Tap(phone, 0, Resource.Id.ButtonAlarmControlArmDisarm);
+            EnterPin(phone, "");
+            Alert(phone, "Unknown error occured");
+            Assert.Equal("Stay armed", State(phone, 0));
+            Assert.Equal(ExternalDevice.DeviceStateExtEnum.RCAlarm_StayArmed, Partition(phone, 101).DeviceStateExt);
+        }
+
+        [Fact]
+        public void AnOpenZoneStopsArmingUntilItIsBypassedWithTheRightPinAndTheServerHoldsTheBypass()
+        {
+            using var phone = HomeStatus();
+            Tap(phone, 1, Resource.Id.ButtonAlarmControlArmDisarm);
+            Alert(phone, "Cannot get info from the device: System is not ready to accept this command");
+
+            ZoneInfo.ZoneStateEnum Zone004() => Partition(phone, 102).ZonesInfo.First(z => z.ZoneID == "004").ZoneState;
+            string ZoneRow(int row) => (Row(phone, Resource.Id.listViewZones, row, Resource.Id.textViewMainRowStatusZones_Status) as TextView)?.Text;
+            void BypassZone004(string pin)
+            {
+                phone.WaitFor(() => ActivityHost.Current is StatusAndBypassingZonesActivity && ZoneRow(1) == "Opened", "zone 004 open");
+                Row(phone, Resource.Id.listViewZones, 1, Resource.Id.ImageViewMainRowStatusZones_ZoneBypassStatus).PerformClick();
+                Click(phone, Resource.Id.buttonSaveZoneChanges);
+                phone.WaitForScreen<StatusAndBypassingPinActivity>();
+                phone.Type(Resource.Id.inputView, pin);
+                Click(phone, Resource.Id.btnOk);
+            }
+
+            Tap(phone, 1, Resource.Id.ImageViewAlarmControlStateInformation);
+            BypassZone004("");
+            Alert(phone, "Please, enter a remote pin");
+            phone.Type(Resource.Id.inputView, "0000");
+            Click(phone, Resource.Id.btnOk);
+            Alert(phone, "Wrong pin");
+            Assert.Equal(ZoneInfo.ZoneStateEnum.ZONESTATE_VIOLATED, Zone004());
+
+            Click(phone, Resource.Id.buttonSaveZoneChanges);
+            phone.WaitForScreen<StatusAndBypassingPinActivity>();
+            phone.Type(Resource.Id.inputView, "1234");
+            Click(phone, Resource.Id.btnOk);
+            phone.WaitFor(() => ActivityHost.Current is ClientControllerTabsActivity, "back on the Status tab");
+            Assert.Equal(ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED, Zone004());
+            Tap(phone, 1, Resource.Id.ImageViewAlarmControlStateInformation);
+            phone.WaitFor(() => ZoneRow(1) == "Is bypassed", "zone 004 shown bypassed");
+
+            ActivityHost.Back();
+            Tap(phone, 1, Resource.Id.ButtonAlarmControlArmDisarm);
+            phone.WaitFor(() => State(phone, 1) == "Full armed With bypass", "First floor armed with the bypass");
+        }
+    }
+}

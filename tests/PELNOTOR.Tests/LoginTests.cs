@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+using PELNOTOR.Mobile;
+using Xunit;
+
+namespace PELNOTOR.Tests
+{
+    public class LoginTests
+    {
+        /// <summary>A tap without Phone.Tap's fixed settle: every step after it waits for what it needs.</summary>
+        static void Click(Phone phone, int id) => phone.View<View>(id).PerformClick();
+
+        static AlertDialog Alert(Phone phone, string message)
+        {
+            phone.WaitFor(() => phone.LastDialog is AlertDialog a && a.MessageText == message, "dialog \"" + message + "\"");
+            return (AlertDialog)phone.LastDialog;
+        }
+
+        static void Press(AlertDialog dialog, DialogButtonType button)
+        {
+            dialog.GetButton((int)button).PerformClick();
+        }
+
+        [Fact]
+        public void SeedUserLogsInStaysLoggedInOnASecondStartAndLogsOutFromTheFlyOut()
+        {
+            using var phone = new Phone();
+            phone.LogIn();
+            phone.WaitForScreen<ClientControllerTabsActivity>();
+            phone.WaitFor(() => phone.View<TextView>(Resource.Id.nordarex_app_bar_title)?.Text == "Home", "controller name");
+
+            phone.Restart();
+            phone.WaitForScreen<ClientControllerTabsActivity>();
+            Assert.Equal("Home", phone.View<TextView>(Resource.Id.nordarex_app_bar_title).Text);
+
+            Click(phone, Resource.Id.handleControllerTabs);
+            var menu = phone.View<ListView>(Resource.Id.ControllerTabsSettings);
+            int logout = Enumerable.Range(0, menu.Count).First(i => menu.GetChildAt(i).FindViewById<TextView>(Resource.Id.clientDashboardSettingName)?.Text == "Log out");
+            menu.PerformItemClick(logout);
+            Press(Alert(phone, "Do you want to logout?"), DialogButtonType.Positive);
+            phone.WaitForScreen<NewLoginActivity>();
+            Assert.Equal("demo", phone.View<EditText>(Resource.Id.editText_username).Text);
+            Assert.Equal("", phone.View<EditText>(Resource.Id.editText_password).Text);
+            Assert.False(File.Exists(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "UserSettings.bin")));
+
+            phone.Restart();
+            phone.Settle();
+            Assert.IsType<NewLoginActivity>(phone.Screen);
+        }
+
+        [Fact]
+        public void WrongPasswordAndEmptyFieldKeepTheLoginScreenWithTheCodesMessages()
+        {
+            using var phone = new Phone();
+            phone.LogIn("demo", "wrong");
+            Press(Alert(phone, "Wrong username or password"), DialogButtonType.Positive);
+            Assert.IsType<NewLoginActivity>(phone.Screen);
+
+            phone.LogIn("demo", "");
+            Alert(phone, "Username and Password can't be empty");
+            Assert.IsType<NewLoginActivity>(phone.Screen);
+        }
+
+        [Fact]
+        public void EmailSplashIsDueWithoutEmailAfterTheAskLaterPeriodAndSaveStoresTheEmail()
+        {
+            using var phone = new Phone(false);
+            phone.Server.State.Change(s => s.UserByName("demo").Settings.Email = null);
+            phone.Restart();
+            phone.LogIn();
+            phone.WaitForScreen<EmailResetPasswordSplashActivity>();
+            Assert.Equal(ViewStates.Gone, phone.View<EditText>(Resource.Id.editTextPassword).Visibility);
+            Click(phone, Resource.Id.buttonAskMelater);
+            phone.WaitForScreen<ClientControllerTabsActivity>();
+
+            phone.Restart();
+            phone.WaitForScreen<ClientControllerTabsActivity>();
+            phone.Settle();
+            Assert.IsType<ClientControllerTabsActivity>(ActivityHost.Current);
+            Application.Context.GetSharedPreferences("pelnotor.mobile.appsettings", FileCreationMode.Private).Edit()
+                .PutString("demopelnotor.mobile.askmelater", DateTime.Now.AddDays(-3).Ticks.ToString()).Commit();
+            phone.Restart();
+            phone.WaitForScreen<EmailResetPasswordSplashActivity>();
+            phone.Type(Resource.Id.editTextEmail, "demo@new.example");
+            phone.Type(Resource.Id.editTextEmailVerification, "demo@new.example");
+            phone.Type(Resource.Id.editTextPassword, "wrong");
+            Click(phone, Resource.Id.buttonSave);
+            Press(Alert(phone, "Wrong password"), DialogButtonType.Positive);
+            phone.Type(Resource.Id.editTextPassword, "demo123");
+            Click(phone, Resource.Id.buttonSave);
+            phone.WaitForScreen<ClientControllerTabsActivity>();
+            Assert.Contains("Email saved successfully", ActivityHost.Toasts);
+            Assert.Equal("demo@new.example", phone.Server.State.Read(s => s.UserByName("demo").Settings.Email));
+        }
+
+        [Fact]
+        public void ForgotPasswordSendsTheRequestThroughResetHAUserPass()
+        {
+            using var phone = new Phone();
+            phone.WaitForScreen<NewLoginActivity>();
+            Click(phone, Resource.Id.button_forgot_your_password);
+            phone.WaitForScreen<EmailResetPasswordActivity>();
+            phone.Type(Resource.Id.editTextUserName, "demo");
+            phone.Type(Resource.Id.editTextEmail, "someone@example.com");
+            Click(phone, Resource.Id.buttonResetPassword);
+            Press(Alert(phone, "Error while trying to send email to you"), DialogButtonType.Positive);
+
+            phone.Type(Resource.Id.editTextEmail, "demo@example.com");
+            Click(phone, Resource.Id.buttonResetPassword);
+            Press(Alert(phone, "Email with instructions was sent to your email address."), DialogButtonType.Positive);
+            phone.WaitForScreen<NewLoginActivity>();
+            Assert.Equal(new[] { "someone@example.com", "demo@example.com" }, phone.Server.State.Read(s => s.PasswordResets.Select(r => r.UserEmail).ToArray()));
+        }
+    }
+}

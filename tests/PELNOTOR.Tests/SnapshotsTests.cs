@@ -1,0 +1,149 @@
+using System;
+using System.Linq;
+using Android.App;
+using Android.Graphics.Drawables;
+using Android.Views;
+using Android.Widget;
+using AlarmServer;
+using PELNOTOR.Mobile;
+using VideoVerification.DB;
+using Xunit;
+
+namespace PELNOTOR.Tests
+{
+    public class SnapshotsTests
+    {
+        const string Home = "356000000000001";
+
+        // Logs in (after the test's own change to the server state) and opens the tabs screen's Snapshots tab.
+        static Phone SnapshotsTab(Action<StandInState> before = null)
+        {
+            var phone = new Phone(false);
+            if (before != null) phone.Server.State.Change(before);
+            phone.Restart();
+            phone.LogIn();
+            phone.WaitForScreen<ClientControllerTabsActivity>();
+            Tab(2);
+            phone.WaitForScreen<ClientSnapshotsListViewActivity>();
+            return phone;
+        }
+
+        static void Tab(int index) => ((TabActivity)ActivityHost.Current).TabHost.TabWidget.GetChildAt(index).PerformClick();
+
+        static string[] Titles(Phone phone)
+        {
+            var list = phone.View<ListView>(Resource.Id.mainListViewSnapshots);
+            return Enumerable.Range(0, list.Count).Select(i => list.GetChildAt(i).FindViewById<TextView>(Resource.Id.txtClientSnapshotTitle)?.Text).ToArray();
+        }
+
+        // The seed's pictures are 2x2, 3x3 and 4x4 PNGs (oldest first): the width of the decoded bitmap tells which is shown.
+        static int Picture(Phone phone) => (phone.View<ImageView>(Resource.Id.imageViewSnapshot)?.Drawable as BitmapDrawable)?.Bitmap.Width ?? -1;
+
+        static void Open(Phone phone, int row, int picture)
+        {
+            phone.WaitFor(() => Titles(phone).Length == 2, "the seed snapshots");
+            phone.View<ListView>(Resource.Id.mainListViewSnapshots).PerformItemClick(row);
+            phone.WaitForScreen<ClientCameraSnapshotActivity>();
+            phone.WaitFor(() => Picture(phone) == picture, "picture " + picture);
+        }
+
+        // A finger moving dx pixels across the picture: right goes to the previous snapshot, left to the next.
+        static void Swipe(Phone phone, float dx)
+        {
+            var view = phone.View<ImageView>(Resource.Id.imageViewSnapshot);
+            view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 100, 100, 0));
+            view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Move, 100 + dx, 100, 0));
+        }
+
+        static void NoMoreSnapshots(Phone phone)
+        {
+            phone.WaitFor(() => (phone.LastDialog as AlertDialog)?.MessageText == "No more snapshots", "the end of the snapshots");
+            ((AlertDialog)phone.LastDialog).GetButton((int)DialogButtonType.Positive).PerformClick();
+        }
+
+        // Back from the snapshot screen: it stops listening to the shared (static) snapshot listeners, which later tests use.
+        internal static void Leave(Phone phone)
+        {
+            ActivityHost.Back();
+            phone.WaitFor(() => !(ActivityHost.Current is ClientCameraSnapshotActivity), "the snapshot screen to close");
+        }
+
+        [Fact]
+        public void SnapshotsTabListsTheSeedSnapshotsShowsTheTappedOneAndPlaysItsVideo()
+        {
+            using var phone = SnapshotsTab();
+            // The newest snapshot, then the alarm's two pictures as one video row (shown by its later picture).
+            Open(phone, 0, 4);
+            Assert.Equal(ViewStates.Gone, phone.View<ImageView>(Resource.Id.imageViewPlayButton).Visibility);
+            ActivityHost.Back();
+            Assert.Equal(0, phone.View<ListView>(Resource.Id.vouchernotificationslistView).Count);
+            Open(phone, 1, 3);
+            Assert.Equal("Front door camera", phone.View<TextView>(Resource.Id.textViewLabel).Text);
+
+            phone.Tap(Resource.Id.imageViewPlayButton);
+            phone.WaitFor(() => phone.View<TextView>(Resource.Id.textViewLabel).Text == "Camera 1", "the video");
+            // Played again from the frames it fetched: the trigger's pictures in time order.
+            phone.View<ImageView>(Resource.Id.imageViewPlayButton).PerformClick();
+            phone.WaitFor(() => Picture(phone) == 2, "the first frame");
+            phone.WaitFor(() => Picture(phone) == 3, "the second frame");
+            Leave(phone);
+        }
+
+        [Fact]
+        public void NextAndPreviousMoveThroughTheServersSnapshotsAndStopAtTheEnds()
+        {
+            using var phone = SnapshotsTab();
+            Open(phone, 0, 4);
+            Swipe(phone, -100);
+            NoMoreSnapshots(phone);
+            Swipe(phone, 100);
+            phone.WaitFor(() => Picture(phone) == 4, "back to the newest");
+            Swipe(phone, 100);
+            phone.WaitFor(() => Picture(phone) == 3, "the previous snapshot");
+            Swipe(phone, 100);
+            phone.WaitFor(() => Picture(phone) == 2, "the oldest snapshot");
+            Swipe(phone, 100);
+            NoMoreSnapshots(phone);
+            Leave(phone);
+        }
+
+        [Fact]
+        public void TakingASnapshotAsksForTheCameraAndUsesThePickedOne()
+        {
+            using var phone = SnapshotsTab(s => s.ControllerByIMEI(Home).Cameras.AddRange(new[]
+            {
+                new CameraSetting { CameraID = 2, CameraName = "Back yard", Enebled = false },
+                new CameraSetting { CameraID = 3, CameraName = "Garden", Enebled = true },
+            }));
+            phone.WaitFor(() => Titles(phone).Length == 2 && phone.LastDialog == null, "the seed snapshots and the cameras");
+            phone.Tap(Resource.Id.make_snapshot);
+            var cameras = phone.View<ListView>(Resource.Id.listViewCameras);
+            Assert.Equal(new[] { "Front door camera", "Garden" },
+                Enumerable.Range(0, cameras.Count).Select(i => cameras.GetChildAt(i).FindViewById<TextView>(Resource.Id.textViewCamera).Text));
+            cameras.PerformItemClick(1);
+
+            phone.WaitForScreen<ClientCameraSnapshotActivity>();
+            phone.WaitFor(() => Picture(phone) > 0, "the new picture");
+            Assert.Equal("Garden", phone.View<TextView>(Resource.Id.textViewLabel).Text);
+            Assert.Equal(3, phone.Server.State.Read(s => s.ControllerByIMEI(Home).Snapshots.Last().Info.CameraID));
+
+            ActivityHost.Back();
+            phone.WaitFor(() => Titles(phone).FirstOrDefault() == "Garden", "the new snapshot in the list");
+            Assert.Equal("1", phone.View<TextView>(Resource.Id.snapshots_new_db).Text);
+        }
+
+        [Fact]
+        public void PrepaymentBannerFollowsTheServersExpiryDate()
+        {
+            using var phone = SnapshotsTab(s => s.ControllerByIMEI(Home).Device.PrepaymentExpirationDate = DateTime.UtcNow.AddDays(5.5));
+            string Banner() => phone.View<ListView>(Resource.Id.vouchernotificationslistView)?.GetChildAt(0)?.FindViewById<TextView>(Resource.Id.customNotificationTextView).Text;
+            phone.WaitFor(() => Banner()?.StartsWith("Voucher is about to expire in  5  days") == true, "the days-left banner");
+
+            // Expired on the server since: the next visit shows the suspension notice (the controller is connected).
+            phone.Server.State.Change(s => s.ControllerByIMEI(Home).Device.PrepaymentExpirationDate = DateTime.UtcNow.AddHours(-3));
+            Tab(1);
+            Tab(2);
+            phone.WaitFor(() => Banner() == "Voucher has expired and device will be suspended.", "the expired banner");
+        }
+    }
+}
