@@ -846,10 +846,8 @@ namespace PELNOTOR.Mobile
                 // ExternalDevices is null.
                 _listOfPartitions = alarmControlSettings.ExternalDevices.ToList();
 
-                // Matches on the partition chosen by the last FillTheListViewWithData call. Before
-                // the first fill, selectedPartition is the empty placeholder from its field
-                // initialiser.
-                ExternalDevice currentPartition = _listOfPartitions.Find(x => x.PartitionNumber == selectedPartition.PartitionNumber);
+                // Matches on the partition this screen was opened for.
+                ExternalDevice currentPartition = _listOfPartitions.Find(x => x.PartitionNumber == _partitionNumber);
                 
                 if (currentPartition != null)
                 {

@@ -88,18 +88,12 @@ namespace PELNOTOR.Tests
 
             ZoneInfo.ZoneStateEnum Zone004() => Partition(phone, 102).ZonesInfo.First(z => z.ZoneID == "004").ZoneState;
             string ZoneRow(int row) => (Row(phone, Resource.Id.listViewZones, row, Resource.Id.textViewMainRowStatusZones_Status) as TextView)?.Text;
-            void BypassZone004(string pin)
-            {
-                phone.WaitFor(() => ActivityHost.Current is StatusAndBypassingZonesActivity && ZoneRow(1) == "Opened", "zone 004 open");
-                Row(phone, Resource.Id.listViewZones, 1, Resource.Id.ImageViewMainRowStatusZones_ZoneBypassStatus).PerformClick();
-                Click(phone, Resource.Id.buttonSaveZoneChanges);
-                phone.WaitForScreen<StatusAndBypassingPinActivity>();
-                phone.Type(Resource.Id.inputView, pin);
-                Click(phone, Resource.Id.btnOk);
-            }
-
             Tap(phone, 1, Resource.Id.ImageViewAlarmControlStateInformation);
-            BypassZone004("");
+            phone.WaitFor(() => ZoneRow(1) == "Opened", "zone 004 open");
+            Row(phone, Resource.Id.listViewZones, 1, Resource.Id.ImageViewMainRowStatusZones_ZoneBypassStatus).PerformClick();
+            Click(phone, Resource.Id.buttonSaveZoneChanges);
+            phone.WaitForScreen<StatusAndBypassingPinActivity>();
+            Click(phone, Resource.Id.btnOk);
             Alert(phone, "Please, enter a remote pin");
             phone.Type(Resource.Id.inputView, "0000");
             Click(phone, Resource.Id.btnOk);
@@ -114,6 +108,7 @@ namespace PELNOTOR.Tests
             Assert.Equal(ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED, Zone004());
             Tap(phone, 1, Resource.Id.ImageViewAlarmControlStateInformation);
             phone.WaitFor(() => ZoneRow(1) == "Is bypassed", "zone 004 shown bypassed");
+            Assert.Equal("First floor Is Disarmed", phone.View<TextView>(Resource.Id.textViewZonesDescription).Text);
 
             ActivityHost.Back();
             Tap(phone, 1, Resource.Id.ButtonAlarmControlArmDisarm);
