@@ -104,7 +104,7 @@ namespace PELNOTOR.Mobile
                 if (e.Error != null)
                 {
                     LogTool.Exception.Log(ApplicationContext, currentSelectedIMEI ?? "Unknown IMEI", e.Error, "Error message came from the 'JoinSplitControllersUsersCompleted' method in DeleteUserActivity");
-                    ShowAlertDialog(GetCommunicationErrorMessage(e.Error));
+                    ShowAlertDialog(CommunicationErrors.GetCommunicationErrorMessage(e.Error));
                     return;
                 }
 
@@ -118,27 +118,6 @@ namespace PELNOTOR.Mobile
                     ShowAlertDialog(CheckBoxDeletePermanently.Checked ? Translations.Language.error_cannot_execute_deleting_command_for_user : Translations.Language.error_user_was_not_splitted_successfully);
                 }
             });
-        }
-
-        string GetCommunicationErrorMessage(System.Exception error)
-        {
-            if (!string.IsNullOrEmpty(error.Message) && error.Message.Contains("System error"))
-            {
-                if (error.InnerException != null && !string.IsNullOrEmpty(error.InnerException.Message) &&
-                    (error.InnerException.Message.Contains("Network is unreachable") ||
-                     error.InnerException.Message.Contains("NameResolutionFailure") ||
-                     error.Message.Contains("The operation has timed out")))
-                {
-                    return Translations.Language.error_no_internet_connection;
-                }
-
-                if (error.GetType() == typeof(EndpointNotFoundException))
-                {
-                    return Translations.Language.error_service_not_available;
-                }
-            }
-
-            return Translations.Language.error_communication_error;
         }
 
         private void ShowAlertDialog(string contentText)

@@ -133,7 +133,7 @@ namespace PELNOTOR.Mobile
                 if (e.Error != null)
                 {
                     LogTool.Exception.Log(ApplicationContext, "Unknown IMEI", e.Error, "Exception message came from the 'HandleResetHAUserPassCompleted' method in EmailResetPasswordActivity");
-                    ShowAlert(GetCommunicationErrorMessage(e.Error));
+                    ShowAlert(CommunicationErrors.GetCommunicationErrorMessage(e.Error));
                     return;
                 }
 
@@ -147,27 +147,6 @@ namespace PELNOTOR.Mobile
                     ShowAlert(Translations.Language.error_while_trying_to_send_email_to_you);
                 }
             });
-        }
-
-        string GetCommunicationErrorMessage(Exception error)
-        {
-            if (!string.IsNullOrEmpty(error.Message) && error.Message.Contains("System error"))
-            {
-                if (error.InnerException != null && !string.IsNullOrEmpty(error.InnerException.Message) &&
-                    (error.InnerException.Message.Contains("Network is unreachable") ||
-                     error.InnerException.Message.Contains("NameResolutionFailure") ||
-                     error.Message.Contains("The operation has timed out")))
-                {
-                    return Translations.Language.error_no_internet_connection;
-                }
-
-                if (error.GetType() == typeof(EndpointNotFoundException))
-                {
-                    return Translations.Language.error_service_not_available;
-                }
-            }
-
-            return Translations.Language.error_communication_error;
         }
 
         void ShowAlert(string message, Action onOk = null)

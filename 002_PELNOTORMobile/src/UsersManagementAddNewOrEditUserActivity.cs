@@ -165,7 +165,7 @@ namespace PELNOTOR.Mobile
                 {
                     progressDialog.Hide();
                     LogTool.Exception.Log(ApplicationContext, currentSelectedIMEI ?? "Unknown IMEI", e.Error, "Error message came from the 'HAUserNameExistsCompleted' method in UsersManagementAddNewOrEditUserActivity");
-                    ShowAlertDialog(GetCommunicationErrorMessage(e.Error));
+                    ShowAlertDialog(CommunicationErrors.GetCommunicationErrorMessage(e.Error));
                     return;
                 }
 
@@ -218,7 +218,7 @@ namespace PELNOTOR.Mobile
                 if (e.Error != null)
                 {
                     LogTool.Exception.Log(ApplicationContext, currentSelectedIMEI ?? "Unknown IMEI", e.Error, "Error message came from the 'CreateOrUpdateHALoginUserCompleted' method in UsersManagementAddNewOrEditUserActivity");
-                    ShowAlertDialog(GetCommunicationErrorMessage(e.Error));
+                    ShowAlertDialog(CommunicationErrors.GetCommunicationErrorMessage(e.Error));
                     return;
                 }
 
@@ -232,27 +232,6 @@ namespace PELNOTOR.Mobile
                     ShowAlertDialog(addNewUser ? Translations.Language.error_while_creating_user : Translations.Language.error_failed_to_save_new_settings);
                 }
             });
-        }
-
-        string GetCommunicationErrorMessage(System.Exception error)
-        {
-            if (!string.IsNullOrEmpty(error.Message) && error.Message.Contains("System error"))
-            {
-                if (error.InnerException != null && !string.IsNullOrEmpty(error.InnerException.Message) &&
-                    (error.InnerException.Message.Contains("Network is unreachable") ||
-                     error.InnerException.Message.Contains("NameResolutionFailure") ||
-                     error.Message.Contains("The operation has timed out")))
-                {
-                    return Translations.Language.error_no_internet_connection;
-                }
-
-                if (error.GetType() == typeof(EndpointNotFoundException))
-                {
-                    return Translations.Language.error_service_not_available;
-                }
-            }
-
-            return Translations.Language.error_communication_error;
         }
 
         private void ShowAlertDialog(string contentText)

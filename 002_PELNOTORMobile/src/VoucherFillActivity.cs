@@ -142,7 +142,7 @@ namespace PELNOTOR.Mobile
                 if (e.Error != null)
                 {
                     LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", e.Error, "Exception message came from the 'HandleGetVoucherNumberInfoCompleted' method in VoucherFillActivity");
-                    ShowAlert(GetCommunicationErrorMessage(e.Error));
+                    ShowAlert(CommunicationErrors.GetCommunicationErrorMessage(e.Error));
                     return;
                 }
 
@@ -187,7 +187,7 @@ namespace PELNOTOR.Mobile
                 if (e.Error != null)
                 {
                     LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", e.Error, "Exception message came from the 'HandleSetVoucherNumberInuseCompleted' method in VoucherFillActivity");
-                    ShowAlert(GetCommunicationErrorMessage(e.Error));
+                    ShowAlert(CommunicationErrors.GetCommunicationErrorMessage(e.Error));
                     return;
                 }
 
@@ -202,27 +202,6 @@ namespace PELNOTOR.Mobile
                     ShowAlert(Translations.Language.text_set_voucher);
                 }
             });
-        }
-
-        string GetCommunicationErrorMessage(Exception error)
-        {
-            if (!string.IsNullOrEmpty(error.Message) && error.Message.Contains("System error"))
-            {
-                if (error.InnerException != null && !string.IsNullOrEmpty(error.InnerException.Message) &&
-                    (error.InnerException.Message.Contains("Network is unreachable") ||
-                     error.InnerException.Message.Contains("NameResolutionFailure") ||
-                     error.Message.Contains("The operation has timed out")))
-                {
-                    return Translations.Language.error_no_internet_connection;
-                }
-
-                if (error.GetType() == typeof(EndpointNotFoundException))
-                {
-                    return Translations.Language.error_service_not_available;
-                }
-            }
-
-            return Translations.Language.error_communication_error;
         }
 
         void ShowAlert(string message)
