@@ -245,7 +245,6 @@ namespace PELNOTOR.Mobile
                                 StartActivity(activityIntent);
                                 break;
 
-                            // The gate control entry opens the labels screen.
                             case (int)SettingsTypes.Labels:
 
                                 activityIntent = new Intent(this, typeof(LabelsActivity));

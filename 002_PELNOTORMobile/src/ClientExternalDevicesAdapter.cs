@@ -627,7 +627,6 @@ namespace PELNOTOR.Mobile
 
 							if (zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_IN_ALARM ||
                                 zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_TAMPERED ||
-                                zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_VIOLATED ||
                                 zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_VIOLATED)
                             {
                                 // The first alarm-like overflow zone wins and stops the scan. A
@@ -673,7 +672,6 @@ namespace PELNOTOR.Mobile
 
                             if (zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_IN_ALARM ||
                                 zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_TAMPERED ||
-                                zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_VIOLATED ||
                                 zonesInfoList[index].ZoneState == ZoneInfo.ZoneStateEnum.ZONESTATE_VIOLATED)
                             {
                                 zoneStateForMoreZones = ZoneInfo.ZoneStateEnum.ZONESTATE_IN_ALARM;

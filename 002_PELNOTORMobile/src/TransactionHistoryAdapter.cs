@@ -79,7 +79,7 @@ namespace PELNOTOR.Mobile
                 
                 date.Text = _items[position].PurchaseDate.ToString();
 
-                // Both sides are compared as ints, so PurchaseAction and TransactionAction must
+                // Both sides are compared as ints, so PurchaseAction and PurchaseActions must
                 // share the same numeric values.
                 if ((int)_items[position].PurchaseAction == (int)PurchaseActions.Buy)
                 {

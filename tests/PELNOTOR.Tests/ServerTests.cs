@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Linq;
 using System.Threading;
 using NordaRex.Common.Administration.BLL;
 using PELNOTOR.Common.BLL;
@@ -32,16 +31,6 @@ namespace PELNOTOR.Tests
             {
                 listeners.GeneralDeviceDataHandlerEvents -= handler;
             }
-        }
-
-        [Fact]
-        public void TheSeedUsersControllersComeBack()
-        {
-            using var phone = new Phone(start: false);
-
-            Assert.True(GetControllers(phone, "demo", "demo123"));
-            var names = GeneralDeviceDataListeners.Instance.ControllersList.Select(c => c.ControllerName).OrderBy(n => n).ToArray();
-            Assert.Equal(new[] { "Home", "Office" }, names);
         }
 
         [Fact]

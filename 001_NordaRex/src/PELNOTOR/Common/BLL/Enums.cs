@@ -7,8 +7,6 @@ namespace PELNOTOR.Common.BLL
     /// </summary>
     public enum FilterNameEnum
     {
-        All = 0,
-        One = 1,
         IMEI = 2,
         ControllerName = 3,
         HAUsername = 4,
