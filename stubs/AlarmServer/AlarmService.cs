@@ -340,7 +340,7 @@ namespace AlarmServer
             if (u == null) return Deny<DeviceStatusesResponse>();
             var c = Ctl(u, deviceStatusesRequest?.IMEI);
             if (c == null) return new DeviceStatusesResponse { ResponseState = ResponseStateEnum.Error, ExpirationTime = DateTime.UtcNow };
-            return new DeviceStatusesResponse { ResponseState = ResponseStateEnum.OK, ExpirationTime = c.Device.PrepaymentExpirationDate ?? DateTime.UtcNow.Date.AddYears(1) };
+            return new DeviceStatusesResponse { ResponseState = ResponseStateEnum.OK, ExpirationTime = c.Device.PrepaymentExpirationDate };
         }
 
         public DeviceDashboardDataResponse GetDeviceDashboardData(string loginUserName, string loginPassword, bool haUserAuthentication, DeviceDashboardDataRequest deviceDashboardDataRequest)
@@ -804,7 +804,8 @@ namespace AlarmServer
             lock (S.Sync) foreach (var cts in waits.Values) cts.Cancel();
         }
 
-        /// <summary>Picks a stored snapshot by navigation from the given one; a request from the device takes a new snapshot.</summary>
+        /// <summary>Picks a stored snapshot by navigation from the given one; a request from the device takes a new snapshot,
+        /// paid when the user's credits cover its price.</summary>
         public CameraSnapshotResponse GetCameraSnapshotResponse(string loginUserName, string loginPassword, string endpointClientName, string imei, CameraSnapshotRequest cameraSnapshotRequest)
         {
             var u = Auth(loginUserName, loginPassword);
@@ -818,7 +819,7 @@ namespace AlarmServer
             {
                 if (!c.Device.Connected) return new CameraSnapshotResponse { CameraSnapshotRequest = r, SnapshotTimeout = true };
                 var now = DateTime.UtcNow;
-                return Picture(S.AppendSnapshot(c, r.CameraID, list.LastOrDefault()?.Data64 ?? OnePixelPng, now, now, TriggerTypes.SnapShot), r.Navigation);
+                return Picture(S.AppendSnapshot(c, r.CameraID, list.LastOrDefault()?.Data64 ?? OnePixelPng, now, now, TriggerTypes.SnapShot, S.Charge(u.Settings.ID, c, "DemandPicture")), r.Navigation);
             }
             DateTime at = Utc(r.SnapshotTime);
             SnapshotRecord pick = r.Navigation switch

@@ -56,6 +56,7 @@ namespace AlarmServer
         public int TriggerMinutesAgo { get; set; }
         public TriggerTypes TriggerType { get; set; }
         public string Data64 { get; set; }
+        public bool Paid { get; set; }
     }
 
     public sealed class VoucherRecord
@@ -124,7 +125,7 @@ namespace AlarmServer
                 foreach (var e in c.SeedEvents.OrderByDescending(e => e.MinutesAgo))
                     state.AppendMessage(c, e.Code, e.LevelTypeCode, e.Message, now.AddMinutes(-e.MinutesAgo), e.SnapshotCameraID);
                 foreach (var s in c.SeedSnapshots.OrderByDescending(s => s.MinutesAgo))
-                    state.AppendSnapshot(c, s.CameraID, s.Data64, now.AddMinutes(-s.MinutesAgo), now.AddMinutes(-s.TriggerMinutesAgo), s.TriggerType);
+                    state.AppendSnapshot(c, s.CameraID, s.Data64, now.AddMinutes(-s.MinutesAgo), now.AddMinutes(-s.TriggerMinutesAgo), s.TriggerType, s.Paid);
                 foreach (var d in c.ExternalDevices) { d.ControllerID = c.ID; d.DeviceStateDate = now.AddHours(-1); }
                 state.RefreshZones(c);
             }
@@ -157,7 +158,7 @@ namespace AlarmServer
             return m;
         }
 
-        public SnapshotRecord AppendSnapshot(ControllerRecord c, int cameraID, string data64, DateTime snapshotTime, DateTime triggerTime, TriggerTypes triggerType)
+        public SnapshotRecord AppendSnapshot(ControllerRecord c, int cameraID, string data64, DateTime snapshotTime, DateTime triggerTime, TriggerTypes triggerType, bool paid = false)
         {
             var camera = c.Cameras.FirstOrDefault(x => x.CameraID == cameraID);
             var s = new SnapshotRecord
@@ -166,12 +167,24 @@ namespace AlarmServer
                 Info = new CameraSnapshotRequest
                 {
                     CameraID = cameraID, CameraName = camera?.CameraName, SnapshotDataID = ++lastSnapshotID, SnapshotTime = Wall(c, snapshotTime),
-                    TriggerTime = Wall(c, triggerTime), TriggerType = triggerType, Source = SnapshotSourceEnum.Database, SnapshotPaid = true, SnapshotVideo = false,
+                    TriggerTime = Wall(c, triggerTime), TriggerType = triggerType, Source = SnapshotSourceEnum.Database, SnapshotPaid = paid, SnapshotVideo = false,
                 },
             };
             c.Snapshots.Add(s);
             Notify();
             return s;
+        }
+
+        /// <summary>Takes the service's price (PriceLists) from the user's credits and adds the spending row; false, taking
+        /// nothing, when there is no such price or the credits don't cover it.</summary>
+        public bool Charge(Guid userID, ControllerRecord c, string paymentServiceCode)
+        {
+            var price = PriceLists.FirstOrDefault(p => p.PaymentServiceCode == paymentServiceCode);
+            decimal balance = Credits.TryGetValue(userID, out var credits) ? credits : 0m;
+            if (price == null || balance < price.Credits) return false;
+            Credits[userID] = balance - price.Credits;
+            Spendings.Add(new SpendingHistory { ID = Spendings.Count + 1, UserCreditID = userID, ControllerID = c.ID, Credits = price.Credits, Balance = balance - price.Credits, PaymentServiceCode = paymentServiceCode, SetTime = DateTime.UtcNow });
+            return true;
         }
 
         /// <summary>A UTC time as the controller's own clock shows it (its TimeZoneID), to the second: the app reads event
@@ -199,9 +212,15 @@ namespace AlarmServer
             lock (Sync) return AppendMessage(ControllerByIMEI(imei), code, levelTypeCode, text, DateTime.UtcNow);
         }
 
+        /// <summary>A snapshot the controller took at an alarm, charged to its main user.</summary>
         public CameraSnapshotRequest AddSnapshot(string imei, int cameraID, byte[] picture)
         {
-            lock (Sync) return AppendSnapshot(ControllerByIMEI(imei), cameraID, Convert.ToBase64String(picture), DateTime.UtcNow, DateTime.UtcNow, TriggerTypes.Alarm).Info;
+            lock (Sync)
+            {
+                var c = ControllerByIMEI(imei);
+                bool paid = Charge(c.Users.FirstOrDefault(l => l.MainUser == true)?.UserID ?? Guid.Empty, c, "AutoPicture");
+                return AppendSnapshot(c, cameraID, Convert.ToBase64String(picture), DateTime.UtcNow, DateTime.UtcNow, TriggerTypes.Alarm, paid).Info;
+            }
         }
 
         public void SetCreditBalance(string userName, decimal credits)

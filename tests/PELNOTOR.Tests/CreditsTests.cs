@@ -4,6 +4,8 @@ using System.Text;
 using Android.App;
 using Android.Content;
 using Android.Widget;
+using AlarmServer;
+using Billing.BLL.Entities;
 using HomeAutomation.DB.LINQ;
 using PELNOTOR.Mobile;
 using Xunit;
@@ -64,7 +66,7 @@ namespace PELNOTOR.Tests
             ToSettings(phone);
             OpenSetting(phone, "Credits");
             phone.WaitForScreen<CreditsActivity>();
-            phone.WaitFor(() => phone.View<ListView>(Resource.Id.listViewPrices).Count == 5, "price list and offers");
+            phone.WaitFor(() => phone.View<ListView>(Resource.Id.listViewPrices).Count == 6, "price list and offers");
             Assert.Equal("0", phone.View<TextView>(Resource.Id.TextViewAvailableCredits).Text);
             Assert.Equal(new[] { "Credits for", "Credits for one SMS", "Credits for one image" }, Texts(phone, Resource.Id.listViewPrices, Resource.Id.textview_subscription_cost).Take(3));
 
@@ -125,6 +127,7 @@ namespace PELNOTOR.Tests
         public void VoucherUnknownOrUsedGetsItsMessageAndAGoodOneIsSetInUseOnce()
         {
             using var phone = LoggedIn();
+            phone.Server.State.Change(s => s.Vouchers.Add(new VoucherRecord { Info = new VoucherNumberInfo { Number = "1111-2222-3333", Activated = true } }));
             ToSettings(phone);
             OpenSetting(phone, "Voucher");
             phone.WaitForScreen<VoucherFillActivity>();

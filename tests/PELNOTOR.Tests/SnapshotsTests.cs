@@ -28,6 +28,9 @@ namespace PELNOTOR.Tests
             return phone;
         }
 
+        // The seed's snapshots are unpaid: the tests that open them have them paid.
+        static void Paid(StandInState s) => s.ControllerByIMEI(Home).Snapshots.ForEach(x => x.Info.SnapshotPaid = true);
+
         static void Tab(int index) => ((TabActivity)ActivityHost.Current).TabHost.TabWidget.GetChildAt(index).PerformClick();
 
         static string[] Titles(Phone phone)
@@ -71,7 +74,7 @@ namespace PELNOTOR.Tests
         [Fact]
         public void SnapshotsTabListsTheSeedSnapshotsShowsTheTappedOneAndPlaysItsVideo()
         {
-            using var phone = SnapshotsTab();
+            using var phone = SnapshotsTab(Paid);
             // The newest snapshot, then the alarm's two pictures as one video row (shown by its later picture).
             Open(phone, 0, 4);
             Assert.Equal(ViewStates.Gone, phone.View<ImageView>(Resource.Id.imageViewPlayButton).Visibility);
@@ -92,7 +95,7 @@ namespace PELNOTOR.Tests
         [Fact]
         public void NextAndPreviousMoveThroughTheServersSnapshotsAndStopAtTheEnds()
         {
-            using var phone = SnapshotsTab();
+            using var phone = SnapshotsTab(Paid);
             Open(phone, 0, 4);
             Swipe(phone, -100);
             NoMoreSnapshots(phone);
@@ -108,13 +111,26 @@ namespace PELNOTOR.Tests
         }
 
         [Fact]
-        public void TakingASnapshotAsksForTheCameraAndUsesThePickedOne()
+        public void OpeningAnUnpaidSnapshotAsksToBuyCreditsAndYesOpensCredits()
+        {
+            using var phone = SnapshotsTab();
+            phone.WaitFor(() => Titles(phone).Length == 2, "the seed snapshots");
+            phone.View<ListView>(Resource.Id.mainListViewSnapshots).PerformItemClick(0);
+            phone.WaitFor(() => (phone.LastDialog as AlertDialog)?.MessageText == "Not enough credits to view snapshot.", "the credits question");
+            ((AlertDialog)phone.LastDialog).GetButton((int)DialogButtonType.Positive).PerformClick();
+            phone.WaitForScreen<CreditsActivity>();
+            phone.WaitFor(() => phone.LastDialog == null, "the credits loaded");
+        }
+
+        [Fact]
+        public void TakingASnapshotAsksForTheCameraUsesThePickedOneAndChargesIt()
         {
             using var phone = SnapshotsTab(s => s.ControllerByIMEI(Home).Cameras.AddRange(new[]
             {
                 new CameraSetting { CameraID = 2, CameraName = "Back yard", Enebled = false },
                 new CameraSetting { CameraID = 3, CameraName = "Garden", Enebled = true },
             }));
+            phone.Server.State.SetCreditBalance("demo", 1);
             phone.WaitFor(() => Titles(phone).Length == 2 && phone.LastDialog == null, "the seed snapshots and the cameras");
             phone.Tap(Resource.Id.make_snapshot);
             var cameras = phone.View<ListView>(Resource.Id.listViewCameras);
@@ -126,6 +142,10 @@ namespace PELNOTOR.Tests
             phone.WaitFor(() => Picture(phone) > 0, "the new picture");
             Assert.Equal("Garden", phone.View<TextView>(Resource.Id.textViewLabel).Text);
             Assert.Equal(3, phone.Server.State.Read(s => s.ControllerByIMEI(Home).Snapshots.Last().Info.CameraID));
+            // Charged the seed's DemandPicture price: the balance is lower and the spending row is the user's, for Home.
+            Assert.Equal(0.5m, phone.Server.State.GetCreditBalance("demo"));
+            Assert.Equal((phone.Server.State.Read(s => s.UserByName("demo").Settings.ID), 1, 0.5m, "DemandPicture"),
+                phone.Server.State.Read(s => s.Spendings.Select(x => (x.UserCreditID, x.ControllerID, x.Credits, x.PaymentServiceCode)).Single()));
 
             ActivityHost.Back();
             phone.WaitFor(() => Titles(phone).FirstOrDefault() == "Garden", "the new snapshot in the list");
