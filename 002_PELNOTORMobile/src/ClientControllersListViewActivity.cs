@@ -12,6 +12,7 @@ using PELNOTOR.Mobile.Classes;
 using PELNOTOR.Mobile.Translations;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Support.V4.View;
 using Android.Support.V7.Widget;
 using Android.Runtime;
@@ -383,8 +384,9 @@ namespace PELNOTOR.Mobile
 
         protected void GetGeneralDevicesData()
         {
-            // Both branches currently show the same cancelable dialog; cancelling stops the
-            // controllers-list threads.
+            // Both branches show the same cancelable dialog; cancelling stops the controllers-list
+            // threads. When none is running, the controllers list is read again and its end hides
+            // the dialog.
             try
             {
                 if (CommonAdministrationClient.IsThreadsInProcessControllersList())
@@ -402,6 +404,10 @@ namespace PELNOTOR.Mobile
                         CancelTasks();
                     };
                     progressDialog.Show(Language.text_loading, Language.text_wait, this);
+
+                    CommonAdministrationServiceClient client = new CommonAdministrationServiceClient(CommonAdministrationClient.CreateBasicHttpBinding(), new System.ServiceModel.EndpointAddress(ClientPreferences.GetCommonAdministrationServiceUrl(this.ApplicationContext)));
+                    client.GetMobileDevicesInfoCompleted += Client_GetMobileDevicesInfoCompleted;
+                    client.GetMobileDevicesInfoAsync(ClientPreferences.GetUserName(this.ApplicationContext), ClientPreferences.GetPassword(this.ApplicationContext), new NordaRex.Common.Administration.BLL.DevicesInfoRequest());
                 }
             }
             catch (Exception)
@@ -417,6 +423,25 @@ namespace PELNOTOR.Mobile
                 });
                 alertDiag.Show();
             }
+        }
+
+        /// <summary>
+        /// Hides the dialog; a list the server sent is cached and shown unfiltered.
+        /// </summary>
+        private void Client_GetMobileDevicesInfoCompleted(object sender, GetMobileDevicesInfoCompletedEventArgs e)
+        {
+            RunOnUiThread(() =>
+            {
+                HideProgressDialog();
+                if (e.Error == null && e.Result.Success && e.Result.MobileDevicesInfo != null)
+                {
+                    deviceData = e.Result.MobileDevicesInfo.ToList();
+                    new NordarexCache(false).SetDevicesInfo(deviceData);
+                    IControllersAdapter = new ClientControllersAdapter(this, deviceData, "");
+                    ListViewControllers.Adapter = IControllersAdapter;
+                    ListViewControllers.InvalidateViews();
+                }
+            });
         }
 
         /// <summary>

@@ -26,8 +26,9 @@ namespace PELNOTOR.Mobile
             {
                 if (e.Result != null)
                 {
+                    // Waited for, so the UI controls tab refills with the new name when it comes back.
                     if (_isUiControl)
-                        CacheTheEditedLabelAsync(ApplicationContext, _editTextCode.Text, _editTextLabel.Text);
+                        CacheTheEditedLabelAsync(ApplicationContext, _editTextCode.Text, _editTextLabel.Text).Join();
                     else
                     {
                         // The saved entry goes into the shared list its tab refills from when LabelsActivity comes back to the front.

@@ -495,7 +495,7 @@ namespace PELNOTOR.Mobile
 
             thread.Start();
         }
-        private void CacheTheEditedLabelAsync(Context context, string labelCode, string labelText)
+        private System.Threading.Thread CacheTheEditedLabelAsync(Context context, string labelCode, string labelText)
         {
             var thread = new System.Threading.Thread(
                 () =>
@@ -532,6 +532,7 @@ namespace PELNOTOR.Mobile
             );
 
             thread.Start();
+            return thread;
         }
 
         private void ButtonCancel_Click(object sender, EventArgs e)

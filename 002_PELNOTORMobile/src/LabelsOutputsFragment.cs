@@ -99,6 +99,12 @@ namespace PELNOTOR.Mobile
             this.FillTheListViewsWithData();
         }
 
+        public override void OnResume()
+        {
+            base.OnResume();
+            this.FillTheListViewsWithData();
+        }
+
         private void InitializeUIElements(View view)
         {
             this.ListViewOutputs = (ListView)view.FindViewById(Resource.Id.listViewOutputLables);

@@ -94,6 +94,12 @@ namespace PELNOTOR.Mobile
             this.FillTheListViewsWithData();
         }
 
+        public override void OnResume()
+        {
+            base.OnResume();
+            this.FillTheListViewsWithData();
+        }
+
         private void InitializeUIElements(View view)
         {
             this.ListViewUIControls = (ListView)view.FindViewById(Resource.Id.listViewUIControls);

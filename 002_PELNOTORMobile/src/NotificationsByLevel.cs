@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -6,6 +7,8 @@ using Android.Views;
 using Android.Widget;
 using Android.Content.PM;
 using NordaRex.Infrastructure.NotificationMessages.DAL;
+using NordaRex.Common.Administration.BLL;
+using PELNOTOR.Common.BLL;
 using NotificationChannel = NordaRex.Infrastructure.NotificationMessages.DAL.NotificationChannel;
 
 namespace PELNOTOR.Mobile
@@ -53,6 +56,42 @@ namespace PELNOTOR.Mobile
             }
         }
 
+        protected override void OnResume()
+        {
+            base.OnResume();
+            AlarmSettingsListeners.Instance.NotificationChannelsHandlerEvent += ProcessNotificationChannels;
+            AlarmSettingsListeners.Instance.GetNotificationChannels("all", ClientPreferences.GetCommonAdministrationServiceUrl(this.ApplicationContext));
+        }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            AlarmSettingsListeners.Instance.NotificationChannelsHandlerEvent -= ProcessNotificationChannels;
+        }
+
+        // Lists only the channels that carry this screen's level.
+        private void ProcessNotificationChannels(bool updateForm, ResponseStateEnum responseState)
+        {
+            RunOnUiThread(() =>
+            {
+                this.IClientNotificationChannelsAdapter = new ClientNotificationChannelsAdapter(this, AlarmSettingsListeners.Instance.NotificationChannelsList.Where(c => c.AlarmLevelTypes != null && c.AlarmLevelTypes.Contains(this.notificationType)).ToList(), responseState);
+                ListViewNotificationChannels.Adapter = this.IClientNotificationChannelsAdapter;
+                ListViewNotificationChannels.InvalidateViews();
+            });
+        }
+
+        // A channel saved on the settings screen is sent to the server, then the list is read again.
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            if (requestCode == NOTIFICATION_CHANNELS_ACTIVITY_ID && resultCode == Result.Ok && ClientNotificationChannelSettingsActivity.EditNotificationChannel != null)
+            {
+                NordarexNotifications lNordarexNotifications = new NordarexNotifications(ClientPreferences.GetCommonAdministrationServiceUrl(this.ApplicationContext));
+                lNordarexNotifications.OnAddNotificationChannel += e => AlarmSettingsListeners.Instance.GetNotificationChannels("all", ClientPreferences.GetCommonAdministrationServiceUrl(this.ApplicationContext));
+                lNordarexNotifications.AddNotificationChannel(ClientPreferences.GetUserName(this.ApplicationContext), ClientPreferences.GetPassword(this.ApplicationContext), ClientNotificationChannelSettingsActivity.EditNotificationChannel);
+            }
+        }
+
         private void NotificationChannelAddClick(object sender, EventArgs e)
         {
             this.EditNotificationChannel = null;
@@ -68,6 +107,7 @@ namespace PELNOTOR.Mobile
             {
                 if (intent != null)
                 {
+                    ClientNotificationChannelSettingsActivity.EditNotificationChannel = this.EditNotificationChannel;
                     intent.PutExtra("notificationType", this.notificationType);
                     this.StartActivityForResult(intent, NOTIFICATION_CHANNELS_ACTIVITY_ID);
                 }

@@ -9,6 +9,7 @@ using Android.Widget;
 using Android.Graphics;
 using PELNOTOR.Common.BLL;
 using HomeAutomation.DB.LINQ;
+using HomeAutomation.Configuration;
 using Android.Support.V7.App;
 using Android.Support.V4.App;
 using NordaRex.Common.Administration.BLL;
@@ -64,6 +65,9 @@ namespace PELNOTOR.Mobile
             btnSubscribe = FindViewById<Button>(Resource.Id.buttonSubscribe);
             creditsListener = new CreditsListener(ClientPreferences.GetCommonAdministrationServiceUrl(this.ApplicationContext));
             creditsListener.OnGetPriceList += new GetPriceListHandler(creditsListener_OnGetPriceList);
+            PaymentPriceListRequest priceListRequest = new PaymentPriceListRequest();
+            priceListRequest.IMEI = ClientControllerTabsActivity.SelectedIMEI;
+            creditsListener.GetPriceList(ClientPreferences.GetUserName(this.ApplicationContext), ClientPreferences.GetPassword(this.ApplicationContext), priceListRequest);
 
             if (TextViewControllerName != null)
             {

@@ -112,8 +112,7 @@ namespace PELNOTOR.Mobile
             if (TextViewVoucherInfo != null)
             {
                 TextViewVoucherInfo.Text = voucher == null ? "" :
-                    Translations.Language.text_description + ": " + voucher.Description + System.Environment.NewLine +
-                    Translations.Language.text_credits + ": " + voucher.Amount;
+                    Translations.Language.text_description + ": " + voucher.Description;
             }
         }
 

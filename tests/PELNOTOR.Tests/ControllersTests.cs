@@ -37,7 +37,7 @@ namespace PELNOTOR.Tests
             phone.WaitFor(() => phone.LastDialog is AlertDialog a && a.MessageText == message, "dialog \"" + message + "\"");
 
         [Fact]
-        public void BothControllersAreListedATapSwitchesTheTabsAndSearchNarrowsTheList()
+        public void BothControllersAreListedATapSwitchesTheTabsAndSearchRefreshesAndNarrowsTheList()
         {
             using var phone = new Phone();
             LogInToTabs(phone);
@@ -52,6 +52,9 @@ namespace PELNOTOR.Tests
             phone.Tap(Resource.Id.ControllerTabsBtnSearch);
             phone.WaitForScreen<ClientControllersListViewActivity>();
             Assert.Equal(new[] { "Home", "Office" }, Rows(phone, Resource.Id.listViewControllers, Resource.Id.TextViewControllerName));
+            phone.Server.State.Change(s => s.ControllerByIMEI("356000000000002").Device.ControllerName = "Depot");
+            phone.Tap(Resource.Id.MenuItemRefresh);
+            phone.WaitFor(() => phone.LastDialog == null && Rows(phone, Resource.Id.listViewControllers, Resource.Id.TextViewControllerName).SequenceEqual(new[] { "Home", "Depot" }), "the list read again, the dialog gone");
             phone.Type(Resource.Id.editTextSearch, "HO");
             phone.View<EditText>(Resource.Id.editTextSearch).OnEditorAction(ImeAction.Search);
             Assert.Equal(new[] { "Home" }, Rows(phone, Resource.Id.listViewControllers, Resource.Id.TextViewControllerName));
@@ -91,6 +94,7 @@ namespace PELNOTOR.Tests
             phone.Server.State.Change(s => s.ControllerByIMEI("356000000000001").Users.RemoveAll(l => l.UserID == s.UserByName("second").Settings.ID));
             LogInToTabs(phone, "second", "second123");
             phone.WaitFor(() => phone.Screen is ClientNoControllersActivity, "no-controllers tab");
+            Assert.All(new[] { Resource.Id.TextViewBadge, Resource.Id.TextViewDevicesErrorTitle, Resource.Id.TextViewTapToRefresh }, id => Assert.Equal(ViewStates.Gone, phone.View<View>(id).Visibility));
             Assert.Equal("All", ClientControllerTabsActivity.SelectedIMEI);
 
             phone.Tap(Resource.Id.ButtonAddNewDevice);

@@ -75,6 +75,8 @@ namespace PELNOTOR.Tests
             list.PerformItemClick(Row(list, Resource.Id.text_offer_value, "50 Credits"));
             phone.WaitForScreen<PurchaseCredits>();
             Assert.Equal("20 EUR", phone.View<TextView>(Resource.Id.textViewPrice).Text);
+            phone.WaitFor(() => phone.View<ListView>(Resource.Id.ListViewCreditPrices).Count == 3, "the price list");
+            Assert.Equal(new[] { "0.1 Credit(s) for ", "1 Credit(s) for ", "0.5 Credit(s) for " }, Texts(phone, Resource.Id.ListViewCreditPrices, Resource.Id.PricelistCellText));
 
             phone.Tap(Resource.Id.buttonBuyNow);
             string url = LastBrowserUrl();
@@ -137,6 +139,7 @@ namespace PELNOTOR.Tests
             phone.Type(Resource.Id.editTextVoucherNumber, "1111-2222-3333");
             phone.Tap(Resource.Id.buttonCheckVoucher);
             phone.WaitFor(() => phone.View<Button>(Resource.Id.buttonConfirm).Enabled, "the voucher checked");
+            Assert.Equal("Description: 12 months prepaid SIM", phone.View<TextView>(Resource.Id.textViewVoucherInfo).Text);
             phone.Tap(Resource.Id.buttonConfirm);
             phone.WaitForScreen<ClientAlarmSettingsListViewActivity>();
             Assert.Contains("Voucher has been added to your account.", ActivityHost.Toasts);

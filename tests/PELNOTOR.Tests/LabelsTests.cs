@@ -84,7 +84,7 @@ namespace PELNOTOR.Tests
         }
 
         [Fact]
-        public void RenamedOutputsAndUIControlsAreHeldByTheServerAndListedOnTheirTabs()
+        public void RenamedOutputsAndUIControlsAreHeldByTheServerAndListedOnReturn()
         {
             using var phone = new Phone();
             phone.LogIn();
@@ -94,16 +94,13 @@ namespace PELNOTOR.Tests
             Tap(phone, Rows(phone, Resource.Id.listViewOutputLables)[0]);
             Save(phone, "Gate");
             Assert.Equal("Gate", phone.Server.State.Read(s => s.ControllerByIMEI(Home).ExternalDevices.First(d => d.ID == 103).Name));
+            Assert.Equal("OUT 1 :  Gate", Texts(phone, Resource.Id.listViewOutputLables, Resource.Id.textView_Label_ZoneName, Resource.Id.textView_Label_ZoneNameValue)[0]);
 
             SelectTab(phone, 4);
             Tap(phone, Rows(phone, Resource.Id.listViewUIControls)[0]);
             Save(phone, "Go");
             Assert.Equal("Go", phone.Server.State.Read(s => s.ControllerByIMEI(Home).ControlLabels.First(l => l.Code == HomeAutomation.Configuration.AlarmControlEnum.DisarmedStayArm).Label));
-
-            SelectTab(phone, 3);
-            Assert.Equal("OUT 1 :  Gate", Texts(phone, Resource.Id.listViewOutputLables, Resource.Id.textView_Label_ZoneName, Resource.Id.textView_Label_ZoneNameValue)[0]);
-            SelectTab(phone, 4);
-            phone.WaitFor(() => Texts(phone, Resource.Id.listViewUIControls, Resource.Id.textView_Label_ZoneName, Resource.Id.textView_Label_ZoneNameValue)[0] == "DisarmedStayArm :  Go", "the renamed control");
+            Assert.Equal("DisarmedStayArm :  Go", Texts(phone, Resource.Id.listViewUIControls, Resource.Id.textView_Label_ZoneName, Resource.Id.textView_Label_ZoneNameValue)[0]);
         }
 
         [Fact]

@@ -86,6 +86,13 @@ namespace PELNOTOR.Tests
             phone.View<ListView>(Resource.Id.notificationLevelTypesList).PerformItemClick(1);
             phone.WaitForScreen<NotificationsByLevel>();
             Assert.Equal("Notification channels for Trouble messages", phone.View<TextView>(Resource.Id.SectionTitle).Text);
+            phone.WaitFor(() => Texts(phone, Resource.Id.ListViewNotificationChannels, Resource.Id.textViewNotificationChannelItem).SequenceEqual(new[] { "Demo phone" }), "the Trouble channel");
+            phone.Tap(Resource.Id.NotificationChannelsAdd);
+            phone.WaitForScreen<ClientNotificationChannelSettingsActivity>();
+            FirstStep(phone, "E-mail notifications", "day@example.org");
+            LevelRow(phone, "Trouble").FindViewById<CheckBox>(Resource.Id.notificationLevelTypeCheckBox).PerformClick();
+            phone.Tap(Resource.Id.buttonNotificationChannelSettingsSave);
+            phone.WaitFor(() => Texts(phone, Resource.Id.ListViewNotificationChannels, Resource.Id.textViewNotificationChannelItem).SequenceEqual(new[] { "Demo phone", "day@example.org" }), "the channel added for Trouble");
 
             ActivityHost.Back();
             ActivityHost.Back();
@@ -93,8 +100,8 @@ namespace PELNOTOR.Tests
             var settings = phone.View<ListView>(Resource.Id.alarmSettingsList);
             settings.PerformItemClick(Row(settings, Resource.Id.textViewAlarmSetting, "Notifications"));
             phone.WaitForScreen<ClientNotificationChannelsActivity>();
-            phone.WaitFor(() => phone.View<ListView>(Resource.Id.ListViewNotificationChannels).Count == 2, "seed channels");
-            Assert.Equal(new[] { "Push notification", "E-mail notifications" }, Texts(phone, Resource.Id.ListViewNotificationChannels, Resource.Id.textViewNChType));
+            phone.WaitFor(() => phone.View<ListView>(Resource.Id.ListViewNotificationChannels).Count == 3, "seed channels and the one added");
+            Assert.Equal(new[] { "Push notification", "E-mail notifications", "E-mail notifications" }, Texts(phone, Resource.Id.ListViewNotificationChannels, Resource.Id.textViewNChType));
 
             phone.Tap(Resource.Id.buttonNotificationChannelAdd);
             phone.WaitForScreen<ClientNotificationChannelSettingsActivity>();
@@ -102,7 +109,7 @@ namespace PELNOTOR.Tests
             LevelRow(phone, "Alarm").FindViewById<CheckBox>(Resource.Id.notificationLevelTypeCheckBox).PerformClick();
             phone.Tap(Resource.Id.buttonNotificationChannelSettingsSave);
             phone.WaitForScreen<ClientNotificationChannelsActivity>();
-            phone.WaitFor(() => phone.View<ListView>(Resource.Id.ListViewNotificationChannels).Count == 3, "added channel");
+            phone.WaitFor(() => phone.View<ListView>(Resource.Id.ListViewNotificationChannels).Count == 4, "added channel");
             Assert.Contains("night@example.org", Texts(phone, Resource.Id.ListViewNotificationChannels, Resource.Id.textViewNotificationChannelItem));
             var held = phone.Server.State.Read(s => s.NotificationChannels.Single(c => c.Address == "night@example.org"));
             Assert.Equal(2, held.Type);
@@ -111,7 +118,7 @@ namespace PELNOTOR.Tests
             var channels = phone.View<ListView>(Resource.Id.ListViewNotificationChannels);
             channels.GetChildAt(Row(channels, Resource.Id.textViewNotificationChannelItem, "night@example.org")).FindViewById<ImageView>(Resource.Id.imageViewDeleteNotificationChannel).PerformClick();
             Press(phone, "Delete item question");
-            phone.WaitFor(() => phone.View<ListView>(Resource.Id.ListViewNotificationChannels).Count == 2, "removed channel");
+            phone.WaitFor(() => phone.View<ListView>(Resource.Id.ListViewNotificationChannels).Count == 3, "removed channel");
             Assert.DoesNotContain("night@example.org", Texts(phone, Resource.Id.ListViewNotificationChannels, Resource.Id.textViewNotificationChannelItem));
             Assert.False(phone.Server.State.Read(s => s.NotificationChannels.Any(c => c.Address == "night@example.org")));
         }
