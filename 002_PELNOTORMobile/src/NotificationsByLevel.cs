@@ -69,12 +69,13 @@ namespace PELNOTOR.Mobile
             AlarmSettingsListeners.Instance.NotificationChannelsHandlerEvent -= ProcessNotificationChannels;
         }
 
-        // Lists only the channels that carry this screen's level.
+        // Lists only the channels that carry this screen's level. Deleting is the channels screen's
+        // (the adapter hands it to ClientNotificationChannelsActivity), so delete stays inactive here.
         private void ProcessNotificationChannels(bool updateForm, ResponseStateEnum responseState)
         {
             RunOnUiThread(() =>
             {
-                this.IClientNotificationChannelsAdapter = new ClientNotificationChannelsAdapter(this, AlarmSettingsListeners.Instance.NotificationChannelsList.Where(c => c.AlarmLevelTypes != null && c.AlarmLevelTypes.Contains(this.notificationType)).ToList(), responseState);
+                this.IClientNotificationChannelsAdapter = new ClientNotificationChannelsAdapter(this, AlarmSettingsListeners.Instance.NotificationChannelsList.Where(c => c.AlarmLevelTypes != null && c.AlarmLevelTypes.Contains(this.notificationType)).ToList(), ResponseStateEnum.None);
                 ListViewNotificationChannels.Adapter = this.IClientNotificationChannelsAdapter;
                 ListViewNotificationChannels.InvalidateViews();
             });

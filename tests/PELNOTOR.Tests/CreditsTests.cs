@@ -77,8 +77,8 @@ namespace PELNOTOR.Tests
             list.PerformItemClick(Row(list, Resource.Id.text_offer_value, "50 Credits"));
             phone.WaitForScreen<PurchaseCredits>();
             Assert.Equal("20 EUR", phone.View<TextView>(Resource.Id.textViewPrice).Text);
-            phone.WaitFor(() => phone.View<ListView>(Resource.Id.ListViewCreditPrices).Count == 3, "the price list");
-            Assert.Equal(new[] { "0.1 Credit(s) for ", "1 Credit(s) for ", "0.5 Credit(s) for " }, Texts(phone, Resource.Id.ListViewCreditPrices, Resource.Id.PricelistCellText));
+            phone.WaitFor(() => phone.View<ListView>(Resource.Id.ListViewCreditPrices).Count == 4, "the price list");
+            Assert.Equal(new[] { "0.1 Credit(s) for ", "1 Credit(s) for ", "0.5 Credit(s) for ", "0.5 Credit(s) for " }, Texts(phone, Resource.Id.ListViewCreditPrices, Resource.Id.PricelistCellText));
 
             phone.Tap(Resource.Id.buttonBuyNow);
             string url = LastBrowserUrl();
@@ -129,7 +129,7 @@ namespace PELNOTOR.Tests
         public void VoucherUnknownOrUsedGetsItsMessageAndAGoodOneIsSetInUseOnce()
         {
             using var phone = LoggedIn();
-            phone.Server.State.Change(s => s.Vouchers.Add(new VoucherRecord { Info = new VoucherNumberInfo { Number = "1111-2222-3333", Activated = true } }));
+            phone.Server.State.Change(s => s.Vouchers.Add(new VoucherRecord { Info = new VoucherNumberInfo { Number = "1111-2222-3333", Description = "12 months prepaid SIM", Activated = true } }));
             ToSettings(phone);
             OpenSetting(phone, "Voucher");
             phone.WaitForScreen<VoucherFillActivity>();
