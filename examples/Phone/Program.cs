@@ -1,13 +1,20 @@
 // The example that does the Android host's part and no more: it points the app at a server, starts the app's
-// MainLauncher (SplashActivity) on the Android stand-in and drives it from stdin, printing the screen after each command.
+// MainLauncher (SplashActivity) on the Android stand-in and drives it from stdin, printing the screen after each command;
+// a few commands do the system's part (the keyboard's action key, pickers, pushes, notifications).
 //   dotnet run --project examples/Phone -- --server http://127.0.0.1:5080 [--data DIR]
-// Commands: screen | tap ID | tap LISTID ROW [ID] | type ID TEXT | item ID POSITION | tab INDEX | dialog BUTTON | swipe ID DIRECTION | menu ID | back | wait SECONDS | quit
+// Commands: screen | tap ID | tap LISTID ROW [ID] | type ID TEXT | ime ID ACTION | item ID POSITION | tab INDEX | dialog BUTTON | pick DATE|TIME
+//   | swipe ID DIRECTION | menu ID | back | ringtone URI | push token [TOKEN] | push fcm|gcm LEVEL IMEI UID DEVICE TEXT | notifications | open ID
+//   | wait SECONDS | quit
 using System;
 using System.Collections.Concurrent;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using Android.App;
+using Android.Content;
+using Android.Media;
 using Android.Views;
+using Android.Views.InputMethods;
 using Android.Widget;
 using PELNOTOR.Common.BLL;
 using PELNOTOR.Mobile;
@@ -61,6 +68,7 @@ static class Program
             }
             Console.WriteLine(ActivityHost.DescribeScreen());
         }
+        Environment.Exit(0); // the process ends as Android ends it, with the app's own threads (its server polling)
         return 0;
     }
 
@@ -80,6 +88,7 @@ static class Program
                 else View(word[1]).PerformClick();
                 break;
             case "type": ((TextView)View(word[1])).Text = word.Length > 2 ? word[2] : ""; break;
+            case "ime": ((TextView)View(word[1])).OnEditorAction(Enum.Parse<ImeAction>(word[2])); break; // ime ID Go|Search: the keyboard's action key
             case "item":
                 if (View(word[1]) is Spinner spinner) spinner.SetSelection(int.Parse(word[2])); // a spinner's choice
                 else ((ListView)View(word[1])).PerformItemClick(int.Parse(word[2]));
@@ -95,6 +104,11 @@ static class Program
             case "dialog": // dialog Positive|Negative|Neutral: a button of the newest alert on screen
                 ((AlertDialog)ActivityHost.Dialogs.Last(d => d.IsShowing && d is AlertDialog)).GetButton((int)Enum.Parse<DialogButtonType>(word[1])).PerformClick();
                 break;
+            case "pick": // pick YYYY-MM-DD | HH:MM: sets the open date or time picker (then dialog Positive)
+                var picker = ActivityHost.Dialogs.Last(d => d.IsShowing && (d is DatePickerDialog || d is TimePickerDialog));
+                var at = DateTime.Parse(word[1], CultureInfo.InvariantCulture);
+                if (picker is DatePickerDialog date) date.UpdateDate(at.Year, at.Month - 1, at.Day); else ((TimePickerDialog)picker).UpdateTime(at.Hour, at.Minute);
+                break;
             case "swipe": // swipe ID left|right|up|down: a finger drawn 100 px that way across the view
                 var swiped = View(word[1]);
                 float dx = word[2] == "left" ? -100 : word[2] == "right" ? 100 : 0, dy = word[2] == "up" ? -100 : word[2] == "down" ? 100 : 0;
@@ -103,6 +117,27 @@ static class Program
                 swiped.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 200 + dx, 200 + dy, 0));
                 break;
             case "back": ActivityHost.Back(); break;
+            case "ringtone": // ringtone URI: the system's ringtone picker answers the newest start for a result outside the app
+                var start = ActivityHost.ExternalIntents.Last(e => e.RequestCode >= 0);
+                ActivityHost.ReplyToExternal(start, Result.Ok, new Intent().PutExtra(RingtoneManager.ExtraRingtonePickedUri, Android.Net.Uri.Parse(word[1])));
+                break;
+            case "push": // push token [TOKEN] | push fcm|gcm LEVEL IMEI UID DEVICE TEXT: what Firebase (or GCM) delivers to the phone
+                string[] push = (word.Length > 2 ? word[2] : "").Split(' ', 5, StringSplitOptions.RemoveEmptyEntries);
+                if (word[1] == "token")
+                {
+                    ActivityHost.FirebaseToken = push.Length > 0 ? push[0] : null; // none given: the stand-in makes a new one
+                    ActivityHost.StartService(new Intent("com.google.firebase.INSTANCE_ID_EVENT"));
+                    break;
+                }
+                var message = new Intent(word[1] == "gcm" ? "com.google.android.c2dm.intent.RECEIVE" : "com.google.firebase.MESSAGING_EVENT").PutExtra("LEVEL", push[0]).PutExtra("IMEI", push[1])
+                    .PutExtra("UID", push[2]).PutExtra("DEVICE", push[3]).PutExtra("MSG", push[4]).PutExtra("USERID", ServerEventsDataListeners.Instance.UserId.ToString()).PutExtra("TIME", DateTime.Now.Ticks.ToString());
+                if (word[1] == "gcm") ActivityHost.SendBroadcast(message); else if (word[1] == "fcm") ActivityHost.StartService(message); else Console.WriteLine("! push token|fcm|gcm");
+                break;
+            case "notifications": // the posted notifications, oldest first
+                foreach (var posted in ActivityHost.Notifications)
+                    Console.WriteLine("#" + posted.Id + " " + (posted.Notification.ChannelId ?? "(no channel)") + " \"" + posted.Notification.Extras.GetString(Notification.ExtraTitle) + "\" \"" + posted.Notification.Extras.GetString(Notification.ExtraText) + "\"");
+                return;
+            case "open": ActivityHost.Notifications.Last(n => n.Id == int.Parse(word[1])).Notification.ContentIntent.Send(); break; // open ID: a tap on that notification
             case "wait": Settle(double.Parse(word[1])); return;
             default: Console.WriteLine("! unknown command: " + word[0]); return;
         }

@@ -1,7 +1,9 @@
 // Stand-in for Android.App and Android.Appwidget (Mono.Android): activities with their lifecycle driven by ActivityHost, dialogs, notifications, services.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using Android.Content;
 using Android.OS;
 using Android.Views;
@@ -507,18 +509,35 @@ namespace Android.App
         public void SetSound(Android.Net.Uri sound, Android.Media.AudioAttributes audioAttributes) { Sound = sound; }
     }
 
-    // The app's one notification manager: channels and posted notifications are kept by the host.
+    // The app's one notification manager: posted notifications are kept by the host, channels in the data folder's
+    // notification_channels.xml (the system keeps them across the app's starts).
     public sealed class NotificationManager : Java.Lang.Object
     {
         readonly Dictionary<string, NotificationChannel> channels = new Dictionary<string, NotificationChannel>();
+        readonly string file = Path.Combine(ActivityHost.DataDir, "notification_channels.xml");
 
-        internal NotificationManager() { }
+        internal NotificationManager()
+        {
+            if (!File.Exists(file)) return;
+            foreach (var e in XDocument.Load(file).Root.Elements())
+            {
+                var c = new NotificationChannel((string)e.Attribute("id"), (string)e.Attribute("name"), (NotificationImportance)(int)e.Attribute("importance")) { LockscreenVisibility = (NotificationVisibility)(int)e.Attribute("visibility") };
+                if (e.Attribute("sound") != null) c.SetSound(Android.Net.Uri.Parse((string)e.Attribute("sound")), null);
+                channels[c.Id] = c;
+            }
+        }
+
+        void Save()
+        {
+            new XElement("channels", channels.Values.Select(c => new XElement("channel", new XAttribute("id", c.Id), new XAttribute("name", c.Name), new XAttribute("importance", (int)c.Importance),
+                new XAttribute("visibility", (int)c.LockscreenVisibility), c.Sound == null ? null : new XAttribute("sound", c.Sound.ToString())))).Save(file);
+        }
 
         public IList<NotificationChannel> NotificationChannels { get { lock (channels) return channels.Values.ToList(); } }
 
-        public void CreateNotificationChannel(NotificationChannel channel) { lock (channels) if (!channels.ContainsKey(channel.Id)) channels[channel.Id] = channel; }
+        public void CreateNotificationChannel(NotificationChannel channel) { lock (channels) if (channels.TryAdd(channel.Id, channel)) Save(); }
         public void CreateNotificationChannels(IList<NotificationChannel> channels) { foreach (var c in channels) CreateNotificationChannel(c); }
-        public void DeleteNotificationChannel(string channelId) { lock (channels) channels.Remove(channelId); }
+        public void DeleteNotificationChannel(string channelId) { lock (channels) if (channels.Remove(channelId)) Save(); }
         public NotificationChannel GetNotificationChannel(string channelId) { lock (channels) return channels.TryGetValue(channelId, out var c) ? c : null; }
 
         public void Notify(int id, Notification notification) { ActivityHost.Record(new ActivityHost.PostedNotification(id, notification)); }

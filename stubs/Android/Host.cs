@@ -31,7 +31,7 @@ namespace Android.App
         // Where the app's files live: shared_prefs/NAME.xml, and Documents/ for the files it keeps in
         // Environment.SpecialFolder.Personal (Xamarin's app files folder; on Linux that is HOME/Documents, so Start sets HOME
         // to DATADIR). Default: BASEDIR/android-data. A new data folder is a fresh install: the system's notification channels
-        // of the app go with it (they outlive app starts, as on Android).
+        // of the app (notification_channels.xml) and its FCM token go with it (they outlive app starts, as on Android).
         public static string DataDir
         {
             get { return dataDir ?? Path.Combine(AppContext.BaseDirectory, "android-data"); }
@@ -50,8 +50,13 @@ namespace Android.App
         // Settings.Secure.ANDROID_ID of this phone.
         public static string AndroidId { get; set; } = "5f3c9a1e7b2d4c68";
 
-        // FirebaseInstanceId.Instance.Token of this phone.
-        public static string FirebaseToken { get; set; } = "stand-in-fcm-token:" + Guid.NewGuid().ToString("N");
+        // FirebaseInstanceId.Instance.Token of this phone: made when none is set (or after null), then kept in the data folder's
+        // preferences as Firebase keeps it.
+        public static string FirebaseToken
+        {
+            get { return Android.Content.SharedPreferences.Get("com.google.android.gms.appid").GetString("token", null) ?? (FirebaseToken = "stand-in-fcm-token:" + Guid.NewGuid().ToString("N")); }
+            set { Android.Content.SharedPreferences.Get("com.google.android.gms.appid").Edit().PutString("token", value).Commit(); }
+        }
 
         // ---- state ----
 
@@ -114,6 +119,7 @@ namespace Android.App
             Environment.SetEnvironmentVariable("HOME", DataDir);
             app = null;
             Android.Content.SharedPreferences.ForgetAll();
+            notificationManager = new NotificationManager();
             Android.Runtime.AndroidEnvironment.ClearHandlers();
         }
 

@@ -34,9 +34,11 @@ namespace PELNOTOR.Tests
             Func<string[]> pushTokens = () => phone.Server.State.Read(s => s.NotificationChannels.Where(c => c.PhoneIMEI == ActivityHost.AndroidId && c.Type == 32).Select(c => c.Address).ToArray());
             phone.WaitFor(() => pushTokens().SequenceEqual(new[] { ActivityHost.FirebaseToken }), "push channel of this phone");
 
-            ActivityHost.FirebaseToken = "refreshed-" + Guid.NewGuid().ToString("N");
+            string refreshed = ActivityHost.FirebaseToken = "refreshed-" + Guid.NewGuid().ToString("N");
             ActivityHost.StartService(new Intent("com.google.firebase.INSTANCE_ID_EVENT"));
             phone.WaitFor(() => pushTokens().SequenceEqual(new[] { ActivityHost.FirebaseToken }), "refreshed token on the push channel");
+            phone.Restart();
+            Assert.Equal(refreshed, ActivityHost.FirebaseToken);
 
             ActivityHost.StartService(Message("com.google.firebase.MESSAGING_EVENT", "Alarm", "Burglary zone 3"));
             ActivityHost.StartService(Message("com.google.firebase.MESSAGING_EVENT", "Trouble", "Mains power lost"));
