@@ -159,10 +159,10 @@ namespace AlarmServer
             var s = u.Settings;
             var result = new HAUserSettingsUpdateResult { UpdateCommon = true };
             bool oldPasswordOk = haUserSettings.PasswordOld == u.Password;
-            if (!string.IsNullOrEmpty(haUserSettings.Name)) s.Name = haUserSettings.Name;
-            if (!string.IsNullOrEmpty(haUserSettings.Email)) s.Email = haUserSettings.Email;
-            if (!string.IsNullOrEmpty(haUserSettings.Culture)) s.Culture = haUserSettings.Culture;
-            if (!string.IsNullOrEmpty(haUserSettings.PhoneCulture)) s.PhoneCulture = haUserSettings.PhoneCulture;
+            s.Name = haUserSettings.Name;
+            s.Email = haUserSettings.Email;
+            s.Culture = haUserSettings.Culture;
+            s.PhoneCulture = haUserSettings.PhoneCulture;
             s.GDPRAgreements = haUserSettings.GDPRAgreements;
             if (!string.IsNullOrEmpty(haUserSettings.UserNameNew) && !string.Equals(haUserSettings.UserNameNew, s.UserName, StringComparison.OrdinalIgnoreCase)
                 && oldPasswordOk && S.UserByName(haUserSettings.UserNameNew) == null)
@@ -184,7 +184,8 @@ namespace AlarmServer
             S.PasswordResets.Add(resetHAUserPass);
             var u = !string.IsNullOrEmpty(resetHAUserPass.UserName) ? S.UserByName(resetHAUserPass.UserName)
                 : S.Users.FirstOrDefault(x => string.Equals(x.Settings.Email, resetHAUserPass.UserEmail, StringComparison.OrdinalIgnoreCase));
-            bool ok = u != null && string.Equals(u.Settings.Email, resetHAUserPass.UserEmail, StringComparison.OrdinalIgnoreCase);
+            bool ok = u != null && !string.IsNullOrEmpty(u.Settings.Email)
+                && (string.IsNullOrEmpty(resetHAUserPass.UserEmail) || string.Equals(u.Settings.Email, resetHAUserPass.UserEmail, StringComparison.OrdinalIgnoreCase));
             return Bool(ok, ok ? "OK" : "ERROR: USER NOT FOUND");
         }
 
@@ -511,12 +512,15 @@ namespace AlarmServer
                         : kind == Kind.Stay ? ExternalDevice.DeviceStateExtEnum.RCAlarm_StayArmed : ExternalDevice.DeviceStateExtEnum.RCAlarm_FullArmed;
                 d.DeviceStateDate = now;
             }
-            string sia = partition ? (kind == Kind.Off ? "OP" : kind == Kind.Stay ? "CG" : "CL") : (kind == Kind.Off ? "RC" : "RO");
             string number = partition ? (d.PartitionNumber ?? "1").TrimStart('0') : (d.DevicePIN ?? d.ID).ToString();
             string who = alarmUser?.Name ?? u.Settings.Name;
             string text = d.Name + ": " + (kind == Kind.Off ? (partition ? "disarmed" : "off") : kind == Kind.Stay ? "stay armed" : (partition ? "armed" : "on")) + " by " + who;
             string user3 = (alarmUser?.Number ?? "0").TrimStart('0');
-            S.AppendMessage(c, $"#{c.Device.SiteNo}|Nri{(partition ? number : "0")}/id{(user3 == "" ? "0" : user3)}/{sia}{number}", "Info", text, now);
+            // A partition's event in Contact-ID, which the app matches to the partition's OnEvents / OffEvents: account, 18, qualifier
+            // and event code (3401 armed, 3441 stay armed, 1401 disarmed), partition, user, checksum. An output's event in SIA.
+            string contactID = $"{c.Device.SiteNo}18{(kind == Kind.Off ? 1401 : kind == Kind.Stay ? 3441 : 3401)}{number.PadLeft(2, '0')}{user3.PadLeft(3, '0')}";
+            S.AppendMessage(c, partition ? contactID + " 1234567890BCDEF"[15 - contactID.Sum(ch => ch == '0' ? 10 : ch - '0') % 15]
+                : $"#{c.Device.SiteNo}|Nri0/id{(user3 == "" ? "0" : user3)}/{(kind == Kind.Off ? "RC" : "RO")}{number}", "Info", text, now);
             return "OK";
         }
 
@@ -925,8 +929,17 @@ namespace AlarmServer
             var r = systemMessagesRequest ?? new SystemMessagesRequest();
             var mine = S.ControllersOf(u).Select(c => c.IMEI).ToList();
             var messages = S.SystemMessages.Where(m => (string.IsNullOrEmpty(r.IMEI) ? (mine.Contains(m.IMEI) || m.UserID == u.Settings.ID) : (m.IMEI == r.IMEI && mine.Contains(r.IMEI)))
-                && (r.LoadDeletedOnly ? m.Deleted : r.LoadDeleted || !m.Deleted)).OrderByDescending(m => m.MessageTime).ToArray();
+                && (r.LoadDeletedOnly ? m.Deleted : r.LoadDeleted || !m.Deleted)).OrderByDescending(m => m.MessageTime).Select(InControllerTime).ToArray();
             return new SystemMessagesResponse { ResponseResult = "OK", SystemMessages = messages };
+
+            // A copy whose time is on its controller's clock, as MessagesAdapter reads it (one of no controller stays in UTC).
+            SystemMessage InControllerTime(SystemMessage m)
+            {
+                var copy = JsonConvert.DeserializeObject<SystemMessage>(JsonConvert.SerializeObject(m));
+                var c = S.ControllerByIMEI(m.IMEI);
+                if (c != null) copy.MessageTime = StandInState.Wall(c, m.MessageTime);
+                return copy;
+            }
         }
 
         #endregion

@@ -63,6 +63,20 @@ namespace PELNOTOR.Tests
         }
 
         [Fact]
+        public void AnotherUsersArmingAndDisarmingChangeThatPartitionAloneThroughTheLongPoll()
+        {
+            using var phone = HomeStatus();
+            string Second(string command) => phone.Server.State.Read(_ => phone.Server.Service.SendArmDisarmATConnandToDevice("second", "second123", true,
+                new NordaRex.Common.Administration.BLL.ATConnandSettingsRequest { IMEI = "356000000000001", Command = command }).Result);
+            Assert.Equal("OK", Second("#RCARM,2,,1"));
+            phone.WaitFor(() => State(phone, 0) == "Full armed", "Ground floor armed by Second");
+            Assert.Equal("Disarmed", State(phone, 1));
+            phone.Settle(); // events are stamped to the second: the next one is newer
+            Assert.Equal("OK", Second("#RCDISARM,2,5678,1"));
+            phone.WaitFor(() => State(phone, 0) == "Disarmed", "Ground floor disarmed by Second");
+        }
+
+        [Fact]
         public void AWrongOrEmptyDisarmPinGetsTheCodesMessageAndLeavesThePartitionArmed()
         {
             using var phone = HomeStatus();

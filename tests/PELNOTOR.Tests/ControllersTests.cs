@@ -19,9 +19,9 @@ namespace PELNOTOR.Tests
 
         static string[] FlyOutControllers(Phone phone) => Rows(phone, Resource.Id.controllerList, Resource.Id.clientDashboardTabControllerName);
 
-        static void LogInToTabs(Phone phone, string user = "demo", string password = "demo123")
+        static void LogInToTabs(Phone phone)
         {
-            phone.LogIn(user, password);
+            phone.LogIn();
             phone.WaitForScreen<ClientControllerTabsActivity>();
             phone.Settle();
         }
@@ -89,7 +89,9 @@ namespace PELNOTOR.Tests
             GeneralDeviceDataListeners.Instance.ClearGeneralDeviceData(); // as in a fresh process
             using var phone = new Phone();
             phone.Server.State.Change(s => s.ControllerByIMEI("356000000000001").Users.RemoveAll(l => l.UserID == s.UserByName("second").Settings.ID));
-            LogInToTabs(phone, "second", "second123");
+            phone.LogIn("second", "second123");
+            phone.WaitForScreen<EmailResetPasswordSplashActivity>(); // second has no e-mail
+            phone.Tap(Resource.Id.buttonAskMelater);
             phone.WaitFor(() => phone.Screen is ClientNoControllersActivity, "no-controllers tab");
             Assert.Equal("All", ClientControllerTabsActivity.SelectedIMEI);
 

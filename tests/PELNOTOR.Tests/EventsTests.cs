@@ -103,9 +103,10 @@ namespace PELNOTOR.Tests
         }
 
         [Fact]
-        public void MessagesFromTheFlyOutListTheControllersSystemMessages()
+        public void MessagesFromTheFlyOutListTheControllersSystemMessagesInItsTime()
         {
             using var phone = new Phone();
+            phone.Server.State.Change(s => s.ControllerByIMEI(Home).Device.TimeZoneID = "Tokyo Standard Time");
             phone.LogIn();
             phone.WaitForScreen<ClientControllerTabsActivity>();
             phone.Tap(Resource.Id.handleControllerTabs);
@@ -119,6 +120,8 @@ namespace PELNOTOR.Tests
             Assert.Equal(1, rows.Count);
             Assert.Equal("Your Home panel is connected.", rows.GetChildAt(0).FindViewById<TextView>(Resource.Id.notification_messages_row_message).Text);
             Assert.Equal("P", rows.GetChildAt(0).FindViewById<TextView>(Resource.Id.notification_messages_row_approbation_badge).Text);
+            // Home's clock runs in Tokyo: the message sent at 09:00 UTC shows at 09:00 UTC, in the phone's time.
+            Assert.Equal(new DateTime(2026, 1, 5, 9, 0, 0, DateTimeKind.Utc).ToLocalTime().ToString(), rows.GetChildAt(0).FindViewById<TextView>(Resource.Id.notification_messages_row_time).Text);
             Assert.Equal(ViewStates.Gone, phone.View<TextView>(Resource.Id.TV_NoMessages).Visibility);
         }
     }

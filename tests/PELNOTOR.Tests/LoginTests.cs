@@ -67,12 +67,10 @@ namespace PELNOTOR.Tests
         }
 
         [Fact]
-        public void EmailSplashIsDueWithoutEmailAfterTheAskLaterPeriodAndSaveStoresTheEmail()
+        public void EmailSplashIsDueForTheSeedUserWithoutEmailAfterTheAskLaterPeriodAndSaveStoresTheEmail()
         {
-            using var phone = new Phone(false);
-            phone.Server.State.Change(s => s.UserByName("demo").Settings.Email = null);
-            phone.Restart();
-            phone.LogIn();
+            using var phone = new Phone();
+            phone.LogIn("second", "second123");
             phone.WaitForScreen<EmailResetPasswordSplashActivity>();
             Assert.Equal(ViewStates.Gone, phone.View<EditText>(Resource.Id.editTextPassword).Visibility);
             Click(phone, Resource.Id.buttonAskMelater);
@@ -83,19 +81,19 @@ namespace PELNOTOR.Tests
             phone.Settle();
             Assert.IsType<ClientControllerTabsActivity>(ActivityHost.Current);
             Application.Context.GetSharedPreferences("pelnotor.mobile.appsettings", FileCreationMode.Private).Edit()
-                .PutString("demopelnotor.mobile.askmelater", DateTime.Now.AddDays(-3).Ticks.ToString()).Commit();
+                .PutString("secondpelnotor.mobile.askmelater", DateTime.Now.AddDays(-3).Ticks.ToString()).Commit();
             phone.Restart();
             phone.WaitForScreen<EmailResetPasswordSplashActivity>();
-            phone.Type(Resource.Id.editTextEmail, "demo@new.example");
-            phone.Type(Resource.Id.editTextEmailVerification, "demo@new.example");
+            phone.Type(Resource.Id.editTextEmail, "second@new.example");
+            phone.Type(Resource.Id.editTextEmailVerification, "second@new.example");
             phone.Type(Resource.Id.editTextPassword, "wrong");
             Click(phone, Resource.Id.buttonSave);
             Press(Alert(phone, "Wrong password"), DialogButtonType.Positive);
-            phone.Type(Resource.Id.editTextPassword, "demo123");
+            phone.Type(Resource.Id.editTextPassword, "second123");
             Click(phone, Resource.Id.buttonSave);
             phone.WaitForScreen<ClientControllerTabsActivity>();
             Assert.Contains("Email saved successfully", ActivityHost.Toasts);
-            Assert.Equal("demo@new.example", phone.Server.State.Read(s => s.UserByName("demo").Settings.Email));
+            Assert.Equal("second@new.example", phone.Server.State.Read(s => s.UserByName("second").Settings.Email));
         }
 
         [Fact]
@@ -110,11 +108,12 @@ namespace PELNOTOR.Tests
             Click(phone, Resource.Id.buttonResetPassword);
             Press(Alert(phone, "Error while trying to send email to you"), DialogButtonType.Positive);
 
-            phone.Type(Resource.Id.editTextEmail, "demo@example.com");
+            // A user name alone: the reset goes to that user's e-mail.
+            phone.Type(Resource.Id.editTextEmail, "");
             Click(phone, Resource.Id.buttonResetPassword);
             Press(Alert(phone, "Email with instructions was sent to your email address."), DialogButtonType.Positive);
             phone.WaitForScreen<NewLoginActivity>();
-            Assert.Equal(new[] { "someone@example.com", "demo@example.com" }, phone.Server.State.Read(s => s.PasswordResets.Select(r => r.UserEmail).ToArray()));
+            Assert.Equal(new[] { "someone@example.com", "" }, phone.Server.State.Read(s => s.PasswordResets.Select(r => r.UserEmail).ToArray()));
         }
     }
 }

@@ -34,7 +34,7 @@ namespace PELNOTOR.Tests
         static string Text(Phone phone, int id) => phone.View<TextView>(id).Text;
 
         [Fact]
-        public void ChangedSettingsAreHeldByTheServerAndShownWhenTheScreenOpensAgain()
+        public void ChangedSettingsAndAClearedEmailAreHeldByTheServerAndShownAfterANewLogin()
         {
             using var phone = new Phone();
             phone.LogIn();
@@ -42,17 +42,20 @@ namespace PELNOTOR.Tests
             phone.WaitForScreen<UserSettingsActivity>();
             Assert.Equal("Demo User", Text(phone, Resource.Id.editTextName));
             phone.Type(Resource.Id.editTextName, "Demo Renamed");
-            phone.Type(Resource.Id.editTextEmail, "renamed@example.com");
+            phone.Type(Resource.Id.editTextEmail, "");
             Click(phone, Resource.Id.Save);
             phone.WaitForScreen<ClientAlarmSettingsListViewActivity>();
             Assert.Contains("Profile was saved successfully", ActivityHost.Toasts);
-            Assert.Equal(("Demo Renamed", "renamed@example.com"), phone.Server.State.Read(s => (s.UserByName("demo").Settings.Name, s.UserByName("demo").Settings.Email)));
+            Assert.Equal(("Demo Renamed", ""), phone.Server.State.Read(s => (s.UserByName("demo").Settings.Name, s.UserByName("demo").Settings.Email)));
 
-            ActivityHost.Back();
+            // The next login gets the record from the server: no e-mail, so the e-mail splash asks for one.
+            phone.Restart();
+            phone.WaitForScreen<EmailResetPasswordSplashActivity>();
+            Click(phone, Resource.Id.buttonAskMelater);
             OpenUserSettings(phone);
             phone.WaitForScreen<UserSettingsActivity>();
             Assert.Equal("Demo Renamed", Text(phone, Resource.Id.editTextName));
-            Assert.Equal("renamed@example.com", Text(phone, Resource.Id.editTextEmail));
+            Assert.Equal("", Text(phone, Resource.Id.editTextEmail));
         }
 
         [Fact]
