@@ -510,7 +510,7 @@ namespace AlarmServer
                 if (partition)
                     d.DeviceStateExt = kind == Kind.Off ? ExternalDevice.DeviceStateExtEnum.RCAlarm_Disarmed
                         : kind == Kind.Stay ? ExternalDevice.DeviceStateExtEnum.RCAlarm_StayArmed : ExternalDevice.DeviceStateExtEnum.RCAlarm_FullArmed;
-                d.DeviceStateDate = now;
+                d.DeviceStateDate = StandInState.Wall(c, now); // on the controller's clock, as its events' times
             }
             string number = partition ? (d.PartitionNumber ?? "1").TrimStart('0') : (d.DevicePIN ?? d.ID).ToString();
             string who = alarmUser?.Name ?? u.Settings.Name;
@@ -546,7 +546,7 @@ namespace AlarmServer
             foreach (int id in bypass) Zone(id).ZoneState = ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED;
             foreach (int id in unbypass) Zone(id).ZoneState = ZoneInfo.ZoneStateEnum.ZONESTATE_CLOSED;
             S.RefreshZones(c);
-            d.DeviceStateDate = DateTime.UtcNow;
+            d.DeviceStateDate = StandInState.Wall(c, DateTime.UtcNow);
             return new BypassExtResult { Success = true, ErrorString = "", ExternalDevices = c.ExternalDevices.ToArray() };
         }
 

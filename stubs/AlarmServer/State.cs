@@ -126,7 +126,7 @@ namespace AlarmServer
                     state.AppendMessage(c, e.Code, e.LevelTypeCode, e.Message, now.AddMinutes(-e.MinutesAgo), e.SnapshotCameraID);
                 foreach (var s in c.SeedSnapshots.OrderByDescending(s => s.MinutesAgo))
                     state.AppendSnapshot(c, s.CameraID, s.Data64, now.AddMinutes(-s.MinutesAgo), now.AddMinutes(-s.TriggerMinutesAgo), s.TriggerType, s.Paid);
-                foreach (var d in c.ExternalDevices) { d.ControllerID = c.ID; d.DeviceStateDate = now.AddHours(-1); }
+                foreach (var d in c.ExternalDevices) { d.ControllerID = c.ID; d.DeviceStateDate = Wall(c, now.AddHours(-1)); }
                 state.RefreshZones(c);
             }
             return state;
