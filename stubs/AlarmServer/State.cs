@@ -212,17 +212,6 @@ namespace AlarmServer
             lock (Sync) return AppendMessage(ControllerByIMEI(imei), code, levelTypeCode, text, DateTime.UtcNow);
         }
 
-        /// <summary>A snapshot the controller took at an alarm, charged to its main user.</summary>
-        public CameraSnapshotRequest AddSnapshot(string imei, int cameraID, byte[] picture)
-        {
-            lock (Sync)
-            {
-                var c = ControllerByIMEI(imei);
-                bool paid = Charge(c.Users.FirstOrDefault(l => l.MainUser == true)?.UserID ?? Guid.Empty, c, "AutoPicture");
-                return AppendSnapshot(c, cameraID, Convert.ToBase64String(picture), DateTime.UtcNow, DateTime.UtcNow, TriggerTypes.Alarm, paid).Info;
-            }
-        }
-
         public void SetCreditBalance(string userName, decimal credits)
         {
             lock (Sync) Credits[UserByName(userName).Settings.ID] = credits;
