@@ -105,8 +105,10 @@ namespace Android.App
         public T FindViewById<T>(int id) where T : View { return (T)FindViewById(id); }
         public bool RequestWindowFeature(WindowFeatures featureId) { return Window.RequestFeature(featureId); }
 
-        public void RunOnUiThread(Action action) { ActivityHost.RunOnMainThread(action); }
-        public void RunOnUiThread(Java.Lang.IRunnable action) { ActivityHost.RunOnMainThread(action.Run); }
+        // An activity of an earlier start (an ended process) runs nothing more.
+        readonly object process = ActivityHost.Process;
+        public void RunOnUiThread(Action action) { if (process == ActivityHost.Process) ActivityHost.RunOnMainThread(action); }
+        public void RunOnUiThread(Java.Lang.IRunnable action) { RunOnUiThread(action.Run); }
 
         public override void StartActivity(Intent intent) { ActivityHost.StartActivity(this, intent, -1); }
         public virtual void StartActivityForResult(Intent intent, int requestCode) { ActivityHost.StartActivity(this, intent, requestCode); }

@@ -102,6 +102,8 @@ namespace Android.App
 
         static void Reset()
         {
+            current = new LooperContext();
+            SynchronizationContext.SetSynchronizationContext(current);
             EnterMain();
             lock (gate)
             {
@@ -307,15 +309,20 @@ namespace Android.App
         static void EnterMain()
         {
             mainThread = Thread.CurrentThread;
-            if (!(SynchronizationContext.Current is LooperContext)) SynchronizationContext.SetSynchronizationContext(new LooperContext());
+            if (!(SynchronizationContext.Current is LooperContext)) SynchronizationContext.SetSynchronizationContext(current);
         }
 
+        static LooperContext current = new LooperContext();
+        internal static object Process => current;
+
+        // A start is a new process: work that the previous start's awaits post back to their old looper is dropped.
         sealed class LooperContext : SynchronizationContext
         {
-            public override void Post(SendOrPostCallback d, object state) { ActivityHost.Post(() => d(state)); }
+            public override void Post(SendOrPostCallback d, object state) { if (current == this) ActivityHost.Post(() => d(state)); }
 
             public override void Send(SendOrPostCallback d, object state)
             {
+                if (current != this) return;
                 if (Thread.CurrentThread == mainThread) { d(state); return; }
                 using (var done = new ManualResetEventSlim())
                 {
