@@ -46,7 +46,7 @@ namespace PELNOTOR.Tests
             phone.Tap(Resource.Id.handleControllerTabs);
             phone.View<ListView>(Resource.Id.controllerList).PerformItemClick(1);
             phone.WaitFor(() => ClientControllerTabsActivity.SelectedIMEI == "356000000000002"
-                && phone.View<TextView>(Resource.Id.nordarex_app_bar_title)?.Text == "Office", "tabs of Office");
+                && phone.View<TextView>(Resource.Id.nordarex_app_bar_title)?.Text == "Office" && phone.LastDialog == null, "tabs of Office loaded");
             Assert.Null(phone.LastDialog as AlertDialog);
 
             phone.Tap(Resource.Id.ControllerTabsBtnSearch);

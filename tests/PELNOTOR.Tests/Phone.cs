@@ -76,7 +76,10 @@ namespace PELNOTOR.Tests
 
         public void Dispose()
         {
+            // The app's statics outlive this "process": drop its requests in flight, as the process's end would.
             CommonAdministrationClient.ClearWaitServerEventsData();
+            CommonAdministrationClient.CancelThreadProcesses();
+            CommonAdministrationClient.CancelServerEventsByCount();
             Server.Dispose();
         }
 
