@@ -103,7 +103,6 @@ namespace Android.App
         static void Reset()
         {
             current = new LooperContext();
-            SynchronizationContext.SetSynchronizationContext(current);
             EnterMain();
             lock (gate)
             {
@@ -309,7 +308,7 @@ namespace Android.App
         static void EnterMain()
         {
             mainThread = Thread.CurrentThread;
-            if (!(SynchronizationContext.Current is LooperContext)) SynchronizationContext.SetSynchronizationContext(current);
+            if (SynchronizationContext.Current != current) SynchronizationContext.SetSynchronizationContext(current);
         }
 
         static LooperContext current = new LooperContext();
