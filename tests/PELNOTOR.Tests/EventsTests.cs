@@ -14,18 +14,7 @@ namespace PELNOTOR.Tests
     {
         const string Home = "356000000000001";
 
-        // Logs in (after the test's own change to the server state) and opens the tabs screen's Events tab.
-        static Phone EventsTab(Action<StandInState> before = null)
-        {
-            var phone = new Phone(false);
-            if (before != null) phone.Server.State.Change(before);
-            phone.Restart();
-            phone.LogIn();
-            phone.WaitForScreen<ClientControllerTabsActivity>();
-            ((TabActivity)ActivityHost.Current).TabHost.TabWidget.GetChildAt(1).PerformClick();
-            phone.WaitForScreen<ClientAlarmsListViewActivity>();
-            return phone;
-        }
+        static Phone EventsTab(Action<StandInState> before = null) => Phone.OnTab<ClientAlarmsListViewActivity>(1, before);
 
         // Each row as the screen shows it: an event's message, a day header's date, or the empty-day item's text.
         static string[] Rows(Phone phone)

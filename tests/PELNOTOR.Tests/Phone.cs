@@ -41,6 +41,21 @@ namespace PELNOTOR.Tests
             Settle();
         }
 
+        /// <summary>Logs in after the test's own change to the server state, and opens that tab of the tabs screen.</summary>
+        public static Phone OnTab<T>(int index, Action<StandInState> before) where T : Activity
+        {
+            var phone = new Phone(false);
+            if (before != null) phone.Server.State.Change(before);
+            phone.Restart();
+            phone.LogIn();
+            phone.WaitForScreen<ClientControllerTabsActivity>();
+            Tab(index);
+            phone.WaitForScreen<T>();
+            return phone;
+        }
+
+        public static void Tab(int index) => ((TabActivity)ActivityHost.Current).TabHost.TabWidget.GetChildAt(index).PerformClick();
+
         public Activity Screen => ActivityHost.Focused;
 
         public T View<T>(int id) where T : View => ActivityHost.FindView<T>(id);

@@ -15,23 +15,10 @@ namespace PELNOTOR.Tests
     {
         const string Home = "356000000000001";
 
-        // Logs in (after the test's own change to the server state) and opens the tabs screen's Snapshots tab.
-        static Phone SnapshotsTab(Action<StandInState> before = null)
-        {
-            var phone = new Phone(false);
-            if (before != null) phone.Server.State.Change(before);
-            phone.Restart();
-            phone.LogIn();
-            phone.WaitForScreen<ClientControllerTabsActivity>();
-            Tab(2);
-            phone.WaitForScreen<ClientSnapshotsListViewActivity>();
-            return phone;
-        }
+        static Phone SnapshotsTab(Action<StandInState> before = null) => Phone.OnTab<ClientSnapshotsListViewActivity>(2, before);
 
         // The seed's snapshots are unpaid: the tests that open them have them paid.
         static void Paid(StandInState s) => s.ControllerByIMEI(Home).Snapshots.ForEach(x => x.Info.SnapshotPaid = true);
-
-        static void Tab(int index) => ((TabActivity)ActivityHost.Current).TabHost.TabWidget.GetChildAt(index).PerformClick();
 
         static string[] Titles(Phone phone)
         {
@@ -161,8 +148,8 @@ namespace PELNOTOR.Tests
 
             // Expired on the server since: the next visit shows the suspension notice (the controller is connected).
             phone.Server.State.Change(s => s.ControllerByIMEI(Home).Device.PrepaymentExpirationDate = DateTime.UtcNow.AddHours(-3));
-            Tab(1);
-            Tab(2);
+            Phone.Tab(1);
+            Phone.Tab(2);
             phone.WaitFor(() => Banner() == "Voucher has expired and device will be suspended.", "the expired banner");
         }
     }
