@@ -504,7 +504,7 @@ namespace PELNOTOR.Mobile
                     {
                         var imei = ClientAlarmControlActivity.AlarmControlDataListeners.LastAlarmControlSettings.IMEI;
                         // The labels are kept in preferences as a serialized byte array per IMEI.
-                        // They are read, changed, and written back as a whole array, so two of
+                        // They are read, changed, and written back as a whole list, so two of
                         // these threads running at once could each overwrite the other's change.
                         var currentLabels = (IList<AlarmControlLabel>)Converter.ConvertByteArrayToObject(ClientPreferences.GetAlarmControlUILabels(context, imei));
 
@@ -521,7 +521,7 @@ namespace PELNOTOR.Mobile
                             currentLabels.Add(new AlarmControlLabel { Code = (AlarmControlEnum)int.Parse(labelCode), Label = labelText });
                         }
 
-                        var byteArray = Converter.ConvertObjectToByteArray(currentLabels.ToArray());
+                        var byteArray = Converter.ConvertObjectToByteArray(currentLabels.ToList());
                         ClientPreferences.SetAlarmControlUILabels(context, byteArray, imei);
                     }
                     catch (Exception ex)

@@ -100,7 +100,11 @@ namespace PELNOTOR.Tests
             Tap(phone, Rows(phone, Resource.Id.listViewUIControls)[0]);
             Save(phone, "Go");
             Assert.Equal("Go", phone.Server.State.Read(s => s.ControllerByIMEI(Home).ControlLabels.First(l => l.Code == HomeAutomation.Configuration.AlarmControlEnum.DisarmedStayArm).Label));
-            Assert.Equal("DisarmedStayArm :  Go", Texts(phone, Resource.Id.listViewUIControls, Resource.Id.textView_Label_ZoneName, Resource.Id.textView_Label_ZoneNameValue)[0]);
+            Tap(phone, Rows(phone, Resource.Id.listViewUIControls)[1]);
+            Save(phone, "Stay");
+            var names = Texts(phone, Resource.Id.listViewUIControls, Resource.Id.textView_Label_ZoneName, Resource.Id.textView_Label_ZoneNameValue);
+            Assert.Equal("DisarmedStayArm :  Go", names[0]);
+            Assert.EndsWith(":  Stay", names[1]);
         }
 
         [Fact]
