@@ -809,7 +809,8 @@ namespace AlarmServer
         }
 
         /// <summary>Picks a stored snapshot by navigation from the given one; a request from the device takes a new snapshot,
-        /// paid when the user's credits cover its price.</summary>
+        /// paid when the user's credits cover its price. Only a paid snapshot's picture is sent (the app marks a snapshot
+        /// paid when its picture comes): navigation moves among the paid ones.</summary>
         public CameraSnapshotResponse GetCameraSnapshotResponse(string loginUserName, string loginPassword, string endpointClientName, string imei, CameraSnapshotRequest cameraSnapshotRequest)
         {
             var u = Auth(loginUserName, loginPassword);
@@ -826,22 +827,24 @@ namespace AlarmServer
                 return Picture(S.AppendSnapshot(c, r.CameraID, list.LastOrDefault()?.Data64 ?? OnePixelPng, now, now, TriggerTypes.SnapShot, S.Charge(u.Settings.ID, c, "DemandPicture")), r.Navigation);
             }
             DateTime at = Utc(r.SnapshotTime);
+            var paid = list.Where(s => s.Info.SnapshotPaid).ToList();
             SnapshotRecord pick = r.Navigation switch
             {
-                SnapshotNavigationEnum.First => list.FirstOrDefault(),
-                SnapshotNavigationEnum.Last => list.LastOrDefault(),
-                SnapshotNavigationEnum.Prev => list.LastOrDefault(s => s.Info.SnapshotTime < at),
-                SnapshotNavigationEnum.Next => list.FirstOrDefault(s => s.Info.SnapshotTime > at),
+                SnapshotNavigationEnum.First => paid.FirstOrDefault(),
+                SnapshotNavigationEnum.Last => paid.LastOrDefault(),
+                SnapshotNavigationEnum.Prev => paid.LastOrDefault(s => s.Info.SnapshotTime < at),
+                SnapshotNavigationEnum.Next => paid.FirstOrDefault(s => s.Info.SnapshotTime > at),
                 _ => list.FirstOrDefault(s => r.SnapshotDataID > 0 && s.Info.SnapshotDataID == r.SnapshotDataID)
                      ?? list.LastOrDefault(s => s.Info.SnapshotTime <= at) ?? list.FirstOrDefault(),
             };
-            // Nothing that way: neither picture nor request (a request without picture would mean "still downloading").
-            return pick == null ? new CameraSnapshotResponse() : Picture(pick, r.Navigation);
+            return Picture(pick, r.Navigation);
         }
 
-        /// <summary>The picture with a copy of its request carrying the navigation asked for (the app places it by that).</summary>
+        /// <summary>The picture with a copy of its request carrying the navigation asked for (the app places it by that). None
+        /// or an unpaid one: neither picture nor request (a request without picture would mean "still downloading").</summary>
         static CameraSnapshotResponse Picture(SnapshotRecord s, SnapshotNavigationEnum navigation)
         {
+            if (s == null || !s.Info.SnapshotPaid) return new CameraSnapshotResponse();
             var request = JsonConvert.DeserializeObject<CameraSnapshotRequest>(JsonConvert.SerializeObject(s.Info));
             request.Navigation = navigation;
             return new CameraSnapshotResponse { CameraSnapshotRequest = request, SnapshotData64 = s.Data64, SnapshotDownloaded = 1, SnapshotTimeout = false };
@@ -849,7 +852,7 @@ namespace AlarmServer
 
         const string OnePixelPng = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==";
 
-        /// <summary>All pictures of one trigger of one camera, in time order.</summary>
+        /// <summary>All paid pictures of one trigger of one camera, in time order.</summary>
         public SnapshotVideoResponse GetCameraSnapshotVideoResponse(string loginUserName, string loginPassword, bool haAuthentication, SnapshotVideoRequest snapshotVideoRequest)
         {
             var u = Auth(loginUserName, loginPassword);
@@ -858,7 +861,7 @@ namespace AlarmServer
             var c = Ctl(u, r?.IMEI);
             if (c == null) return new SnapshotVideoResponse { ResponseCode = 1, ResponseMessage = "ERROR: NOT ALLOWED" };
             DateTime trigger = Utc(r.TriggerTime);
-            var pictures = c.Snapshots.Where(s => s.Info.CameraID == r.CameraID && s.Info.TriggerTime.HasValue && Math.Abs((Utc(s.Info.TriggerTime.Value) - trigger).TotalSeconds) < 1)
+            var pictures = c.Snapshots.Where(s => s.Info.CameraID == r.CameraID && s.Info.TriggerTime.HasValue && Math.Abs((Utc(s.Info.TriggerTime.Value) - trigger).TotalSeconds) < 1 && s.Info.SnapshotPaid)
                 .OrderBy(s => s.Info.SnapshotTime).Select(s => s.Data64).ToArray();
             return new SnapshotVideoResponse { ResponseCode = pictures.Length > 0 ? 0 : 1, ResponseMessage = pictures.Length > 0 ? "OK" : "NO SNAPSHOTS", SnapshotsData64 = pictures };
         }

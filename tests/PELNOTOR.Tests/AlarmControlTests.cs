@@ -74,6 +74,14 @@ namespace PELNOTOR.Tests
             phone.Settle(); // events are stamped to the second: the next one is newer
             Assert.Equal("OK", Second("#RCDISARM,2,5678,1"));
             phone.WaitFor(() => State(phone, 0) == "Disarmed", "Ground floor disarmed by Second");
+
+            // An output's event (SIA RO / RC) sets the Garage door's button by its OnEvents / OffEvents.
+            int Garage() => (Row(phone, Resource.Id.listViewExternalDevices, 2, Resource.Id.ImageViewCustomActionState) as ImageView)?.Drawable?.ResourceId ?? 0;
+            Assert.Equal("OK", Second("#OUT1ON,2"));
+            phone.WaitFor(() => Garage() == Resource.Drawable.image_button_on, "Garage door on by Second");
+            phone.Settle();
+            Assert.Equal("OK", Second("#OUT1OFF,2"));
+            phone.WaitFor(() => Garage() == Resource.Drawable.image_button_off, "Garage door off by Second");
         }
 
         [Fact]

@@ -35,7 +35,7 @@ namespace PELNOTOR.Tests
         [Fact]
         public void EventsTabListsTheSeedEventsByDayShowsANewOneAndOpensAnEventsSnapshot()
         {
-            using var phone = EventsTab();
+            using var phone = EventsTab(SnapshotsTests.Paid);
             phone.WaitFor(() => Rows(phone).Contains("Periodic test report"), "the seed events");
             string[] rows = Rows(phone);
             var seed = new[] { "Low battery", "Burglary alarm: Hall motion", "Ground floor: disarmed by Demo", "Periodic test report" };

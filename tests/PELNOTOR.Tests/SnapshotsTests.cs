@@ -18,7 +18,7 @@ namespace PELNOTOR.Tests
         static Phone SnapshotsTab(Action<StandInState> before = null) => Phone.OnTab<ClientSnapshotsListViewActivity>(2, before);
 
         // The seed's snapshots are unpaid: the tests that open them have them paid.
-        static void Paid(StandInState s) => s.ControllerByIMEI(Home).Snapshots.ForEach(x => x.Info.SnapshotPaid = true);
+        internal static void Paid(StandInState s) => s.ControllerByIMEI(Home).Snapshots.ForEach(x => x.Info.SnapshotPaid = true);
 
         static string[] Titles(Phone phone)
         {
