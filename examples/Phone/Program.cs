@@ -3,7 +3,7 @@
 // a few commands do the system's part (the keyboard's action key, pickers, pushes, notifications).
 //   dotnet run --project examples/Phone -- --server http://127.0.0.1:5080 [--data DIR]
 // Commands: screen | tap ID | tap LISTID ROW [ID] | type ID TEXT | ime ID ACTION | item ID POSITION | tab INDEX | dialog BUTTON | pick DATE|TIME
-//   | swipe ID DIRECTION | menu ID | back | ringtone URI | push token [TOKEN] | push fcm|gcm LEVEL IMEI UID DEVICE TEXT | notifications | open ID
+//   | swipe ID DIRECTION | menu ID | back | ringtone URI | push token [TOKEN] | push fcm|gcm LEVEL IMEI UID DEVICE [TEXT] | notifications | open ID
 //   | wait SECONDS | quit
 using System;
 using System.Collections.Concurrent;
@@ -121,7 +121,7 @@ static class Program
                 var start = ActivityHost.ExternalIntents.Last(e => e.RequestCode >= 0);
                 ActivityHost.ReplyToExternal(start, Result.Ok, new Intent().PutExtra(RingtoneManager.ExtraRingtonePickedUri, Android.Net.Uri.Parse(word[1])));
                 break;
-            case "push": // push token [TOKEN] | push fcm|gcm LEVEL IMEI UID DEVICE TEXT: what Firebase (or GCM) delivers to the phone
+            case "push": // push token [TOKEN] | push fcm|gcm LEVEL IMEI UID DEVICE [TEXT]: what Firebase (or GCM) delivers to the phone
                 string[] push = (word.Length > 2 ? word[2] : "").Split(' ', 5, StringSplitOptions.RemoveEmptyEntries);
                 if (word[1] == "token")
                 {
@@ -130,7 +130,7 @@ static class Program
                     break;
                 }
                 var message = new Intent(word[1] == "gcm" ? "com.google.android.c2dm.intent.RECEIVE" : "com.google.firebase.MESSAGING_EVENT").PutExtra("LEVEL", push[0]).PutExtra("IMEI", push[1])
-                    .PutExtra("UID", push[2]).PutExtra("DEVICE", push[3]).PutExtra("MSG", push[4]).PutExtra("USERID", ServerEventsDataListeners.Instance.UserId.ToString()).PutExtra("TIME", DateTime.Now.Ticks.ToString());
+                    .PutExtra("UID", push[2]).PutExtra("DEVICE", push[3]).PutExtra("MSG", push.Length > 4 ? push[4] : "").PutExtra("USERID", ServerEventsDataListeners.Instance.UserId.ToString()).PutExtra("TIME", DateTime.Now.Ticks.ToString());
                 if (word[1] == "gcm") ActivityHost.SendBroadcast(message); else if (word[1] == "fcm") ActivityHost.StartService(message); else Console.WriteLine("! push token|fcm|gcm");
                 break;
             case "notifications": // the posted notifications, oldest first

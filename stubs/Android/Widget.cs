@@ -363,13 +363,73 @@ namespace Android.Widget
 
     public enum ScrollState { Idle = 0, TouchScroll = 1, Fling = 2 }
 
+    // A screen shows ScreenRows rows from FirstVisiblePosition. As Android's layout pass does, the list tells its scroll listener
+    // where it stands after each layout (an adapter set or changed, a selection set, a scroll), from the main looper; a finger
+    // drawn across it drags it a screen that way: TouchScroll, OnScroll, then Idle when the finger lifts.
     public abstract class AbsListView : AdapterView<IListAdapter>
     {
+        public const int ScreenRows = 8;
+        const float TouchSlop = 10;
         IOnScrollListener scrollListener;
+        bool layoutPending, dragging;
+        float downY;
 
         protected AbsListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
+        public int FirstVisiblePosition { get; private set; }
+        public int LastVisiblePosition => Math.Min(FirstVisiblePosition + ScreenRows, Count) - 1;
+
+        // A new adapter starts at its first row.
+        public override IListAdapter Adapter { get { return base.Adapter; } set { FirstVisiblePosition = 0; base.Adapter = value; } }
+
         public void SetOnScrollListener(IOnScrollListener l) { scrollListener = l; }
+
+        internal override void DataChanged() { Layout(FirstVisiblePosition); }
+
+        protected void Layout(int position)
+        {
+            FirstVisiblePosition = position;
+            if (layoutPending) return;
+            layoutPending = true;
+            var process = ActivityHost.Process;
+            ActivityHost.Post(() =>
+            {
+                layoutPending = false;
+                if (ActivityHost.Process == process) ReportScroll();
+            });
+        }
+
+        // The first visible row kept within the list's bounds (a full screen when there are enough rows).
+        void ReportScroll()
+        {
+            FirstVisiblePosition = Math.Max(0, Math.Min(FirstVisiblePosition, Count - ScreenRows));
+            scrollListener?.OnScroll(this, FirstVisiblePosition, LastVisiblePosition - FirstVisiblePosition + 1, Count);
+        }
+
+        public override bool OnTouchEvent(MotionEvent e)
+        {
+            switch (e.Action)
+            {
+                case MotionEventActions.Down:
+                    downY = e.GetY();
+                    dragging = false;
+                    return true;
+                case MotionEventActions.Move:
+                    if (dragging || Count == 0 || Math.Abs(e.GetY() - downY) < TouchSlop) return true;
+                    dragging = true;
+                    scrollListener?.OnScrollStateChanged(this, ScrollState.TouchScroll);
+                    FirstVisiblePosition += e.GetY() < downY ? ScreenRows : -ScreenRows;
+                    ReportScroll();
+                    return true;
+                case MotionEventActions.Up:
+                case MotionEventActions.Cancel:
+                    if (dragging) scrollListener?.OnScrollStateChanged(this, ScrollState.Idle);
+                    dragging = false;
+                    return true;
+                default:
+                    return false;
+            }
+        }
 
         public interface IOnScrollListener : Android.Runtime.IJavaObject
         {
@@ -379,23 +439,21 @@ namespace Android.Widget
     }
 
     // The rows are every item's GetView(position, null, this), made when first asked for after the data changed
-    // (ChildCount, GetChildAt, PerformItemClick(position), ActivityHost.DescribeScreen): as if the screen showed them all.
+    // (ChildCount, GetChildAt, PerformItemClick(position), ActivityHost.DescribeScreen): as if the screen showed them all,
+    // though the scroll listener and the visible positions know of a screen of ScreenRows.
     public class ListView : AbsListView
     {
         List<View> rows;
 
         public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        public int FirstVisiblePosition => 0;
-        public int LastVisiblePosition => Count - 1;
-
         public override int ChildCount => Rows.Count;
         public override View GetChildAt(int index) { return index >= 0 && index < Rows.Count ? Rows[index] : null; }
 
-        internal override void DataChanged() { rows = null; }
-        public void InvalidateViews() { rows = null; }
-        public void SetSelectionFromTop(int position, int y) { }
-        public void SmoothScrollToPosition(int position) { }
+        internal override void DataChanged() { rows = null; base.DataChanged(); }
+        public void InvalidateViews() { rows = null; Layout(FirstVisiblePosition); }
+        public void SetSelectionFromTop(int position, int y) { Layout(position); }
+        public void SmoothScrollToPosition(int position) { Layout(position); }
 
         // Taps row `position` as a user would: its ItemClick handlers run.
         public bool PerformItemClick(int position)
