@@ -32,12 +32,6 @@ namespace PELNOTOR.Tests
             Click(phone, Resource.Id.buttonPinOK);
         }
 
-        static void Alert(Phone phone, string message)
-        {
-            phone.WaitFor(() => phone.LastDialog is AlertDialog a && a.MessageText == message, "dialog \"" + message + "\"");
-            ((AlertDialog)phone.LastDialog).GetButton((int)DialogButtonType.Positive).PerformClick();
-        }
-
         static Phone HomeStatus()
         {
             var phone = new Phone();
@@ -93,10 +87,10 @@ namespace PELNOTOR.Tests
 
             Tap(phone, 0, Resource.Id.ButtonAlarmControlArmDisarm);
             EnterPin(phone, "5555");
-            Alert(phone, "Wrong pin");
+            phone.Answer("Wrong pin");
             Tap(phone, 0, Resource.Id.ButtonAlarmControlArmDisarm);
             EnterPin(phone, "");
-            Alert(phone, "Unknown error occured");
+            phone.Answer("Unknown error occured");
             Assert.Equal("Stay armed", State(phone, 0));
             Assert.Equal(ExternalDevice.DeviceStateExtEnum.RCAlarm_StayArmed, Partition(phone, 101).DeviceStateExt);
         }
@@ -106,7 +100,7 @@ namespace PELNOTOR.Tests
         {
             using var phone = HomeStatus();
             Tap(phone, 1, Resource.Id.ButtonAlarmControlArmDisarm);
-            Alert(phone, "Cannot get info from the device: System is not ready to accept this command");
+            phone.Answer("Cannot get info from the device: System is not ready to accept this command");
 
             ZoneInfo.ZoneStateEnum Zone004() => Partition(phone, 102).ZonesInfo.First(z => z.ZoneID == "004").ZoneState;
             string ZoneRow(int row) => (Row(phone, Resource.Id.listViewZones, row, Resource.Id.textViewMainRowStatusZones_Status) as TextView)?.Text;
@@ -116,10 +110,10 @@ namespace PELNOTOR.Tests
             Click(phone, Resource.Id.buttonSaveZoneChanges);
             phone.WaitForScreen<StatusAndBypassingPinActivity>();
             Click(phone, Resource.Id.btnOk);
-            Alert(phone, "Please, enter a remote pin");
+            phone.Answer("Please, enter a remote pin");
             phone.Type(Resource.Id.inputView, "0000");
             Click(phone, Resource.Id.btnOk);
-            Alert(phone, "Wrong pin");
+            phone.Answer("Wrong pin");
             Assert.Equal(ZoneInfo.ZoneStateEnum.ZONESTATE_VIOLATED, Zone004());
 
             Click(phone, Resource.Id.buttonSaveZoneChanges);

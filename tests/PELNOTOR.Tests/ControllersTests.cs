@@ -33,9 +33,6 @@ namespace PELNOTOR.Tests
             phone.View<View>(Resource.Id.buttonAdd).PerformClick();
         }
 
-        static void WaitForAlert(Phone phone, string message) =>
-            phone.WaitFor(() => phone.LastDialog is AlertDialog a && a.MessageText == message, "dialog \"" + message + "\"");
-
         [Fact]
         public void BothControllersAreListedATapSwitchesTheTabsAndSearchRefreshesAndNarrowsTheList()
         {
@@ -75,9 +72,9 @@ namespace PELNOTOR.Tests
             phone.WaitForScreen<AddNewControllerActivity>();
 
             AddController(phone, "", "cottage3");
-            WaitForAlert(phone, "Serial number cannot be empty");
+            phone.WaitForAlert("Serial number cannot be empty");
             AddController(phone, "999999", "cottage3");
-            WaitForAlert(phone, "Wrong serial number");
+            phone.WaitForAlert("Wrong serial number");
             Assert.IsType<AddNewControllerActivity>(phone.Screen);
 
             AddController(phone, "100003", "cottage3");

@@ -64,7 +64,7 @@ namespace PELNOTOR.Tests
             phone.WaitForScreen<ClientControllerTabsActivity>();
             phone.Settle();
             OpenDiagnostics(phone);
-            phone.WaitFor(() => phone.LastDialog is AlertDialog a && a.MessageText == "Device is not connected. Re-send configuration", "not-connected message");
+            phone.WaitForAlert("Device is not connected. Re-send configuration");
             WaitForValues(phone, "Home", Resource.Drawable.device_dashboard_signal_undetectable, "Not applicable", "0,0 V",
                 Resource.Drawable.device_dashboard_battery_turned_off, Resource.Drawable.device_dashboard_door_closed);
 

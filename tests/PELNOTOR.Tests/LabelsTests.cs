@@ -116,12 +116,12 @@ namespace PELNOTOR.Tests
             Tap(phone, Rows(phone, Resource.Id.listViewPartitions).Last().FindViewById(Resource.Id.linearLayoutAddZone));
 
             phone.View<Button>(Resource.Id.button_Add).PerformClick();
-            phone.WaitFor(() => phone.LastDialog is AlertDialog a && a.MessageText == "Label can't be empty", "the empty-label message");
+            phone.WaitForAlert("Label can't be empty");
             ActivityHost.Back();
             phone.Type(Resource.Id.editText_LabelValue, "Attic");
             phone.Type(Resource.Id.editText_CodeValue, "2");
             phone.View<Button>(Resource.Id.button_Add).PerformClick();
-            phone.WaitFor(() => phone.LastDialog is AlertDialog a && a.MessageText == "There is partition with this number", "the taken-code message");
+            phone.WaitForAlert("There is partition with this number");
             Assert.IsType<LabelsAddNewOrEditActivity>(phone.Screen);
             Assert.Equal(new[] { "Ground floor", "First floor" }, phone.Server.State.Read(s => s.ControllerByIMEI(Home).Labels.Where(l => l.Type == 2).Select(l => l.Name).ToArray()));
         }

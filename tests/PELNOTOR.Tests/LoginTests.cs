@@ -15,17 +15,6 @@ namespace PELNOTOR.Tests
         /// <summary>A tap without Phone.Tap's fixed settle: every step after it waits for what it needs.</summary>
         static void Click(Phone phone, int id) => phone.View<View>(id).PerformClick();
 
-        static AlertDialog Alert(Phone phone, string message)
-        {
-            phone.WaitFor(() => phone.LastDialog is AlertDialog a && a.MessageText == message, "dialog \"" + message + "\"");
-            return (AlertDialog)phone.LastDialog;
-        }
-
-        static void Press(AlertDialog dialog, DialogButtonType button)
-        {
-            dialog.GetButton((int)button).PerformClick();
-        }
-
         [Fact]
         public void SeedUserLogsInStaysLoggedInOnASecondStartAndLogsOutFromTheFlyOut()
         {
@@ -42,7 +31,7 @@ namespace PELNOTOR.Tests
             var menu = phone.View<ListView>(Resource.Id.ControllerTabsSettings);
             int logout = Enumerable.Range(0, menu.Count).First(i => menu.GetChildAt(i).FindViewById<TextView>(Resource.Id.clientDashboardSettingName)?.Text == "Log out");
             menu.PerformItemClick(logout);
-            Press(Alert(phone, "Do you want to logout?"), DialogButtonType.Positive);
+            phone.Answer("Do you want to logout?");
             phone.WaitForScreen<NewLoginActivity>();
             Assert.Equal("demo", phone.View<EditText>(Resource.Id.editText_username).Text);
             Assert.Equal("", phone.View<EditText>(Resource.Id.editText_password).Text);
@@ -58,11 +47,11 @@ namespace PELNOTOR.Tests
         {
             using var phone = new Phone();
             phone.LogIn("demo", "wrong");
-            Press(Alert(phone, "Wrong username or password"), DialogButtonType.Positive);
+            phone.Answer("Wrong username or password");
             Assert.IsType<NewLoginActivity>(phone.Screen);
 
             phone.LogIn("demo", "");
-            Alert(phone, "Username and Password can't be empty");
+            phone.WaitForAlert("Username and Password can't be empty");
             Assert.IsType<NewLoginActivity>(phone.Screen);
         }
 
@@ -88,7 +77,7 @@ namespace PELNOTOR.Tests
             phone.Type(Resource.Id.editTextEmailVerification, "second@new.example");
             phone.Type(Resource.Id.editTextPassword, "wrong");
             Click(phone, Resource.Id.buttonSave);
-            Press(Alert(phone, "Wrong password"), DialogButtonType.Positive);
+            phone.Answer("Wrong password");
             phone.Type(Resource.Id.editTextPassword, "second123");
             Click(phone, Resource.Id.buttonSave);
             phone.WaitForScreen<ClientControllerTabsActivity>();
@@ -106,12 +95,12 @@ namespace PELNOTOR.Tests
             phone.Type(Resource.Id.editTextUserName, "demo");
             phone.Type(Resource.Id.editTextEmail, "someone@example.com");
             Click(phone, Resource.Id.buttonResetPassword);
-            Press(Alert(phone, "Error while trying to send email to you"), DialogButtonType.Positive);
+            phone.Answer("Error while trying to send email to you");
 
             // A user name alone: the reset goes to that user's e-mail.
             phone.Type(Resource.Id.editTextEmail, "");
             Click(phone, Resource.Id.buttonResetPassword);
-            Press(Alert(phone, "Email with instructions was sent to your email address."), DialogButtonType.Positive);
+            phone.Answer("Email with instructions was sent to your email address.");
             phone.WaitForScreen<NewLoginActivity>();
             Assert.Equal(new[] { "someone@example.com", "" }, phone.Server.State.Read(s => s.PasswordResets.Select(r => r.UserEmail).ToArray()));
         }

@@ -46,8 +46,7 @@ namespace PELNOTOR.Tests
 
         internal static void Press(Phone phone, string message)
         {
-            phone.WaitFor(() => (phone.LastDialog as AlertDialog)?.MessageText == message, "dialog \"" + message + "\"");
-            ((AlertDialog)phone.LastDialog).GetButton((int)DialogButtonType.Positive).PerformClick();
+            phone.Answer(message);
             phone.Settle();
         }
 

@@ -81,6 +81,16 @@ namespace PELNOTOR.Tests
 
         public Dialog LastDialog => ActivityHost.Dialogs.LastOrDefault(d => d.IsShowing);
 
+        /// <summary>Waits for the alert with this message on top and returns it.</summary>
+        public AlertDialog WaitForAlert(string message)
+        {
+            WaitFor(() => LastDialog is AlertDialog a && a.MessageText == message, "dialog \"" + message + "\"");
+            return (AlertDialog)LastDialog;
+        }
+
+        /// <summary>Waits for the alert with this message on top and presses its button.</summary>
+        public void Answer(string message, DialogButtonType button = DialogButtonType.Positive) => WaitForAlert(message).GetButton((int)button).PerformClick();
+
         public void LogIn(string user = "demo", string password = "demo123")
         {
             WaitForScreen<NewLoginActivity>();

@@ -21,12 +21,6 @@ namespace PELNOTOR.Tests
 
         static UsersToController Link(Phone phone, string imei) => phone.Server.State.Read(s => s.LinkOf(s.ControllerByIMEI(imei), s.UserByName("demo")));
 
-        static void Alert(Phone phone, string message, bool positive = true)
-        {
-            phone.WaitFor(() => phone.LastDialog is AlertDialog a && a.MessageText == message, "dialog \"" + message + "\"");
-            ((AlertDialog)phone.LastDialog).GetButton((int)(positive ? DialogButtonType.Positive : DialogButtonType.Negative)).PerformClick();
-        }
-
         static void TabsOf(Phone phone, string name) =>
             phone.WaitFor(() => ActivityHost.Current is ClientControllerTabsActivity && phone.View<TextView>(Resource.Id.nordarex_app_bar_title)?.Text == name, "tabs of " + name);
 
@@ -70,14 +64,14 @@ namespace PELNOTOR.Tests
         {
             using var phone = LogIn("Office");
             OpenRemoteArming(phone, "demo12");
-            Alert(phone, "Wrong password");
+            phone.Answer("Wrong password");
             phone.Type(Resource.Id.passText, "demo123");
             Click(phone, Resource.Id.buttonContinue);
             phone.WaitForScreen<RemoteArmDisarmActivity>();
             Assert.True(Shown(phone, Resource.Id.editTextEnableRemoteArmDisarm) && !Shown(phone, Resource.Id.buttonAlarmRemotePair));
 
             Click(phone, Resource.Id.imageViewEnableArmDisarmButton);
-            Alert(phone, "Enable arming or disabling from partition  Enable this user to arm or disarm the device");
+            phone.Answer("Enable arming or disabling from partition  Enable this user to arm or disarm the device");
             TabsOf(phone, "Office");
             Assert.True(Link(phone, Office).EnabledRemoteArmDisarm);
 
@@ -87,9 +81,9 @@ namespace PELNOTOR.Tests
             phone.WaitForScreen<PairPrepareActivity>();
             Click(phone, Resource.Id.buttonContinue);
             EnterNewPin(phone, "1357", "1358");
-            Alert(phone, "Remote control pin codes mismatch");
+            phone.Answer("Remote control pin codes mismatch");
             EnterNewPin(phone, "1357", "135");
-            Alert(phone, "Enter between 4 to 6 characters");
+            phone.Answer("Enter between 4 to 6 characters");
             EnterNewPin(phone, "1357", "1357");
 
             TabsOf(phone, "Office");
@@ -115,11 +109,11 @@ namespace PELNOTOR.Tests
             phone.Type(Resource.Id.editTextNewPin, "4321");
             phone.Type(Resource.Id.editTextConfirmPin, "4322");
             Click(phone, Resource.Id.buttonSave);
-            Alert(phone, "Remote pins don't match");
+            phone.Answer("Remote pins don't match");
             phone.Type(Resource.Id.editTextOldPin, "1111");
             phone.Type(Resource.Id.editTextConfirmPin, "4321");
             Click(phone, Resource.Id.buttonSave);
-            Alert(phone, "Old pin doesn't match for current user");
+            phone.Answer("Old pin doesn't match for current user");
             phone.Type(Resource.Id.editTextOldPin, "1234");
             Click(phone, Resource.Id.buttonSave);
             phone.WaitForScreen<RemoteArmDisarmActivity>();
@@ -127,7 +121,7 @@ namespace PELNOTOR.Tests
             Assert.Equal("4321", phone.Server.State.Read(s => s.ControllerByIMEI(Home).AlarmUsers.First(a => a.Number == "1").PIN));
 
             Click(phone, Resource.Id.imageViewEnableArmDisarmButton);
-            Alert(phone, "Disable arming or disarming from partition  Disable this user from arming or disarming the device");
+            phone.Answer("Disable arming or disarming from partition  Disable this user from arming or disarming the device");
             TabsOf(phone, "Home");
             Assert.False(Link(phone, Home).EnabledRemoteArmDisarm);
             OpenRemoteArming(phone);

@@ -47,8 +47,7 @@ namespace PELNOTOR.Tests
 
         static void NoMoreSnapshots(Phone phone)
         {
-            phone.WaitFor(() => (phone.LastDialog as AlertDialog)?.MessageText == "No more snapshots", "the end of the snapshots");
-            ((AlertDialog)phone.LastDialog).GetButton((int)DialogButtonType.Positive).PerformClick();
+            phone.Answer("No more snapshots");
         }
 
         // Back from the snapshot screen: it stops listening to the shared (static) snapshot listeners, which later tests use.
@@ -103,8 +102,7 @@ namespace PELNOTOR.Tests
             using var phone = SnapshotsTab();
             phone.WaitFor(() => Titles(phone).Length == 2, "the seed snapshots");
             phone.View<ListView>(Resource.Id.mainListViewSnapshots).PerformItemClick(0);
-            phone.WaitFor(() => (phone.LastDialog as AlertDialog)?.MessageText == "Not enough credits to view snapshot.", "the credits question");
-            ((AlertDialog)phone.LastDialog).GetButton((int)DialogButtonType.Positive).PerformClick();
+            phone.Answer("Not enough credits to view snapshot.");
             phone.WaitForScreen<CreditsActivity>();
             phone.WaitFor(() => phone.LastDialog == null, "the credits loaded");
         }

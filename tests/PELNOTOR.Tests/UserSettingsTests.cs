@@ -25,12 +25,6 @@ namespace PELNOTOR.Tests
             Click(phone, Resource.Id.buttonContinue);
         }
 
-        static AlertDialog Alert(Phone phone, string message)
-        {
-            phone.WaitFor(() => phone.LastDialog is AlertDialog a && a.MessageText == message, "dialog \"" + message + "\"");
-            return (AlertDialog)phone.LastDialog;
-        }
-
         static string Text(Phone phone, int id) => phone.View<TextView>(id).Text;
 
         [Fact]
@@ -68,11 +62,11 @@ namespace PELNOTOR.Tests
             phone.Type(Resource.Id.editTextPassword, "fresh456");
             phone.Type(Resource.Id.editTextConfirmPassword, "fresh456");
             Click(phone, Resource.Id.Save);
-            Alert(phone, "Profile was saved successfully").GetButton((int)DialogButtonType.Positive).PerformClick();
+            phone.Answer("Profile was saved successfully");
             phone.WaitForScreen<NewLoginActivity>();
 
             phone.LogIn("demo", "demo123");
-            Alert(phone, "Wrong username or password").GetButton((int)DialogButtonType.Positive).PerformClick();
+            phone.Answer("Wrong username or password");
             phone.LogIn("demo", "fresh456");
             phone.WaitForScreen<ClientControllerTabsActivity>();
         }
@@ -83,7 +77,7 @@ namespace PELNOTOR.Tests
             using var phone = new Phone();
             phone.LogIn();
             OpenUserSettings(phone, "demo12");
-            Alert(phone, "Wrong password").GetButton((int)DialogButtonType.Positive).PerformClick();
+            phone.Answer("Wrong password");
             Assert.IsType<UserSettingsPasswordActivity>(phone.Screen);
 
             phone.Type(Resource.Id.passText, "demo123");
@@ -92,11 +86,11 @@ namespace PELNOTOR.Tests
             phone.Type(Resource.Id.editTextPassword, "abc");
             phone.Type(Resource.Id.editTextConfirmPassword, "abc");
             Click(phone, Resource.Id.Save);
-            Alert(phone, "Password must be at least 4 characters").GetButton((int)DialogButtonType.Positive).PerformClick();
+            phone.Answer("Password must be at least 4 characters");
             phone.Type(Resource.Id.editTextPassword, "fresh456");
             phone.Type(Resource.Id.editTextConfirmPassword, "fresh457");
             Click(phone, Resource.Id.Save);
-            Alert(phone, "Password mismatch, please write the same password in both fields.");
+            phone.WaitForAlert("Password mismatch, please write the same password in both fields.");
             Assert.Equal("demo123", phone.Server.State.Read(s => s.UserByName("demo").Password));
         }
 
@@ -110,8 +104,7 @@ namespace PELNOTOR.Tests
             var languages = phone.View<Spinner>(Resource.Id.spinnerLanguage);
             languages.SetSelection(Enumerable.Range(0, languages.Count).First(i => languages.GetItemAtPosition(i).ToString().StartsWith("Bulgarian")));
             Click(phone, Resource.Id.Save);
-            Alert(phone, "The application does not fully support Bulgarian (Bulgaria) language. For now only device events and push notifications will be translated in Bulgarian (Bulgaria).")
-                .GetButton((int)DialogButtonType.Positive).PerformClick();
+            phone.Answer("The application does not fully support Bulgarian (Bulgaria) language. For now only device events and push notifications will be translated in Bulgarian (Bulgaria).");
             phone.WaitForScreen<ClientAlarmSettingsListViewActivity>();
             Assert.Equal("bg-BG", phone.Server.State.Read(s => s.UserByName("demo").Settings.Culture));
 

@@ -37,9 +37,6 @@ namespace PELNOTOR.Tests
             phone.Settle(0.3);
         }
 
-        static void Alert(Phone phone, string message) =>
-            phone.WaitFor(() => phone.LastDialog is AlertDialog a && a.MessageText == message, "dialog \"" + message + "\"");
-
         static void Click(Phone phone, int id) => phone.View<View>(id).PerformClick();
 
         static bool Checked(Phone phone, int id) => phone.View<CheckBox>(id).Checked;
@@ -101,7 +98,7 @@ namespace PELNOTOR.Tests
             phone.Type(Resource.Id.editTextUserName, "Second");
             phone.Type(Resource.Id.editTextPassword, "other123");
             Click(phone, Resource.Id.buttonSave);
-            Alert(phone, "Username is already in use.");
+            phone.WaitForAlert("Username is already in use.");
             Assert.Equal("second123", phone.Server.State.Read(s => s.UserByName("second").Password));
             Assert.Equal(2, phone.Server.State.Read(s => s.ControllerByIMEI("356000000000001").Users.Count));
 
@@ -109,7 +106,7 @@ namespace PELNOTOR.Tests
             ActivityHost.Back();
             phone.WaitFor(() => phone.Screen is UsersManagementActivity && Names(phone).Length > 0, "the users list");
             TapInRow(phone, "second", Resource.Id.linearLayoutLoginNameContainer);
-            Alert(phone, "No permissions to edit this user");
+            phone.WaitForAlert("No permissions to edit this user");
             Assert.IsType<UsersManagementActivity>(phone.Screen);
         }
 
@@ -121,7 +118,7 @@ namespace PELNOTOR.Tests
             phone.LogIn();
             OpenUsers(phone);
             TapInRow(phone, "second", Resource.Id.imageViewRemoveOrDeleteUser);
-            Alert(phone, "Read only user");
+            phone.WaitForAlert("Read only user");
             Assert.IsType<UsersManagementActivity>(phone.Screen);
 
             ActivityHost.Back();
@@ -130,7 +127,7 @@ namespace PELNOTOR.Tests
             phone.Type(Resource.Id.editTextUserName, "guest");
             phone.Type(Resource.Id.editTextPassword, "guest123");
             Click(phone, Resource.Id.buttonSave);
-            Alert(phone, "Read only user");
+            phone.WaitForAlert("Read only user");
             Assert.Null(phone.Server.State.Read(s => s.UserByName("guest")));
         }
     }
