@@ -373,14 +373,16 @@ namespace Android.Widget
         IOnScrollListener scrollListener;
         bool layoutPending, dragging;
         float downY;
+        int first;
 
         protected AbsListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        public int FirstVisiblePosition { get; private set; }
+        // The first row asked for, kept within the list's bounds (a full screen when there are enough rows).
+        public int FirstVisiblePosition => Math.Max(0, Math.Min(first, Count - ScreenRows));
         public int LastVisiblePosition => Math.Min(FirstVisiblePosition + ScreenRows, Count) - 1;
 
         // A new adapter starts at its first row.
-        public override IListAdapter Adapter { get { return base.Adapter; } set { FirstVisiblePosition = 0; base.Adapter = value; } }
+        public override IListAdapter Adapter { get { return base.Adapter; } set { first = 0; base.Adapter = value; } }
 
         public void SetOnScrollListener(IOnScrollListener l) { scrollListener = l; }
 
@@ -388,7 +390,7 @@ namespace Android.Widget
 
         protected void Layout(int position)
         {
-            FirstVisiblePosition = position;
+            first = position;
             if (layoutPending) return;
             layoutPending = true;
             var process = ActivityHost.Process;
@@ -399,10 +401,8 @@ namespace Android.Widget
             });
         }
 
-        // The first visible row kept within the list's bounds (a full screen when there are enough rows).
         void ReportScroll()
         {
-            FirstVisiblePosition = Math.Max(0, Math.Min(FirstVisiblePosition, Count - ScreenRows));
             scrollListener?.OnScroll(this, FirstVisiblePosition, LastVisiblePosition - FirstVisiblePosition + 1, Count);
         }
 
@@ -418,7 +418,7 @@ namespace Android.Widget
                     if (dragging || Count == 0 || Math.Abs(e.GetY() - downY) < TouchSlop) return true;
                     dragging = true;
                     scrollListener?.OnScrollStateChanged(this, ScrollState.TouchScroll);
-                    FirstVisiblePosition += e.GetY() < downY ? ScreenRows : -ScreenRows;
+                    first = FirstVisiblePosition + (e.GetY() < downY ? ScreenRows : -ScreenRows);
                     ReportScroll();
                     return true;
                 case MotionEventActions.Up:
