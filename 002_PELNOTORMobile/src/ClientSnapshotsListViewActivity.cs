@@ -894,8 +894,8 @@ namespace PELNOTOR.Mobile
         }
 
 		/// <summary>
-		/// Stores the picked date converted into the device time zone and clears the list. The
-		/// reload itself is not started here.
+		/// Stores the picked date converted into the device time zone, clears the list and starts
+		/// the load from that date.
 		/// </summary>
 		protected override void OnActivityResult(
             int requestCode, 
@@ -913,6 +913,10 @@ namespace PELNOTOR.Mobile
                     snapshotsDataListeners.ClearSnapshotsListData();
                     snapshotsDataListeners.RangePeriodNow = false;
 					snapshotsDataListeners.SnapshotsDateTime = Converter.ConvertTimeFromUTC(dateTime.ToUniversalTime(), ClientControllerTabsActivity.ConvertedTimeZoneID);
+                    // OnResume, which follows, shows the progress while this load runs: its
+                    // dialog would otherwise stand a second time, never hidden.
+                    LoadSnapshotData();
+                    HideProgressDialog();
                 }
             }
 		}

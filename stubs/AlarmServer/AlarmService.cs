@@ -706,8 +706,9 @@ namespace AlarmServer
             int count = p.Count > 0 ? p.Count : int.MaxValue;
             bool all = (p.WaitEventsMask & 126) == 0;
             // Snapshot requests (PELNOTOR.Mobile.ServerEventsTypes): 4 Get, 8 GetBefore, 16 GetBeforeWholeList, 32 GetBeforeOrEqual,
-            // 64 GetBeforeOrEqualWholeList: "OrEqual" includes snapshots at the given time, "WholeList" ignores Count.
-            bool orEqual = (p.WaitEventsMask & 96) != 0, wholeList = (p.WaitEventsMask & 80) != 0;
+            // 64 GetBeforeOrEqualWholeList: "WholeList" ignores Count. A page is strictly before or after the given time, as the
+            // events are: the app anchors its next page on the edge snapshot it holds, which is not sent again.
+            bool wholeList = (p.WaitEventsMask & 80) != 0;
             var response = new ServerResponse { ErrorMessage = "", ResponseEventsMask = p.WaitEventsMask, DeviceCameraSettings = c.Cameras.ToArray() };
             if (all || (p.WaitEventsMask & 2) != 0)
             {
@@ -718,7 +719,7 @@ namespace AlarmServer
             if (all || (p.WaitEventsMask & 124) != 0)
             {
                 int.TryParse(p.CameraID, out int camera);
-                var found = c.Snapshots.Select(s => s.Info).Where(s => (camera <= 0 || s.CameraID == camera) && ((orEqual && s.SnapshotTime == at) || (p.BeforeDate ? s.SnapshotTime < at : s.SnapshotTime > at))).ToList();
+                var found = c.Snapshots.Select(s => s.Info).Where(s => (camera <= 0 || s.CameraID == camera) && (p.BeforeDate ? s.SnapshotTime < at : s.SnapshotTime > at)).ToList();
                 var page = (p.BeforeDate ? found.OrderByDescending(s => s.SnapshotTime) : found.OrderBy(s => s.SnapshotTime)).Take(wholeList ? int.MaxValue : count).ToArray();
                 response.DBCameraSnapshots = new DeviceCameraSnapshots { CameraSnapshotRequests = page, CameraSnapshotsCount = found.Count };
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Android.App;
 using Android.Graphics.Drawables;
 using Android.Views;
 using Android.Widget;
@@ -74,31 +73,18 @@ namespace PELNOTOR.Tests
             Assert.Equal(before.ToLocalTime().ToString(), Time(phone, "Before midnight"));
 
             // Filter: today at 0:00. Only the earlier event is older; today shows the empty-day item.
-            phone.Tap(Resource.Id.date);
-            phone.WaitForScreen<DateTimeActivity>();
-            phone.Tap(Resource.Id.textViewAlarmTime);
-            var picker = (TimePickerDialog)phone.LastDialog;
-            picker.UpdateTime(0, 0);
-            picker.GetButton((int)DialogButtonType.Positive).PerformClick();
-            phone.Tap(Resource.Id.buttonReturnDateTime);
+            phone.FilterByTime(Resource.Id.date, 0, 0);
             phone.WaitFor(() => Rows(phone).Length == 3 && Rows(phone)[0] == "No events for today.", "the filtered list");
             Assert.Equal(new[] { "No events for today.", Day(before.ToLocalTime()), "Before midnight" }, Rows(phone));
 
             // Pulling the list down loads the newer event again: no more than a screen of them, so the list is back to now
             // and a new event comes in at its top; the list coming to rest at the top clears the new-events counter.
-            void PullDown()
-            {
-                var list = phone.View<ListView>(Resource.Id.listViewAlarmMessages);
-                list.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 100, 100, 0));
-                list.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Move, 100, 200, 0));
-                list.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 100, 200, 0));
-            }
-            PullDown();
+            phone.Drag(Resource.Id.listViewAlarmMessages, 100);
             phone.WaitFor(() => Rows(phone)[0] == "After midnight", "the newer event");
             phone.Server.State.AddAlarmMessage(Home, "#1001|Nri1/id0/BA3", "Alarm", "Burglary alarm: Kitchen");
             phone.WaitFor(() => Rows(phone)[0] == "Burglary alarm: Kitchen", "the new event at the top", 8);
             Assert.Equal("1", phone.View<TextView>(Resource.Id.TextViewEventsNewAlarms).Text);
-            PullDown();
+            phone.Drag(Resource.Id.listViewAlarmMessages, 100);
             Assert.Equal("0", phone.View<TextView>(Resource.Id.TextViewEventsNewAlarms).Text);
         }
 

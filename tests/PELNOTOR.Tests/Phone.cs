@@ -91,6 +91,27 @@ namespace PELNOTOR.Tests
         /// <summary>Waits for the alert with this message on top and presses its button.</summary>
         public void Answer(string message, DialogButtonType button = DialogButtonType.Positive) => WaitForAlert(message).GetButton((int)button).PerformClick();
 
+        /// <summary>Filters a list by date: the button opens the picker, which keeps today's date and takes this time.</summary>
+        public void FilterByTime(int button, int hour, int minute)
+        {
+            Tap(button);
+            WaitForScreen<DateTimeActivity>();
+            Tap(Resource.Id.textViewAlarmTime);
+            var picker = (TimePickerDialog)LastDialog;
+            picker.UpdateTime(hour, minute);
+            picker.GetButton((int)DialogButtonType.Positive).PerformClick();
+            Tap(Resource.Id.buttonReturnDateTime);
+        }
+
+        /// <summary>A finger drawn down (dy &gt; 0) or up across the view, then lifted.</summary>
+        public void Drag(int id, float dy)
+        {
+            var view = View<View>(id);
+            view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 100, 100, 0));
+            view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Move, 100, 100 + dy, 0));
+            view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 100, 100 + dy, 0));
+        }
+
         public void LogIn(string user = "demo", string password = "demo123")
         {
             WaitForScreen<NewLoginActivity>();

@@ -20,10 +20,10 @@ namespace PELNOTOR.Tests
         // The seed's snapshots are unpaid: the tests that open them have them paid.
         internal static void Paid(StandInState s) => s.ControllerByIMEI(Home).Snapshots.ForEach(x => x.Info.SnapshotPaid = true);
 
-        static string[] Titles(Phone phone)
+        static string[] Titles(Phone phone, int text = Resource.Id.txtClientSnapshotTitle)
         {
             var list = phone.View<ListView>(Resource.Id.mainListViewSnapshots);
-            return Enumerable.Range(0, list.Count).Select(i => list.GetChildAt(i).FindViewById<TextView>(Resource.Id.txtClientSnapshotTitle)?.Text).ToArray();
+            return Enumerable.Range(0, list.Count).Select(i => list.GetChildAt(i).FindViewById<TextView>(text)?.Text).ToArray();
         }
 
         // The seed's pictures are 2x2, 3x3 and 4x4 PNGs (oldest first): the width of the decoded bitmap tells which is shown.
@@ -97,6 +97,31 @@ namespace PELNOTOR.Tests
         }
 
         [Fact]
+        public void TheDateFilterListsTheSnapshotsBeforeThePickedTimeAndPullingDownAddsOnlyTheNewerOnes()
+        {
+            // Snapshots an hour and a half and half an hour before the phone's midnight, and half an hour after it.
+            DateTime midnight = DateTime.Today.ToUniversalTime();
+            var times = new[] { midnight.AddMinutes(30), midnight.AddMinutes(-30), midnight.AddMinutes(-90) };
+            using var phone = SnapshotsTab(s =>
+            {
+                var c = s.ControllerByIMEI(Home);
+                c.Snapshots.Clear();
+                foreach (var t in times) s.AppendSnapshot(c, 1, c.SeedSnapshots[0].Data64, t, t, TriggerTypes.Camera);
+            });
+            string[] Shown() => Titles(phone, Resource.Id.txtClientSnapshotSubTitle).Where(t => t != null).ToArray(); // not the day headers
+            string[] Local(params DateTime[] utc) => utc.Select(t => t.ToLocalTime().ToString()).ToArray();
+            phone.WaitFor(() => Shown().Length == 3, "the snapshots");
+
+            phone.FilterByTime(Resource.Id.selectByDate_snapshots, 0, 0);
+            phone.WaitFor(() => Shown().SequenceEqual(Local(times[1], times[2])), "the snapshots before midnight");
+            Assert.Null(phone.LastDialog); // the progress is not left on screen
+            // The next page starts after the newest one listed, which it does not bring again.
+            phone.Drag(Resource.Id.mainListViewSnapshots, 100);
+            phone.WaitFor(() => Shown()[0] == Local(times[0])[0], "the newer snapshot");
+            Assert.Equal(Local(times), Shown());
+        }
+
+        [Fact]
         public void OpeningAnUnpaidSnapshotAsksToBuyCreditsAndYesOpensCredits()
         {
             using var phone = SnapshotsTab();
@@ -135,6 +160,22 @@ namespace PELNOTOR.Tests
             ActivityHost.Back();
             phone.WaitFor(() => Titles(phone).FirstOrDefault() == "Garden", "the new snapshot in the list");
             Assert.Equal("1", phone.View<TextView>(Resource.Id.snapshots_new_db).Text);
+        }
+
+        [Fact]
+        public void ASnapshotTheCreditsDoNotCoverCanNotBeReceivedAndASwipeFindsNoMore()
+        {
+            using var phone = SnapshotsTab();
+            phone.WaitFor(() => Titles(phone).Length == 2 && phone.LastDialog == null, "the seed snapshots and the camera");
+            phone.Tap(Resource.Id.make_snapshot);
+            phone.WaitForScreen<ClientCameraSnapshotActivity>();
+            phone.Answer("Snapshot can not be received");
+            // No picture was shown: the swipe says only that there is no other.
+            Swipe(phone, 100);
+            NoMoreSnapshots(phone);
+            phone.Settle();
+            Assert.Null(phone.LastDialog);
+            Leave(phone);
         }
 
         [Fact]

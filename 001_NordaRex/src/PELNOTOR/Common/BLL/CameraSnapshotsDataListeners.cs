@@ -413,9 +413,9 @@ namespace PELNOTOR.Common.BLL
 
                         // At the end of the archive in either direction, CameraSnapshotBitmap is
                         // added as an end item tagged First or Last. It is skipped when that end
-                        // of the window already holds such an item, so repeated swipes past the
-                        // end add only one.
-                        if (prevNavFirst || nextNavLast)
+                        // of the window already holds such an item (so repeated swipes past the
+                        // end add only one), and while no picture has created the lists.
+                        if ((prevNavFirst || nextNavLast) && CameraSnapshots != null)
                         {
                             var includeSnapshotBitmaps = true;
                             if (prevNavFirst && CameraSnapshots.Count > 0 && CameraSnapshots[0].Navigation == SnapshotNavigationEnum.First)
