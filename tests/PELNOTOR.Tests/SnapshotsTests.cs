@@ -45,11 +45,6 @@ namespace PELNOTOR.Tests
             view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Move, 100 + dx, 100, 0));
         }
 
-        static void NoMoreSnapshots(Phone phone)
-        {
-            phone.Answer("No more snapshots");
-        }
-
         // Back from the snapshot screen: it stops listening to the shared (static) snapshot listeners, which later tests use.
         internal static void Leave(Phone phone)
         {
@@ -84,7 +79,7 @@ namespace PELNOTOR.Tests
             using var phone = SnapshotsTab(Paid);
             Open(phone, 0, 4);
             Swipe(phone, -100);
-            NoMoreSnapshots(phone);
+            phone.Answer("No more snapshots");
             Swipe(phone, 100);
             phone.WaitFor(() => Picture(phone) == 4, "back to the newest");
             Swipe(phone, 100);
@@ -92,7 +87,7 @@ namespace PELNOTOR.Tests
             Swipe(phone, 100);
             phone.WaitFor(() => Picture(phone) == 2, "the oldest snapshot");
             Swipe(phone, 100);
-            NoMoreSnapshots(phone);
+            phone.Answer("No more snapshots");
             Leave(phone);
         }
 
@@ -172,7 +167,7 @@ namespace PELNOTOR.Tests
             phone.Answer("Snapshot can not be received");
             // No picture was shown: the swipe says only that there is no other.
             Swipe(phone, 100);
-            NoMoreSnapshots(phone);
+            phone.Answer("No more snapshots");
             phone.Settle();
             Assert.Null(phone.LastDialog);
             Leave(phone);
