@@ -56,6 +56,12 @@ namespace PELNOTOR.Tests
         public void SnapshotsTabListsTheSeedSnapshotsShowsTheTappedOneAndPlaysItsVideo()
         {
             using var phone = SnapshotsTab(Paid);
+            // A drag up at the end of the list, once the live wait has merged the video's pictures, finds nothing older.
+            phone.WaitFor(() => Titles(phone).Length == 2, "the seed snapshots");
+            phone.Settle(2);
+            phone.Drag(Resource.Id.mainListViewSnapshots, -100);
+            phone.Settle(2);
+            Assert.Equal(2, Titles(phone).Length);
             // The newest snapshot, then the alarm's two pictures as one video row (shown by its later picture).
             Open(phone, 0, 4);
             Assert.Equal(ViewStates.Gone, phone.View<ImageView>(Resource.Id.imageViewPlayButton).Visibility);

@@ -377,13 +377,13 @@ namespace PELNOTOR.Common.BLL
                         {
                             cameraSnapshotRequest.SnapshotVideo = true;
                             cameraSnapshotRequest.SnapshotDataID = item.SnapshotDataID;
-                            cameraSnapshotRequest.SnapshotTime = item.SnapshotTime;
                             if(cameraSnapshotRequest.VideoStartTime == null)
                             {
                                 // Set only on the first merge. Later merges move only VideoEndTime
                                 // and SnapshotTime.
                                 cameraSnapshotRequest.VideoStartTime = cameraSnapshotRequest.SnapshotTime;
                             }
+                            cameraSnapshotRequest.SnapshotTime = item.SnapshotTime;
                             cameraSnapshotRequest.VideoEndTime = item.SnapshotTime;
                         }
                     }
