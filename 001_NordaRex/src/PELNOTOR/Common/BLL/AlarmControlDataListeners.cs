@@ -124,7 +124,9 @@ namespace PELNOTOR.Common.BLL
 
                     // The newest-first order is required by the early break in
                     // UpdateLastAlarmControlSettingsFromAlarmMessages.
-                    AlarmMessagesList = (from a in AlarmMessagesList orderby a.SetTime descending select a).ToList<AlarmMessage>();
+                    List<AlarmMessage> sortedAlarmMessages = (from a in AlarmMessagesList orderby a.SetTime descending select a).ToList<AlarmMessage>();
+                    AlarmMessagesList.Clear();
+                    AlarmMessagesList.AddRange(sortedAlarmMessages);
 
                     if (LastAlarmControlSettings != null && AlarmMessagesList != null)
                     {
