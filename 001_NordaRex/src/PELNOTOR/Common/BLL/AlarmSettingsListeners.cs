@@ -173,20 +173,23 @@ namespace PELNOTOR.Common.BLL
         {
             bool usersZonesPartitionsDataChanged = false;
             LastUsersZonesPartitionsResponseState = ResponseStateEnum.CommunicationError;
-            OnInitUsersZonesPartitions();
-            if (alarmZoneUserGroupPartitionResponse != null)
+            lock (AlarmSettingsItemLock)
             {
-                // An empty or missing array keeps the previous list and reports no change instead
-                // of clearing it.
-                if (alarmZoneUserGroupPartitionResponse.AlarmZoneUserGroupPartitions != null &&
-                    alarmZoneUserGroupPartitionResponse.AlarmZoneUserGroupPartitions.Length > 0)
+                OnInitUsersZonesPartitions();
+                if (alarmZoneUserGroupPartitionResponse != null)
                 {
-                    UsersZonesPartitionsList.Clear();
-                    UsersZonesPartitionsList.AddRange(
-                        alarmZoneUserGroupPartitionResponse.AlarmZoneUserGroupPartitions.ToList());
-                    usersZonesPartitionsDataChanged = true;
+                    // An empty or missing array keeps the previous list and reports no change instead
+                    // of clearing it.
+                    if (alarmZoneUserGroupPartitionResponse.AlarmZoneUserGroupPartitions != null &&
+                        alarmZoneUserGroupPartitionResponse.AlarmZoneUserGroupPartitions.Length > 0)
+                    {
+                        UsersZonesPartitionsList.Clear();
+                        UsersZonesPartitionsList.AddRange(
+                            alarmZoneUserGroupPartitionResponse.AlarmZoneUserGroupPartitions.ToList());
+                        usersZonesPartitionsDataChanged = true;
+                    }
+                    LastUsersZonesPartitionsResponseState = alarmZoneUserGroupPartitionResponse.ResponseState;
                 }
-                LastUsersZonesPartitionsResponseState = alarmZoneUserGroupPartitionResponse.ResponseState;
             }
 
             // Subscribers are notified on every response, failures included.
@@ -311,33 +314,36 @@ namespace PELNOTOR.Common.BLL
         {
             bool notificationChannelsScreenDataChanged = false;
             LastNotificationChannelsResponseState = ResponseStateEnum.CommunicationError;
-            OnInitNotificationChannels();
-
-            if (notificationChannelResponse != null)
+            lock (AlarmSettingsItemLock)
             {
-                if (notificationChannelResponse.NotificationChannels != null &&
-                    notificationChannelResponse.NotificationChannels.Length > 0)
-                {
-                    NotificationChannelsList.Clear();
-                    NotificationChannelsList.AddRange(notificationChannelResponse.NotificationChannels.ToList());
-                    notificationChannelsScreenDataChanged = true;
-                }
+                OnInitNotificationChannels();
 
-                if (notificationChannelResponse.Countries != null)
+                if (notificationChannelResponse != null)
                 {
-                    CountriesList.Clear();
-                    CountriesList.AddRange(notificationChannelResponse.Countries.ToList());
-                    notificationChannelsScreenDataChanged = true;
-                }
+                    if (notificationChannelResponse.NotificationChannels != null &&
+                        notificationChannelResponse.NotificationChannels.Length > 0)
+                    {
+                        NotificationChannelsList.Clear();
+                        NotificationChannelsList.AddRange(notificationChannelResponse.NotificationChannels.ToList());
+                        notificationChannelsScreenDataChanged = true;
+                    }
 
-                if (notificationChannelResponse.GSMOperators != null)
-                {
-                    GSMOperatorsList.Clear();
-                    GSMOperatorsList.AddRange(notificationChannelResponse.GSMOperators.ToList());
-                    notificationChannelsScreenDataChanged = true;
-                }
+                    if (notificationChannelResponse.Countries != null)
+                    {
+                        CountriesList.Clear();
+                        CountriesList.AddRange(notificationChannelResponse.Countries.ToList());
+                        notificationChannelsScreenDataChanged = true;
+                    }
 
-                LastNotificationChannelsResponseState = notificationChannelResponse.ResponseState;
+                    if (notificationChannelResponse.GSMOperators != null)
+                    {
+                        GSMOperatorsList.Clear();
+                        GSMOperatorsList.AddRange(notificationChannelResponse.GSMOperators.ToList());
+                        notificationChannelsScreenDataChanged = true;
+                    }
+
+                    LastNotificationChannelsResponseState = notificationChannelResponse.ResponseState;
+                }
             }
 
             if (NotificationChannelsHandlerEvent != null)
