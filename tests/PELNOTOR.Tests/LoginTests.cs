@@ -43,6 +43,17 @@ namespace PELNOTOR.Tests
         }
 
         [Fact]
+        public void APasswordChangedElsewhereEndsTheSessionWithTheAuthenticationNotice()
+        {
+            using var phone = new Phone();
+            phone.LogIn();
+            phone.WaitForScreen<ClientControllerTabsActivity>();
+            phone.Server.State.Read(s => s.UserByName("demo").Password = "changed");
+            phone.Answer("You are not authorized, please log in to receive events.");
+            phone.WaitForScreen<NewLoginActivity>();
+        }
+
+        [Fact]
         public void WrongPasswordAndEmptyFieldKeepTheLoginScreenWithTheCodesMessages()
         {
             using var phone = new Phone();

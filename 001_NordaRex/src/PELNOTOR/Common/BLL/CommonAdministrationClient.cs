@@ -672,7 +672,15 @@ namespace PELNOTOR.Common.BLL
                 ThreadsInProcessSnapshotsList = false;
                 if (ICameraSnapshotsByPeriod != null)
                 {
-                    ICameraSnapshotsByPeriod.OnCameraSnapshotsByPeriod(IMEI, e.Result);
+                    try
+                    {
+                        ICameraSnapshotsByPeriod.OnCameraSnapshotsByPeriod(IMEI, e.Result);
+                    }
+                    catch (System.Exception exception)
+                    {
+                        CommonAdministrationClient.WriteMessageToTempFile("GetCameraSnapshotsByPeriodCompletedStatic: Time: " + DateTime.Now.ToString() + " Exception: " + exception.Message + "\r\n");
+                        ICameraSnapshotsByPeriod.OnCameraSnapshotsByPeriod(IMEI, null);
+                    }
                 }
             }
         }
@@ -1441,7 +1449,14 @@ namespace PELNOTOR.Common.BLL
                     // null.
                     if (!string.IsNullOrEmpty((string)results[0]))
                     {
-                        _waitServerResponse = JsonConvert.DeserializeObject<WaitServerResponse>((string)results[0], jsonSerializerSettings);
+                        try
+                        {
+                            _waitServerResponse = JsonConvert.DeserializeObject<WaitServerResponse>((string)results[0], jsonSerializerSettings);
+                        }
+                        catch (Exception parseException)
+                        {
+                            results[1] = new Exception(parseException.Message, parseException);
+                        }
                     }
 
                     // The completion receives the response as its single result, the mapped
@@ -1503,15 +1518,16 @@ namespace PELNOTOR.Common.BLL
 
                     if (e.Result != null)
                     {
-                        String responseErrorMessage = e.Result.ErrorMessage.ToUpper();
+                        String responseErrorMessage = (e.Result.ErrorMessage ?? string.Empty).ToUpper();
 
                         // A login failure is recognised when all three words appear anywhere in
-                        // the upper-cased server message, for example "Wrong user or password".
+                        // the upper-cased server message, for example "Wrong user or password",
+                        // or by the authentication-error state that a 403 reply is mapped to.
                         // When an error listener is set, the method returns here. That also skips
                         // the restart at the end, so polling stops until a caller starts it again.
                         // Without an error listener, the round goes on to the event listeners as
                         // usual.
-                        if (responseErrorMessage.Contains("WRONG") && responseErrorMessage.Contains("USER") && responseErrorMessage.Contains("PASS"))
+                        if ((responseErrorMessage.Contains("WRONG") && responseErrorMessage.Contains("USER") && responseErrorMessage.Contains("PASS")) || (e.Result.ResponseState == (int)ResponseStateEnum.AuthenticationError))
                         {
                             ErrorHandler error = new ErrorHandler { };
 
