@@ -314,9 +314,9 @@ namespace PELNOTOR.Common.BLL
 
         public event System.EventHandler<GetSystemSettingsCompletedEventArgs> GetSystemSettingsCompleted;
 
-        private System.EventHandler<InsertMobileExceptionLogCompletedEventArgs> InsertMobileExceptionLogCompleted;
+        public event System.EventHandler<InsertMobileExceptionLogCompletedEventArgs> InsertMobileExceptionLogCompleted;
 
-        private System.EventHandler<UpdatePushNotificationChannelsCompletedEventArgs> UpdatePushNotificationChannelsCompleted;
+        public event System.EventHandler<UpdatePushNotificationChannelsCompletedEventArgs> UpdatePushNotificationChannelsCompleted;
 
         public event System.EventHandler<WaitServerEventsCompletedEventArgs> WaitServerEventsCompleted;
 
@@ -368,7 +368,7 @@ namespace PELNOTOR.Common.BLL
 
         public event System.EventHandler<AllowRemoteAccessUserHACompletedEventArgs> AllowRemoteAccessUserHACompleted;
 
-        private System.EventHandler<CancelAllowRemoteAccessUserCompletedEventArgs> CancelAllowRemoteAccessUserCompleted;
+        public event System.EventHandler<CancelAllowRemoteAccessUserCompletedEventArgs> CancelAllowRemoteAccessUserCompleted;
 
         public event System.EventHandler<InsertExternalDevicesCompletedEventArgs> InsertExternalDevicesCompleted;
 
