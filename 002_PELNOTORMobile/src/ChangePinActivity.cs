@@ -164,6 +164,16 @@ namespace PELNOTOR.Mobile
             ClientAlarmControlActivity.AlarmControlDataListeners.AlarmControlSendCommandsHandlerEvent -=
                 new AlarmControlSendCommandsHandler(HandleAlarmControlSendCommandsHandlerEvent);
         }
+
+        protected override void OnDestroy()
+        {
+            if (client != null)
+            {
+                client.RepeateATConnandToDeviceExtCompleted -= RepeateATConnandToDeviceCompleted;
+                client.Abort();
+            }
+            base.OnDestroy();
+        }
         #endregion
         #endregion
 
@@ -376,16 +386,26 @@ namespace PELNOTOR.Mobile
         }
 
         /// <summary>
-        /// Runs when the web call finishes. Errors are only logged, and e.Result is still read
-        /// afterwards.
+        /// Runs when the web call finishes. Errors are logged and reported, and e.Result is not
+        /// read for them.
         /// </summary>
         private void RepeateATConnandToDeviceCompleted(object sender, RepeateATConnandToDeviceExtCompletedEventArgs e)
         {
-            // Reading e.Result on a failed call normally throws. That happens inside the UI-thread
-            // lambda, outside this try.
+            // Reading e.Result on a failed call normally throws, so failed calls return before it
+            // is read.
             if (e.Error != null)
             {
                 LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", e.Error, "Exception message came from the 'RepeatATConnandToDeviceCompleted' method in ChangePinActivity");
+                RunOnUiThread(() =>
+                {
+                    HideProgressDialog();
+                    var dialog = new AlertDialog.Builder(this);
+                    dialog.SetTitle(Language.text_error);
+                    dialog.SetMessage(Language.error_communication_error);
+                    dialog.SetPositiveButton(Language.text_ok, (sender1, e1) => { });
+                    dialog.Show();
+                });
+                return;
             }
          
             try
