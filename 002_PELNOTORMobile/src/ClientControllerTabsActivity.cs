@@ -1359,7 +1359,7 @@ namespace PELNOTOR.Mobile
                     // The channel is rebuilt whenever its sound is not the packaged alarm
                     // resource. Android does not let an app change the sound of an existing
                     // channel, so a new channel ID is needed.
-                    if(notificationAlarmChannel.Sound.ToString() != string.Format("{0}://{1}/{2}", ContentResolver.SchemeAndroidResource, this.ApplicationContext.PackageName, Resource.Raw.alarm))
+                    if(notificationAlarmChannel.Sound?.ToString() != string.Format("{0}://{1}/{2}", ContentResolver.SchemeAndroidResource, this.ApplicationContext.PackageName, Resource.Raw.alarm))
                     {
                         notifyManager.DeleteNotificationChannel("com.pelnotor.mobile.notification.channel.alarm" + notificationChannelNumber);
                         // The channel ID is the fixed prefix plus a counter stored in preferences.
@@ -1404,7 +1404,8 @@ namespace PELNOTOR.Mobile
                 // A fresh non-signalled event for each request, so a Set left over from an earlier
                 // resume cannot release this wait early.
                 OnResumeAutoResetEvent = new AutoResetEvent(false);
-                RequestTheNewSystemSettings();
+                // Sent from a worker thread so the reply is not posted to the waiting UI thread.
+                Task.Run(() => RequestTheNewSystemSettings());
                 // Blocks the UI thread for up to 30000 ms, or until the settings reply calls Set.
                 // The later service calls in OnResume then run after the endpoint settings have
                 // been refreshed.
@@ -1468,6 +1469,7 @@ namespace PELNOTOR.Mobile
             // HasValue is true once the version branch in OnCreate or the settings reply has set
             // it. After the version is stored it is reset to null, so the write happens once per
             // creation.
+            bool showNotificationChannelNotice = ReCreatePushNotification.GetValueOrDefault(false);
             if (ReCreatePushNotification.HasValue)
             {
                 ClientPreferences.SetCacheVersion(this.ApplicationContext, NewLoginActivity.ApplicationBuildVersion);
@@ -1593,10 +1595,9 @@ namespace PELNOTOR.Mobile
                 ClientControllerTabsActivity.ReceivedResponseFromServerForUserContacts = false;
             }
 
-            // At this point the flag has just been set to null above unless the settings reply
-            // arrived in between, so the notice only shows when the server asked for a new push
-            // notification after the earlier reset.
-            if(ReCreatePushNotification.HasValue && ReCreatePushNotification.Value)
+            // The notice shows when the server asked for a new push notification, whether the
+            // reply arrived before the earlier reset or after it.
+            if(showNotificationChannelNotice || (ReCreatePushNotification.HasValue && ReCreatePushNotification.Value))
             {
                 Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(this);
                 alert.SetTitle(PELNOTOR.Mobile.Translations.Language.text_attention);

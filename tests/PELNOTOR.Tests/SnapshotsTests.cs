@@ -115,7 +115,7 @@ namespace PELNOTOR.Tests
 
             phone.FilterByTime(Resource.Id.selectByDate_snapshots, 0, 0);
             phone.WaitFor(() => Shown().SequenceEqual(Local(times[1], times[2])), "the snapshots before midnight");
-            Assert.Null(phone.LastDialog); // the progress is not left on screen
+            Assert.IsNotType<ProgressDialog>(phone.LastDialog); // the progress is not left on screen
             // The next page starts after the newest one listed, which it does not bring again.
             phone.Drag(Resource.Id.mainListViewSnapshots, 100);
             phone.WaitFor(() => Shown()[0] == Local(times[0])[0], "the newer snapshot");
