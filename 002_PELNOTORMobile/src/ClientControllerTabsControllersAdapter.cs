@@ -99,13 +99,19 @@ namespace PELNOTOR.Mobile
                 }
 
                 var view = convertView;
+                bool isPlaceholder = _mobileDevicesInfoData.Count == 1 && _mobileDevicesInfoData[0].IMEI == "All";
+
+                if (view != null && (view.FindViewById<TextView>(Resource.Id.clientDashboardNoDevices) != null) != isPlaceholder)
+                {
+                    view = null;
+                }
 
                 if (view == null)
                 {
                     view = _activity.LayoutInflater.Inflate(Resource.Layout.ClientDashboardControllerTabHome, null);
 
                     // A single entry with IMEI "All" is the no-devices placeholder and gets its
-                    // own layout. A recycled convertView skips this check.
+                    // own layout. A recycled convertView of the other layout is not reused.
                     if (_mobileDevicesInfoData != null && _mobileDevicesInfoData.Count == 1 && _mobileDevicesInfoData[0].IMEI == "All")
                     {
                         view = _activity.LayoutInflater.Inflate(Resource.Layout.ClientDashboardControllerTabNoDevices, null);
