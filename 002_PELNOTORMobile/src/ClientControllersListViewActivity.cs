@@ -307,9 +307,9 @@ namespace PELNOTOR.Mobile
 
             searchView.QueryTextSubmit += (sender, args) =>
             {
-                if (!string.IsNullOrEmpty(args.NewText))
+                if (!string.IsNullOrEmpty(args.Query))
                 {
-                    IControllersAdapter = new ClientControllersAdapter(this, deviceData, args.NewText);
+                    IControllersAdapter = new ClientControllersAdapter(this, deviceData, args.Query);
                     ListViewControllers.Adapter = IControllersAdapter;
                 }
                 else

@@ -306,10 +306,9 @@ namespace Android.Support.V7.Widget
 
         public class QueryTextSubmitEventArgs : EventArgs
         {
-            public QueryTextSubmitEventArgs(bool handled, string query) { Handled = handled; NewText = query; }
+            public QueryTextSubmitEventArgs(bool handled, string query) { Handled = handled; Query = query; }
             public bool Handled { get; set; }
-            // The submitted query (the app reads it under this name).
-            public string NewText { get; }
+            public string Query { get; }
         }
 
         public class CloseEventArgs : EventArgs
