@@ -418,7 +418,19 @@ namespace PELNOTOR.Mobile
 
                 this.HideProgressDialog();
 
-                // The add callback fetches again without checking the result, and the cache is not
+                if (e.Error != null || e.Result == null)
+                {
+                    AlertDialog.Builder alert = new AlertDialog.Builder(this);
+                    alert.SetTitle(Translations.Language.text_attention);
+                    alert.SetMessage(Translations.Language.error_insert_item_error);
+                    alert.SetPositiveButton(Translations.Language.text_ok, delegate
+                    {
+                        return;
+                    });
+                    alert.Show();
+                }
+
+                // The add callback fetches again whatever the result, and the cache is not
                 // cleared first as it is after a delete.
                 AlarmSettingsListeners.Instance.GetNotificationChannels("all", lAdministrationServiceUrl);
             });
