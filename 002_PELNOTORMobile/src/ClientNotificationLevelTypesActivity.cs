@@ -9,6 +9,7 @@ using Android.Text.Method;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
+using AlertDialog = Android.App.AlertDialog;
 using Java.Lang;
 using PELNOTOR.Common.BLL;
 using PELNOTOR.Mobile.Translations;
