@@ -218,10 +218,11 @@ namespace PELNOTOR.Mobile
                     }
 
                     // Level types that belong to the edited channel are shown checked whatever
-                    // IsChecked says.
+                    // IsChecked says, unless their code has since left the shared list.
                     if (_selectedChannel != null
                         && _selectedChannel.AlarmLevelTypes != null
-                        && _selectedChannel.AlarmLevelTypes.Contains(NotificationLevelTypes[position].AlarmLevelType.Code))
+                        && _selectedChannel.AlarmLevelTypes.Contains(NotificationLevelTypes[position].AlarmLevelType.Code)
+                        && (SelectedNotificationTypes == null || SelectedNotificationTypes.Contains(NotificationLevelTypes[position].AlarmLevelType.Code)))
                     {
                         checkBoxEventType.Checked = true;
                         ShowOrHideTheCheckBoxForInfiniteRepeat(checkBoxEventType);

@@ -123,6 +123,24 @@ namespace PELNOTOR.Tests
         }
 
         [Fact]
+        public void ALevelUncheckedOnAnEditedChannelStaysUncheckedWhenTheListIsDrawnAgain()
+        {
+            using var phone = FreshPhone();
+            OpenSetting(phone, "Notifications");
+            phone.WaitForScreen<ClientNotificationChannelsActivity>();
+            phone.WaitFor(() => Texts(phone, Resource.Id.ListViewNotificationChannels, Resource.Id.textViewNotificationChannelItem).Contains("Demo phone"), "the seed channels");
+            var channels = phone.View<ListView>(Resource.Id.ListViewNotificationChannels);
+            channels.PerformItemClick(Row(channels, Resource.Id.textViewNotificationChannelItem, "Demo phone"));
+            phone.WaitForScreen<ClientNotificationChannelSettingsActivity>();
+            phone.Tap(Resource.Id.buttonNotificationChannelSave);
+            CheckBox Trouble() => LevelRow(phone, "Trouble").FindViewById<CheckBox>(Resource.Id.notificationLevelTypeCheckBox);
+            Assert.True(Trouble().Checked);
+            Trouble().PerformClick();
+            ((BaseAdapter)phone.View<ListView>(Resource.Id.ListViewClientNotificationLevelTypes).Adapter).NotifyDataSetChanged();
+            Assert.False(Trouble().Checked);
+        }
+
+        [Fact]
         public void AChangedRingtoneGivesTheLevelANewChannelIdThatTheNextStartKeepsAndUses()
         {
             using var phone = FreshPhone();
