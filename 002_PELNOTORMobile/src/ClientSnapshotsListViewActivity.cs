@@ -967,9 +967,9 @@ namespace PELNOTOR.Mobile
                 ListViewSnapshots.Adapter = new ClientSnapshotsAdapter(this, result, ClientControllerTabsActivity.ConvertedTimeZoneID);
                 ListViewSnapshots.InvalidateViews();
                 ListViewSnapshots.SmoothScrollToPosition(0);
-                if (adapterListResult != null)
+                if (adapterListResult != null && adapterListResult.Count > 0)
                 {
-                    // This throws if adapterListResult is empty.
+                    // Only read when adapterListResult has at least one row.
                     segment_date.Text = adapterListResult[0].HeaderText;
                 }
             }
@@ -1323,7 +1323,8 @@ namespace PELNOTOR.Mobile
                     // When the list holds only the placeholder entry (CameraID -1, set by
                     // SetEmptySnapshotRequestItem) or nothing, "newer" has no reference point, so
                     // the request switches to loading backwards instead.
-                    if ((snapshotsDataListeners.SnapshotRequestItemList.Count == 1
+                    if (snapshotsDataListeners.SnapshotRequestItemList == null ||
+                        (snapshotsDataListeners.SnapshotRequestItemList.Count == 1
                         && snapshotsDataListeners.SnapshotRequestItemList[0].CameraID == -1) ||
                         snapshotsDataListeners.SnapshotRequestItemList.Count == 0)
                     {
@@ -1547,7 +1548,7 @@ namespace PELNOTOR.Mobile
                         ListViewSnapshots.Adapter = new ClientSnapshotsAdapter(this, result, ClientControllerTabsActivity.ConvertedTimeZoneID);
                         ListViewSnapshots.InvalidateViews();
                         ListViewSnapshots.SetSelectionFromTop(IndexListViewSnapshots, TopListViewSnapshots);
-                        if (adapterListResult != null)
+                        if (adapterListResult != null && IndexListViewSnapshots < adapterListResult.Count)
                         {
                             // adapterListResult is indexed by list row, so IndexListViewSnapshots
                             // must be below its count. GetAdapterList returns early without
