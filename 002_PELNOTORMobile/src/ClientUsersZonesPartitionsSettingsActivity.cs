@@ -15,6 +15,8 @@ namespace PELNOTOR.Mobile
     [Activity(Label = "Settings", Theme = "@android:style/Theme.NoTitleBar", ScreenOrientation = ScreenOrientation.Portrait)]
     public class ClientUsersZonesPartitionsSettingsActivity : Activity
     {
+        private bool mFieldsFilled;
+
         public override void OnAttachedToWindow()
         {
             base.OnAttachedToWindow();
@@ -26,6 +28,8 @@ namespace PELNOTOR.Mobile
             base.OnCreate(bundle);
 
             SetContentView(Resource.Layout.ClientUsersZonesPartitionsSettingsLayout);
+
+            mFieldsFilled = bundle != null;
 
             // A missing "UserZonePartitionType" extra falls back to Zone, so the title shows the
             // zone suffix unless the caller says otherwise.
@@ -69,9 +73,13 @@ namespace PELNOTOR.Mobile
         protected override void OnResume()
         {
             base.OnResume();
-            // Filling the fields on every resume reloads the intent's values, so text typed before
-            // the activity was paused is replaced by what the caller passed in.
-            UpdateView();
+            // The fields are filled from the intent only once, so text typed before the activity
+            // was paused is kept.
+            if (!mFieldsFilled)
+            {
+                UpdateView();
+                mFieldsFilled = true;
+            }
         }
 
         private void UpdateView()
