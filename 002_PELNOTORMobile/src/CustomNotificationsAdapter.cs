@@ -33,6 +33,7 @@ namespace PELNOTOR.Mobile
         private List<CustomNotification> _items;
         private GestureDetector _gestureDetector;
         private GestureListener _gestureListener;       
+        private int _touchedPosition;
         
         public CustomNotificationsAdapter(Activity activity, List<CustomNotification> items)
         {
@@ -132,17 +133,18 @@ namespace PELNOTOR.Mobile
         {
             view.Touch -= ViewOnTouch;
             view.Touch += ViewOnTouch;
+            view.Tag = position;
 
-            // The listener and detector are shared fields, so the row bound last decides which
-            // position every touch acts on.
+            // The listener and detector are shared fields; each touch acts on the position
+            // stored in the touched row's tag.
             _gestureListener = new GestureListener();
             // A left swipe, a right swipe and a scroll all remove the row.
-            _gestureListener.LeftEvent += () => RemoveItem(position);
-            _gestureListener.RightEvent += () => RemoveItem(position);
-            _gestureListener.SingleTapEvent += () => OpenNewActivity(_items[position]);
+            _gestureListener.LeftEvent += () => RemoveItem(_touchedPosition);
+            _gestureListener.RightEvent += () => RemoveItem(_touchedPosition);
+            _gestureListener.SingleTapEvent += () => OpenNewActivity(_items[_touchedPosition]);
             _gestureListener.ScrollEvent += () =>
                 {
-                    RemoveItem(position);
+                    RemoveItem(_touchedPosition);
                 };
             _gestureDetector = new GestureDetector(view.Context, _gestureListener);
         }
@@ -189,6 +191,9 @@ namespace PELNOTOR.Mobile
 
         private void ViewOnTouch(object sender, View.TouchEventArgs touchEventArgs)
         {
+            View touchedView = sender as View;
+            if (touchedView != null && touchedView.Tag != null)
+                _touchedPosition = int.Parse(touchedView.Tag.ToString());
             // Long press is turned off so that holding a row is not taken as a long-press gesture.
             _gestureDetector.IsLongpressEnabled = false;
             _gestureDetector.OnTouchEvent(touchEventArgs.Event);
