@@ -344,11 +344,12 @@ namespace PELNOTOR.Mobile
         void CommonAdministrationServiceClient_GetDeviceDashboardDataCompleted (object sender, GetDeviceDashboardDataCompletedEventArgs e)
 		{
 			// On a service error the handler returns after logging. No views are updated and
-			// HideProgressDialog is not reached on this path.
+			// the progress dialog is hidden on this path.
 			if(e.Error != null)
 			{
 				Classes.LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI",
 											e.Error, "Exception message came from the 'CommonAdministrationServiceClient_GetDeviceDashboardDataCompleted' method in DeviceDiagnosticsActivity");
+				HideProgressDialog();
 				return;
 			}
 			
@@ -387,6 +388,7 @@ namespace PELNOTOR.Mobile
                 Classes.LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", ex,
 							"Exception message came from the 'catch' case in 'CommonAdministrationServiceClient_GetDeviceDashboardDataCompleted' method in ClientControllerTabsActivity");
 				ShowMessageBox(PELNOTOR.Mobile.Translations.Language.text_error, PELNOTOR.Mobile.Translations.Language.error_device_is_not_connected);
+				HideProgressDialog();
 				return;
 			}
 
@@ -645,10 +647,15 @@ namespace PELNOTOR.Mobile
 							                                                                      EndpointURLs = null
 							                                                      });
 					}
+					else
+					{
+						HideProgressDialog();
+					}
 				}
                     else
                     {
 					ShowMessageBox(PELNOTOR.Mobile.Translations.Language.text_error, PELNOTOR.Mobile.Translations.Language.error_application_error);
+					HideProgressDialog();
                     }
 				}
 			catch(Exception ex)
