@@ -14,7 +14,7 @@ namespace PELNOTOR.Mobile
     /// Dialog to edit a number; raises EditNumberDialog with the text and true on OK, false on
     /// Cancel.
     /// </summary>
-    public class EditNumberDialogFragment : DialogFragment
+    public class EditNumberDialogFragment : Android.Support.V4.App.DialogFragment
     {
         private Button ButtonOK;
         private Button ButtonCancel;
@@ -25,17 +25,31 @@ namespace PELNOTOR.Mobile
         private string EditNumber = string.Empty;
 
         /// <summary>
-        /// Title and number are held only in fields, so they are not restored if the system
+        /// Title and number are kept in the fragment arguments, so they are restored if the system
         /// rebuilds the fragment.
         /// </summary>
         public EditNumberDialogFragment(string title, string number)
         {
             this.Title = title;
             this.EditNumber = number;
+            Bundle args = new Bundle();
+            args.PutString("title", title);
+            args.PutString("number", number);
+            this.Arguments = args;
         }
+
+        public EditNumberDialogFragment()
+        {
+        }
+
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            if (this.Arguments != null)
+            {
+                this.Title = this.Arguments.GetString("title", string.Empty);
+                this.EditNumber = this.Arguments.GetString("number", string.Empty);
+            }
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

@@ -50,6 +50,7 @@ namespace Android.OS
         }
 
         public string GetString(string key) { return map.TryGetValue(key, out var v) ? v?.ToString() : null; }
+        public string GetString(string key, string defaultValue) { return GetString(key) ?? defaultValue; }
         public void PutString(string key, string value) { map[key] = value; }
     }
 }

@@ -24,6 +24,7 @@ namespace Android.Support.V4.App
         public FragmentActivity Activity { get; internal set; }
         public Android.Views.View View { get; internal set; }
         public string Tag { get; internal set; }
+        public Bundle Arguments { get; set; }
 
         public virtual void OnAttach(Android.App.Activity activity) { }
         public virtual void OnCreate(Bundle savedInstanceState) { }
