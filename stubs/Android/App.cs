@@ -488,6 +488,8 @@ namespace Android.App
 
             public Builder SetBadgeIconType(NotificationBadgeIconType icon) { return this; }
             public Builder SetChannelId(string channelId) { n.ChannelId = channelId; return this; }
+            public Builder SetContentText(string text) { n.Extras.PutString(ExtraText, text); return this; }
+            public Builder SetContentTitle(string title) { n.Extras.PutString(ExtraTitle, title); return this; }
             public Builder SetShowWhen(bool show) { return this; }
             public Builder SetSmallIcon(int icon) { n.Icon = icon; return this; }
             public Builder SetTicker(string tickerText) { n.TickerText = tickerText; return this; }

@@ -116,6 +116,7 @@ namespace PELNOTOR.Mobile.FCM
                 channel.AlarmLevelTypes = ClientNotificationLevelTypesAdapter.SelectedNotificationTypes.ToArray();
 
                 serviceUrl = ClientPreferences.GetCommonAdministrationServiceUrl(context.ApplicationContext);
+                endpointUrl = serviceUrl;
 
                 AlarmSettingsListeners.Instance.LoginUserName = ClientPreferences.GetUserName(context.ApplicationContext);
                 AlarmSettingsListeners.Instance.LoginPassword = ClientPreferences.GetPassword(context.ApplicationContext);
@@ -136,7 +137,7 @@ namespace PELNOTOR.Mobile.FCM
             }
             catch (Exception ex)
             {
-
+                Log.Error(TAG, ex.ToString());
             }
         }
 
@@ -174,6 +175,8 @@ namespace PELNOTOR.Mobile.FCM
                         .SetSmallIcon(17301647)
                         .SetBadgeIconType(NotificationBadgeIconType.Large)
                         .SetTicker(title)
+                        .SetContentTitle(title)
+                        .SetContentText(desc)
                         .SetWhen(milliseconds)
                         .SetShowWhen(true)
                         .SetChannelId("com.pelnotor.mobile.notification.channel.info" + currentNotifcationChannelRefreshCount)
@@ -181,6 +184,12 @@ namespace PELNOTOR.Mobile.FCM
                 }
                 else
                 {
+                    simpleNotification = new Notification.Builder(context)
+                        .SetSmallIcon(17301647)
+                        .SetTicker(title)
+                        .SetContentTitle(title)
+                        .SetContentText(desc)
+                        .Build();
                     NotificationRingtone oRingtone = nordaRexCache.GetRingtoneByType("Info");
                     if (oRingtone != null && !String.IsNullOrEmpty(oRingtone.Uri))
                     {
@@ -201,7 +210,8 @@ namespace PELNOTOR.Mobile.FCM
                 simpleNotification.Defaults = Android.App.NotificationDefaults.Lights;
 
                 // There is no content intent, so tapping this notification starts no activity.
-                simpleNotification.SetLatestEventInfo(context, title, desc, null);
+                if ((int)Build.VERSION.SdkInt < (int)BuildVersionCodes.M)
+                    simpleNotification.SetLatestEventInfo(context, title, desc, null);
                 simpleNotification.Number = 1;
                 // Buzzes five times for 1 s each, with 2 s pauses, over about 15 s.
                 simpleNotification.Vibrate = new long[] { 0, 1000, 2000, 1000, 2000, 1000, 2000, 1000, 2000, 1000, 2000 };
