@@ -127,7 +127,12 @@ namespace PELNOTOR.Mobile.FCM
 
                 // Unknown levels display as "Info".
                 string alarmType = GetAlarmTypeMessage(alarmLEVEL);
-                Notification simpleNotification = new Notification(17301647, alarmType + " " + alarmMSG);
+                Notification simpleNotification = new Notification.Builder(this)
+                    .SetSmallIcon(17301647)
+                    .SetTicker(alarmType + " " + alarmMSG)
+                    .SetContentTitle(alarmType + " " + deviceNAME)
+                    .SetContentText(alarmMSG)
+                    .Build();
 
                 if ((int)Build.VERSION.SdkInt >= (int)BuildVersionCodes.O)
                 {
@@ -173,6 +178,8 @@ namespace PELNOTOR.Mobile.FCM
                         .SetSmallIcon(17301647)
                         .SetBadgeIconType(NotificationBadgeIconType.Large)
                         .SetTicker(alarmType + " " + alarmMSG)
+                        .SetContentTitle(alarmType + " " + deviceNAME)
+                        .SetContentText(alarmMSG)
                         .SetWhen(milliseconds)
                         .SetShowWhen(true)
                         .SetChannelId(channelPrefix + currentNotifcationChannelRefreshCount)
@@ -251,7 +258,10 @@ namespace PELNOTOR.Mobile.FCM
 
                 // Every message uses the same request code 0 and intent. With UpdateCurrent, all
                 // open notifications therefore carry the latest message's extras.
-                simpleNotification.SetLatestEventInfo(this, alarmType + " " + deviceNAME, alarmMSG, PendingIntent.GetActivity(this, 0, resultIntent, PendingIntentFlags.UpdateCurrent));
+                if ((int)Build.VERSION.SdkInt < (int)BuildVersionCodes.M)
+                {
+                    simpleNotification.SetLatestEventInfo(this, alarmType + " " + deviceNAME, alarmMSG, PendingIntent.GetActivity(this, 0, resultIntent, PendingIntentFlags.UpdateCurrent));
+                }
                 simpleNotification.ContentIntent = PendingIntent.GetActivity(this, 0, resultIntent, PendingIntentFlags.UpdateCurrent);
                 int alarmTypeOffset = GetAlarmTypeOffset(alarmLEVEL);
 
