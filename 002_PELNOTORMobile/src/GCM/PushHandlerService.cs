@@ -139,6 +139,7 @@ namespace PELNOTOR.Mobile.GCM
 			}
 			catch (Exception e)
 			{
+				Log.Error("nordaRex", "OnRegistered in PushHandlerService exception: " + e.ToString());
 			}
 		}
 
@@ -369,11 +370,11 @@ namespace PELNOTOR.Mobile.GCM
                 notification.SetLatestEventInfo(this,
                     alarmLEVELTYPE + " " + deviceNAME,
                     alarmMSG,
-                    PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.UpdateCurrent));
+                    PendingIntent.GetActivity(this, GetAlarmTypeOffset(alarmLEVEL) + deviceUID, intent, PendingIntentFlags.UpdateCurrent));
 
-                // Request code 0 with UpdateCurrent means every message shares one pending intent,
-                // so its extras are overwritten by the newest notification.
-                notification.ContentIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.UpdateCurrent);
+                // The request code matches the notification id, so each notification keeps its own
+                // pending intent and extras.
+                notification.ContentIntent = PendingIntent.GetActivity(this, GetAlarmTypeOffset(alarmLEVEL) + deviceUID, intent, PendingIntentFlags.UpdateCurrent);
 
                 // Each level owns a block of 100000 ids, so a device keeps one notification per
                 // level; for example Warning on UID 42 uses id 100042. UIDs of 100000 or more
