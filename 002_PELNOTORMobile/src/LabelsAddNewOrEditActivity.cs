@@ -8,6 +8,7 @@ using PELNOTOR.Common.BLL;
 using System.ServiceModel;
 using HomeAutomation.DB.LINQ;
 using Android.Support.V7.App;
+using AlertDialog = Android.App.AlertDialog;
 using Android.Views;
 using Android.Widget;
 using PELNOTOR.Mobile.Classes;
@@ -306,17 +307,17 @@ namespace PELNOTOR.Mobile
                 {
                     // The duplicate check pads the typed text before comparing, so "7" matches a
                     // stored "007". It runs before the empty, range and digit checks. With no
-                    // zones loaded, the list is null and this call throws.
-                    if (LabelsActivity.ListOfAllZones.Exists(x => x.Code == _editTextCode.Text.PadLeft(3, '0')))
+                    // zones loaded, the list is null and this check is skipped.
+                    if (LabelsActivity.ListOfAllZones != null && LabelsActivity.ListOfAllZones.Exists(x => x.Code == _editTextCode.Text.PadLeft(3, '0')))
                     {
                         ShowAlertDialog(Language.error_there_is_zone_with_this_code);
                         return;
                     }
 
-                    // A non-numeric entry makes int.Parse throw here, before the digits-only check
-                    // below can report it. That check therefore only sees text that int.Parse
-                    // accepts, for example a leading sign, which "-0" can still pass.
-                    if (string.IsNullOrEmpty(_editTextCode.Text) || int.Parse(_editTextCode.Text) < 0 || int.Parse(_editTextCode.Text) > 999)
+                    // A non-numeric entry fails to parse here and is reported as out of range,
+                    // before the digits-only check below. That check therefore only sees text that
+                    // int.TryParse accepts, for example a leading sign, which "-0" can still pass.
+                    if (string.IsNullOrEmpty(_editTextCode.Text) || !int.TryParse(_editTextCode.Text, out var zoneCode) || zoneCode < 0 || zoneCode > 999)
                     {
                         ShowAlertDialog(Language.error_zone_number_between_0_and_999);
                         _editTextCode.Text = string.Empty;
@@ -334,7 +335,7 @@ namespace PELNOTOR.Mobile
                 {
                     if (_isUser)
                     {
-                        if (LabelsActivity.ListOfAllUsers.Exists(x => x.Code == _editTextCode.Text.PadLeft(3, '0')))
+                        if (LabelsActivity.ListOfAllUsers != null && LabelsActivity.ListOfAllUsers.Exists(x => x.Code == _editTextCode.Text.PadLeft(3, '0')))
                         {
                             ShowAlertDialog(Language.error_there_is_user_with_this_code);
                             return;
@@ -343,7 +344,7 @@ namespace PELNOTOR.Mobile
                         // Users are limited to 0–499, while zones allow up to 999. The proposed
                         // next user code is not capped, so a list that already ends at 499
                         // proposes 500, which this check rejects.
-                        if (string.IsNullOrEmpty(_editTextCode.Text) || int.Parse(_editTextCode.Text) < 0 || int.Parse(_editTextCode.Text) > 499)
+                        if (string.IsNullOrEmpty(_editTextCode.Text) || !int.TryParse(_editTextCode.Text, out var userCode) || userCode < 0 || userCode > 499)
                         {
                             ShowAlertDialog(Language.error_user_number_between_0_and_499);
                             _editTextCode.Text = string.Empty;
@@ -359,7 +360,7 @@ namespace PELNOTOR.Mobile
                     }
                     else
                     {
-                        if (LabelsActivity.ListOfAllPartitions.Exists(x => x.Code == _editTextCode.Text.PadLeft(2, '0')))
+                        if (LabelsActivity.ListOfAllPartitions != null && LabelsActivity.ListOfAllPartitions.Exists(x => x.Code == _editTextCode.Text.PadLeft(2, '0')))
                         {
                             ShowAlertDialog(Language.error_there_is_partition_with_this_code);
                             return;
@@ -367,7 +368,7 @@ namespace PELNOTOR.Mobile
 
                         // Partitions use two-digit codes, 0–99, and are padded to width 2
                         // everywhere else in this screen.
-                        if (string.IsNullOrEmpty(_editTextCode.Text) || int.Parse(_editTextCode.Text) < 00 || int.Parse(_editTextCode.Text) > 99)
+                        if (string.IsNullOrEmpty(_editTextCode.Text) || !int.TryParse(_editTextCode.Text, out var partitionCode) || partitionCode < 00 || partitionCode > 99)
                         {
                             ShowAlertDialog(Language.error_partition_number_between_0_and_99);
                             _editTextCode.Text = string.Empty;

@@ -108,7 +108,7 @@ namespace PELNOTOR.Tests
         }
 
         [Fact]
-        public void AnEmptyNameAndATakenCodeGetTheCodesMessages()
+        public void AnEmptyNameATakenCodeAndACodeThatIsNoNumberGetTheCodesMessages()
         {
             using var phone = new Phone();
             phone.LogIn();
@@ -122,6 +122,10 @@ namespace PELNOTOR.Tests
             phone.Type(Resource.Id.editText_CodeValue, "2");
             phone.View<Button>(Resource.Id.button_Add).PerformClick();
             phone.WaitForAlert("There is partition with this number");
+            ActivityHost.Back();
+            phone.Type(Resource.Id.editText_CodeValue, "x4");
+            phone.View<Button>(Resource.Id.button_Add).PerformClick();
+            phone.WaitForAlert("Partition number should be between 0 and 99");
             Assert.IsType<LabelsAddNewOrEditActivity>(phone.Screen);
             Assert.Equal(new[] { "Ground floor", "First floor" }, phone.Server.State.Read(s => s.ControllerByIMEI(Home).Labels.Where(l => l.Type == 2).Select(l => l.Name).ToArray()));
         }
