@@ -244,8 +244,9 @@ namespace PELNOTOR.Mobile
                     ListViewUIControls.InvalidateViews();
                 });
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Android.Util.Log.Error("nordaRex", "LabelsUIControlsFragment: " + ex.ToString());
              
             }
         }
