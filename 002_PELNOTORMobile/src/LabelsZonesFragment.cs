@@ -75,11 +75,19 @@ namespace PELNOTOR.Mobile
 
             InitializeUIElements(view);
 
-            // The subscription is never removed.
+            // The subscription is removed in OnDestroyView.
             if (_parentActivity != null)
                 _parentActivity.DataReceivedEvent += LabelsZonesFragment_asd;
 
             FillTheListViewsWithData();
+        }
+
+        public override void OnDestroyView()
+        {
+            if (_parentActivity != null)
+                _parentActivity.DataReceivedEvent -= LabelsZonesFragment_asd;
+
+            base.OnDestroyView();
         }
 
         public override void OnResume()

@@ -31,6 +31,7 @@ namespace Android.Support.V4.App
         public virtual Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) { return null; }
         public virtual void OnViewCreated(Android.Views.View view, Bundle savedInstanceState) { }
         public virtual void OnResume() { }
+        public virtual void OnDestroyView() { }
 
         internal virtual void Add(FragmentActivity activity, int containerId, string tag)
         {
@@ -54,6 +55,7 @@ namespace Android.Support.V4.App
 
         internal virtual void Remove()
         {
+            if (View != null) OnDestroyView();
             View?.ParentGroup?.RemoveView(View);
             Resumed = false;
             Activity = null;
