@@ -72,7 +72,7 @@ namespace PELNOTOR.Mobile
 
         private void buttonNotificationContinueClick(object sender, EventArgs e)
         {
-            if (checkBoxRegStartInLogin != null)
+            if (checkBoxRegStartInLogin != null && checkBoxRegStartInLogin.Visibility == ViewStates.Visible)
                 FCM.PushClient.SetRegistrationStatInLogin(this.ApplicationContext, !checkBoxRegStartInLogin.Checked);
 
             GoToParentActivity();
