@@ -304,13 +304,14 @@ namespace PELNOTOR.Mobile
                     return;
                 }
 
+                var result = e.Result;
                 RunOnUiThread(new Java.Lang.Runnable(() =>
                 {
                     HideProgressDialog();
 
                     // On success the layout switches to the paired-button state, and a relogin
                     // follows so that the cached user settings pick up the new permission.
-                    if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.OK)
+                    if (result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.OK)
                     {
                         imageViewEnableArmDisarmButton.SetImageResource(Resource.Drawable.EnableRemoteArmDisarmButton);
                         buttonAlarmRemotePair.Visibility = ViewStates.Visible;
@@ -319,7 +320,7 @@ namespace PELNOTOR.Mobile
                         editTextEnableRemoteArmDisarm.Visibility = Android.Views.ViewStates.Gone;
                         NewLoginActivity.ApplicationRelogin(this, "EnableRemoteArmCompleted: Relogin", CommonAdministrationClient.IMEI);
                     }
-                    else if ((int)e.Result.ResponseState == 128)
+                    else if ((int)result.ResponseState == 128)
                     {
                         Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(this);
                         builder.SetTitle(PELNOTOR.Mobile.Translations.Language.text_error);
@@ -389,13 +390,14 @@ namespace PELNOTOR.Mobile
                     return;
                 }
 
+                var result = e.Result;
                 RunOnUiThread(new Java.Lang.Runnable(() =>
                 {
                     HideProgressDialog();
 
                     // On success the layout switches back to the disabled state and a relogin
                     // follows so that the cached settings are refreshed.
-                    if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.OK)
+                    if (result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.OK)
                     {
 
                         imageViewEnableArmDisarmButton.SetImageResource(Resource.Drawable.DisabledRemoteArmDisarmButton);
@@ -406,7 +408,7 @@ namespace PELNOTOR.Mobile
                         NewLoginActivity.ApplicationRelogin(this, "EnableRemoteArmCompleted: Relogin", CommonAdministrationClient.IMEI);
 
                     }
-                    else if ((int)e.Result.ResponseState == 128)
+                    else if ((int)result.ResponseState == 128)
                     {
                         Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(this);
                         builder.SetTitle(PELNOTOR.Mobile.Translations.Language.text_error);
@@ -767,9 +769,16 @@ namespace PELNOTOR.Mobile
                }
                else if (allowRemoteAccessUserResponse.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.Error)
                 {
-                    // Here ResponseResult is used without a null check. A null result would throw
-                    // on the UI thread.
-                    if (allowRemoteAccessUserResponse.ResponseResult.Contains("UNKNOWN CMD"))
+                    // A missing result text is reported as a server error.
+                    if (allowRemoteAccessUserResponse.ResponseResult == null)
+                    {
+                        Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(activity);
+                        builder.SetTitle(PELNOTOR.Mobile.Translations.Language.text_error);
+                        builder.SetMessage(PELNOTOR.Mobile.Translations.Language.error_server_error);
+                        builder.SetPositiveButton(PELNOTOR.Mobile.Translations.Language.text_ok, (sender1, e1) => { });
+                        builder.Show();
+                    }
+                    else if (allowRemoteAccessUserResponse.ResponseResult.Contains("UNKNOWN CMD"))
                     {
                         Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(activity);
                         builder.SetTitle(PELNOTOR.Mobile.Translations.Language.text_error);
