@@ -169,11 +169,14 @@ namespace PELNOTOR.Mobile
 		{
 			base.OnPause();
 			HideKeyboard(EditTextBypassPIN);
-			// Reset on every pause, so the caller must fill these static lists again before each
-			// start of this screen; an empty ZonesToBypass then means the restore wording is
-			// shown.
-			ZonesToBypass = new List<string>();
-			ZonesToUnbypass = new List<string>();
+			// Reset when the screen is finishing, so the caller must fill these static lists again
+			// before each start of this screen; an empty ZonesToBypass then means the restore
+			// wording is shown.
+			if (IsFinishing)
+			{
+				ZonesToBypass = new List<string>();
+				ZonesToUnbypass = new List<string>();
+			}
 		}
 
 		// Show software keyboard
