@@ -46,6 +46,7 @@ namespace PELNOTOR.Mobile
     {
         List<ZoneInfoExtended> _listOfZones = new List<ZoneInfoExtended>();
         Activity _activity = new Activity();
+        Dictionary<int, ZoneInfo.ZoneStateEnum> _stateBeforeBypass = new Dictionary<int, ZoneInfo.ZoneStateEnum>();
 
         public StatusAndBypassingZonesAdapter(Activity activity, List<ZoneInfoExtended> listOfZonesInfoExtended)
         {
@@ -204,7 +205,8 @@ namespace PELNOTOR.Mobile
                 else
                 {
                     // The state, text and drawables are captured after all the above is applied,
-                    // so undoing a pending bypass restores exactly what this row first showed.
+                    // so undoing a pending bypass restores what this row first showed; a row redrawn
+                    // after the bypass was queued is rebuilt from the state saved before it.
                     var initZoneStatus = _listOfZones[position].ZoneInfo.ZoneState;
                     var initZoneStatusText = textViewZoneStatus.Text;
                     var initZoneButtonStatus = imageViewBypassZone.Drawable;
@@ -224,11 +226,21 @@ namespace PELNOTOR.Mobile
                             {                                
                                 StatusAndBypassingZonesActivity.ZonesToBypass.Remove(_listOfZones[position].ZoneInfo.ZoneID);
 
-                                _listOfZones[position].ZoneInfo.ZoneState = initZoneStatus;
-                                imageViewZoneStatus.SetImageDrawable(initZoneStatusImage);
-                                imageViewBypassZone.SetImageDrawable(initZoneButtonStatus);
-                                textViewZoneStatus.Text = initZoneStatusText;
-                                _listOfZones[position].Unbypassed = false;
+                                ZoneInfo.ZoneStateEnum stateBeforeBypass;
+                                if (initZoneStatus == ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED && _stateBeforeBypass.TryGetValue(position, out stateBeforeBypass))
+                                {
+                                    _listOfZones[position].ZoneInfo.ZoneState = stateBeforeBypass;
+                                    _listOfZones[position].Unbypassed = false;
+                                    NotifyDataSetChanged();
+                                }
+                                else
+                                {
+                                    _listOfZones[position].ZoneInfo.ZoneState = initZoneStatus;
+                                    imageViewZoneStatus.SetImageDrawable(initZoneStatusImage);
+                                    imageViewBypassZone.SetImageDrawable(initZoneButtonStatus);
+                                    textViewZoneStatus.Text = initZoneStatusText;
+                                    _listOfZones[position].Unbypassed = false;
+                                }
                             }
                             else
                             {
@@ -276,6 +288,7 @@ namespace PELNOTOR.Mobile
                                 {
                                     StatusAndBypassingZonesActivity.ZonesToBypass.Add(_listOfZones[position].ZoneInfo.ZoneID);
                                 }
+                                _stateBeforeBypass[position] = _listOfZones[position].ZoneInfo.ZoneState;
                                 _listOfZones[position].ZoneInfo.ZoneState = ZoneInfo.ZoneStateEnum.ZONESTATE_BYPASSED;
                                 imageViewZoneStatus.SetImageResource(Resource.Drawable.device_sensor_bypassed);
 

@@ -106,6 +106,11 @@ namespace PELNOTOR.Tests
             string ZoneRow(int row) => (Row(phone, Resource.Id.listViewZones, row, Resource.Id.textViewMainRowStatusZones_Status) as TextView)?.Text;
             Tap(phone, 1, Resource.Id.ImageViewAlarmControlStateInformation);
             phone.WaitFor(() => ZoneRow(1) == "Opened", "zone 004 open");
+            // A bypass taken back after the list drew its rows again shows the zone open again.
+            Row(phone, Resource.Id.listViewZones, 1, Resource.Id.ImageViewMainRowStatusZones_ZoneBypassStatus).PerformClick();
+            ((BaseAdapter)phone.View<ListView>(Resource.Id.listViewZones).Adapter).NotifyDataSetChanged();
+            Row(phone, Resource.Id.listViewZones, 1, Resource.Id.ImageViewMainRowStatusZones_ZoneBypassStatus).PerformClick();
+            Assert.Equal("Opened", ZoneRow(1));
             Row(phone, Resource.Id.listViewZones, 1, Resource.Id.ImageViewMainRowStatusZones_ZoneBypassStatus).PerformClick();
             Click(phone, Resource.Id.buttonSaveZoneChanges);
             phone.WaitForScreen<StatusAndBypassingPinActivity>();
