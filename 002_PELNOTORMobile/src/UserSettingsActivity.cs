@@ -251,6 +251,16 @@ namespace PELNOTOR.Mobile
             if (e.Error != null)
 			{
 				LogTool.Exception.Log(ApplicationContext, ClientControllerTabsActivity.SelectedIMEI ?? "Unknown IMEI", e.Error, "Exception message came from the 'HandleSetHAUserSettingsCompleted' method in UserSettingsActivity");
+				RunOnUiThread (() => {
+					HideProgressDialog ();
+					var errorDialog = new AlertDialog.Builder(this);
+					errorDialog.SetTitle(Language.text_attention);
+					errorDialog.SetMessage(Language.error_failed_to_save_new_settings);
+					errorDialog.SetPositiveButton(Language.text_ok, delegate {
+
+					});
+					errorDialog.Show();
+				});
 				return;
 			}
 
