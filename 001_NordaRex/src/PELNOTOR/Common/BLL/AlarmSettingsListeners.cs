@@ -206,33 +206,36 @@ namespace PELNOTOR.Common.BLL
         /// </summary>
         public void OnEditUsersZonesPartitions(bool insert, bool success, AlarmZoneUserGroupPartition alarmZoneUserGroupPartition)
         {
-            OnInitUsersZonesPartitions();
-            // A failed edit leaves the cache untouched, but subscribers are still told, with
-            // success false.
-            if (success)
+            lock (AlarmSettingsItemLock)
             {
-                if (insert)
+                OnInitUsersZonesPartitions();
+                // A failed edit leaves the cache untouched, but subscribers are still told, with
+                // success false.
+                if (success)
                 {
-                    AlarmZoneUserGroupPartition uzpStored =
-                        UsersZonesPartitionsList.FirstOrDefault(
-                            uzp => uzp.ID == EditAlarmZoneUserGroupPartition.ID);
-                    if (uzpStored == null)
+                    if (insert)
                     {
-                        UsersZonesPartitionsList.Add(alarmZoneUserGroupPartition);
+                        AlarmZoneUserGroupPartition uzpStored =
+                            UsersZonesPartitionsList.FirstOrDefault(
+                                uzp => uzp.ID == EditAlarmZoneUserGroupPartition.ID);
+                        if (uzpStored == null)
+                        {
+                            UsersZonesPartitionsList.Add(alarmZoneUserGroupPartition);
+                        }
+                        else
+                        {
+                            // An insert whose ID is already cached updates only Code and Name of the
+                            // stored object in place. Its other fields keep their old values.
+                            uzpStored.Code = alarmZoneUserGroupPartition.Code;
+                            uzpStored.Name = alarmZoneUserGroupPartition.Name;
+                        }
                     }
                     else
                     {
-                        // An insert whose ID is already cached updates only Code and Name of the
-                        // stored object in place. Its other fields keep their old values.
-                        uzpStored.Code = alarmZoneUserGroupPartition.Code;
-                        uzpStored.Name = alarmZoneUserGroupPartition.Name;
+                        // Removes every cached entry with that ID, duplicates included. A missing ID
+                        // changes nothing.
+                        UsersZonesPartitionsList.RemoveAll(uzp => uzp.ID == EditAlarmZoneUserGroupPartition.ID);
                     }
-                }
-                else
-                {
-                    // Removes every cached entry with that ID, duplicates included. A missing ID
-                    // changes nothing.
-                    UsersZonesPartitionsList.RemoveAll(uzp => uzp.ID == EditAlarmZoneUserGroupPartition.ID);
                 }
             }
             if (EditUsersZonesPartitionsHandlerEvent != null)
@@ -359,30 +362,33 @@ namespace PELNOTOR.Common.BLL
         /// </summary>
         public void OnEditNotificationChannels(bool insert, bool success, NotificationChannel notificationChannel)
         {
-            OnInitNotificationChannels();
-            if (success)
+            lock (AlarmSettingsItemLock)
             {
-                if (insert)
+                OnInitNotificationChannels();
+                if (success)
                 {
-                    NotificationChannel ncStored =
-                        NotificationChannelsList.FirstOrDefault(nc => nc.Id == EditNotificationChannel.Id);
-                    if (ncStored == null)
+                    if (insert)
                     {
-                        NotificationChannelsList.Add(notificationChannel);
+                        NotificationChannel ncStored =
+                            NotificationChannelsList.FirstOrDefault(nc => nc.Id == EditNotificationChannel.Id);
+                        if (ncStored == null)
+                        {
+                            NotificationChannelsList.Add(notificationChannel);
+                        }
+                        else
+                        {
+                            // An existing channel gets only Description, GSMOperatorName, PhoneNo and
+                            // Address copied. The other fields stay as cached.
+                            ncStored.Description = notificationChannel.Description;
+                            ncStored.GSMOperatorName = notificationChannel.GSMOperatorName;
+                            ncStored.PhoneNo = notificationChannel.PhoneNo;
+                            ncStored.Address = notificationChannel.Address;
+                        }
                     }
                     else
                     {
-                        // An existing channel gets only Description, GSMOperatorName, PhoneNo and
-                        // Address copied. The other fields stay as cached.
-                        ncStored.Description = notificationChannel.Description;
-                        ncStored.GSMOperatorName = notificationChannel.GSMOperatorName;
-                        ncStored.PhoneNo = notificationChannel.PhoneNo;
-                        ncStored.Address = notificationChannel.Address;
+                        NotificationChannelsList.RemoveAll(nc => nc.Id == EditNotificationChannel.Id);
                     }
-                }
-                else
-                {
-                    NotificationChannelsList.RemoveAll(nc => nc.Id == EditNotificationChannel.Id);
                 }
             }
             if (EditNotificationChannelsHandlerEvent != null)
