@@ -94,11 +94,18 @@ namespace PELNOTOR.Mobile
             this.InitializeUIElements(view);
             if (_parentActivity != null)
             {
-                // Subscribed on each view creation and never removed, so recreating the view adds
-                // another refresh handler.
+                // Subscribed on each view creation and removed in OnDestroyView.
                 _parentActivity.DataReceivedEvent += FillTheListViewsWithData;
             }
             this.FillTheListViewsWithData();
+        }
+
+        public override void OnDestroyView()
+        {
+            if (_parentActivity != null)
+                _parentActivity.DataReceivedEvent -= FillTheListViewsWithData;
+
+            base.OnDestroyView();
         }
 
         public override void OnResume()

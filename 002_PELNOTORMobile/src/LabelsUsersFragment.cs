@@ -283,14 +283,21 @@ namespace PELNOTOR.Mobile
 
             InitializeUIElements(view);
 
-            // This subscription is never removed, so the activity's event keeps a reference to
-            // this fragment.
+            // The subscription is removed in OnDestroyView.
             if (_parentActivity != null)
                 _parentActivity.DataReceivedEvent += LabelsUsersFragment_asd;
 
             // Fills once here, and again in OnResume, so the first display builds the adapter
             // twice.
             FillTheListViewsWithData();
+        }
+
+        public override void OnDestroyView()
+        {
+            if (_parentActivity != null)
+                _parentActivity.DataReceivedEvent -= LabelsUsersFragment_asd;
+
+            base.OnDestroyView();
         }
 
         public override void OnResume()
