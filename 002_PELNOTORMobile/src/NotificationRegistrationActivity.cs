@@ -100,7 +100,7 @@ namespace PELNOTOR.Mobile
                     PELNOTOR.Mobile.FCM.PushClient.SetNotificationMode(this.ApplicationContext, spinnerFilterName.SelectedItemPosition);
                 if (editTextNotificationSMS != null)
                     PELNOTOR.Mobile.FCM.PushClient.SetNotificationPhone(this.ApplicationContext, editTextNotificationSMS.Text);
-                if (checkBoxRegStartInLogin != null)
+                if (checkBoxRegStartInLogin != null && checkBoxRegStartInLogin.Visibility == ViewStates.Visible)
                     FCM.PushClient.SetRegistrationStatInLogin(this.ApplicationContext, !checkBoxRegStartInLogin.Checked);
 
                 GoToParentActivity();
