@@ -473,8 +473,10 @@ namespace Android.App
         public Android.Net.Uri Sound { get; set; }
         public long[] Vibrate { get; set; }
 
+        // Gone from the platform since API 23 (M): there the call fails as the missing Java method does.
         public void SetLatestEventInfo(Context context, string contentTitle, string contentText, PendingIntent contentIntent)
         {
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M) throw new MissingMethodException("android.app.Notification", "setLatestEventInfo");
             Extras.PutString(ExtraTitle, contentTitle);
             Extras.PutString(ExtraText, contentText);
             ContentIntent = contentIntent;

@@ -263,12 +263,18 @@ namespace PELNOTOR.Mobile.GCM
                 NordarexCache nordarexCache = new NordarexCache(true);
 
                 NotificationManager notifyManager = GetSystemService(Context.NotificationService) as NotificationManager;
-                Notification notification = new Notification(NotificationIconId, title);
+                Notification notification = new Notification.Builder(this)
+                    .SetSmallIcon(NotificationIconId)
+                    .SetTicker(title)
+                    .SetContentTitle(title)
+                    .SetContentText(desc)
+                    .Build();
                 notification.Flags |= NotificationFlags.AutoCancel;
-                notification.SetLatestEventInfo(this,
-                    title,
-                    desc,
-                    null);
+                if ((int)Build.VERSION.SdkInt < (int)BuildVersionCodes.M)
+                    notification.SetLatestEventInfo(this,
+                        title,
+                        desc,
+                        null);
                 notification.Number = 1;
                 notification.Vibrate = new[] { 1000L, 2000L };
                 NotificationRingtone ringtone = nordarexCache.GetRingtoneByType("Alarm");
@@ -316,7 +322,12 @@ namespace PELNOTOR.Mobile.GCM
                 intent.PutExtra("AlarmTime", alarmTimeDT.ToString(DateTimeFormatInfo.InvariantInfo));
                 string alarmLEVELTYPE = this.GetAlarmTypeMessage(alarmLEVEL);
 
-                Notification notification = new Notification(NotificationIconId, alarmLEVELTYPE + " " + alarmMSG);
+                Notification notification = new Notification.Builder(this)
+                    .SetSmallIcon(NotificationIconId)
+                    .SetTicker(alarmLEVELTYPE + " " + alarmMSG)
+                    .SetContentTitle(alarmLEVELTYPE + " " + deviceNAME)
+                    .SetContentText(alarmMSG)
+                    .Build();
                 // The comparison is case-sensitive, so "alarm" gets the non-alarm treatment.
                 if (alarmLEVEL == "Alarm")
                 {
@@ -367,10 +378,11 @@ namespace PELNOTOR.Mobile.GCM
                     notification.Sound = Android.Media.RingtoneManager.GetDefaultUri(Android.Media.RingtoneType.Notification);
                 }
 
-                notification.SetLatestEventInfo(this,
-                    alarmLEVELTYPE + " " + deviceNAME,
-                    alarmMSG,
-                    PendingIntent.GetActivity(this, GetAlarmTypeOffset(alarmLEVEL) + deviceUID, intent, PendingIntentFlags.UpdateCurrent));
+                if ((int)Build.VERSION.SdkInt < (int)BuildVersionCodes.M)
+                    notification.SetLatestEventInfo(this,
+                        alarmLEVELTYPE + " " + deviceNAME,
+                        alarmMSG,
+                        PendingIntent.GetActivity(this, GetAlarmTypeOffset(alarmLEVEL) + deviceUID, intent, PendingIntentFlags.UpdateCurrent));
 
                 // The request code matches the notification id, so each notification keeps its own
                 // pending intent and extras.
