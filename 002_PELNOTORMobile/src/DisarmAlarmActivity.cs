@@ -35,10 +35,10 @@ namespace PELNOTOR.Mobile
 
             #region Foorter Title
 
-            TextView footenordaRexlerTitle = FindViewById<TextView>(Resource.Id.FooterTextViewControllerTitleData);
-            if (footenordaRexlerTitle != null)
+            TextView footerControllerTitle = FindViewById<TextView>(Resource.Id.FooterTextViewControllerTitleData);
+            if (footerControllerTitle != null)
             {
-                footenordaRexlerTitle.Text = ClientControllerTabsActivity.SelectedControllerName;
+                footerControllerTitle.Text = ClientControllerTabsActivity.SelectedControllerName;
             }
 
             #endregion

@@ -113,7 +113,7 @@ namespace PELNOTOR.Mobile
 
                 this.Intent.PutExtra("Relogin", true);
                 this.Intent.PutExtra("SelectedIMEI", CommonAdministrationClient.IMEI);
-                CleanordaRexlersData();
+                CleanControllersData();
             }
 
             System.Net.ServicePointManager.DefaultConnectionLimit = 10;
@@ -608,7 +608,7 @@ namespace PELNOTOR.Mobile
                         alertBuilder.SetPositiveButton(Translations.Language.text_ok, (sender1, e1) =>
                         {
                             ClientPreferences.SetPassword(this.ApplicationContext, "");
-                            CleanordaRexlersData();
+                            CleanControllersData();
                         });
 
                         alertBuilder.Show();
@@ -627,7 +627,7 @@ namespace PELNOTOR.Mobile
                         alertBuilder.SetPositiveButton(Translations.Language.text_ok, (sender1, e1) =>
                         {
                             ClientPreferences.SetPassword(this.ApplicationContext, "");
-                            CleanordaRexlersData();
+                            CleanControllersData();
                         });
 
                         alertBuilder.Show();
@@ -760,7 +760,7 @@ namespace PELNOTOR.Mobile
                         alertBuilder.SetPositiveButton(Translations.Language.text_ok, (sender1, e1) =>
                         {
                             ClientPreferences.SetPassword(this.ApplicationContext, "");
-                            CleanordaRexlersData();
+                            CleanControllersData();
                         });
 
                         alertBuilder.Show();
@@ -1026,7 +1026,7 @@ namespace PELNOTOR.Mobile
                                 alertBuilder.SetPositiveButton(Translations.Language.text_ok, (sender1, e1) =>
                                 {
                                     ClientPreferences.SetPassword(this.ApplicationContext, "");
-                                    CleanordaRexlersData();
+                                    CleanControllersData();
                                 });
 
                                 alertBuilder.Show();
@@ -1608,7 +1608,7 @@ namespace PELNOTOR.Mobile
                                     alertBuilder.SetPositiveButton(Translations.Language.text_ok, (sender1, e1) =>
                                     {
                                         ClientPreferences.SetPassword(this.ApplicationContext, "");
-                                        CleanordaRexlersData();
+                                        CleanControllersData();
                                     });
 
                                     alertBuilder.Show();
@@ -1792,7 +1792,7 @@ namespace PELNOTOR.Mobile
                                 alertBuilder.SetPositiveButton(Translations.Language.text_ok, (sender1, e1) =>
                                 {
                                     ClientPreferences.SetPassword(this.ApplicationContext, "");
-                                    CleanordaRexlersData();
+                                    CleanControllersData();
                                 });
 
                                 alertBuilder.Show();
@@ -1935,7 +1935,7 @@ namespace PELNOTOR.Mobile
                     ClientPreferences.ClearAllCachedLabels(context.ApplicationContext);
                     ClientControllerTabsActivity.ClearUserContacts(context);
                     ClearSystemSettings(context);
-                    CleanordaRexlersData();
+                    CleanControllersData();
                     var loginIntent = new Intent(context, typeof(NewLoginActivity));
                     context.StartActivity(loginIntent);
                 });
@@ -1953,7 +1953,7 @@ namespace PELNOTOR.Mobile
                 ClientPreferences.ClearAllCachedLabels(context.ApplicationContext);
                 ClientControllerTabsActivity.ClearUserContacts(context);
                 ClearSystemSettings(context);
-                CleanordaRexlersData();
+                CleanControllersData();
                 var loginIntent = new Intent(context, typeof(NewLoginActivity));
                 context.StartActivity(loginIntent);
             }
@@ -1964,7 +1964,7 @@ namespace PELNOTOR.Mobile
             Log.Info("nordaRex", "!!!!!!====== RELOGIN: " + functionName + " ======!!!!!!");
 
             ClientPreferences.ClearAllCachedLabels(context.ApplicationContext);
-            CleanordaRexlersData();
+            CleanControllersData();
             var loginIntent = new Intent(context, typeof(NewLoginActivity));
             loginIntent.PutExtra("Relogin", true);
             loginIntent.PutExtra("SelectedIMEI", selectedIMEI);
@@ -1972,9 +1972,9 @@ namespace PELNOTOR.Mobile
             context.StartActivity(loginIntent);
         }
 
-        private static void CleanordaRexlersData()
+        private static void CleanControllersData()
         {
-            Log.Info("nordaRex", "NewLoginActivity: CleanordaRexlersData");
+            Log.Info("nordaRex", "NewLoginActivity: CleanControllersData");
 
             ClientControllersListViewActivity.ClearGeneralDeviceProcess();
             ClientAlarmControlActivity.ClearAlarmControlProcess();

@@ -394,7 +394,7 @@ namespace PELNOTOR.Mobile
                 }
                 catch (System.Exception e)
                 {
-                    Android.Util.Log.Error("nordaRex", "CleanordaRexlersData: " + e.ToString());
+                    Android.Util.Log.Error("nordaRex", "CleanControllersData: " + e.ToString());
                 }
             }
         }
