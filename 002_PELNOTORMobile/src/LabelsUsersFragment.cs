@@ -285,7 +285,7 @@ namespace PELNOTOR.Mobile
 
             // The subscription is removed in OnDestroyView.
             if (_parentActivity != null)
-                _parentActivity.DataReceivedEvent += LabelsUsersFragment_asd;
+                _parentActivity.DataReceivedEvent += LabelsUsersFragment_DataReceived;
 
             // Fills once here, and again in OnResume, so the first display builds the adapter
             // twice.
@@ -295,7 +295,7 @@ namespace PELNOTOR.Mobile
         public override void OnDestroyView()
         {
             if (_parentActivity != null)
-                _parentActivity.DataReceivedEvent -= LabelsUsersFragment_asd;
+                _parentActivity.DataReceivedEvent -= LabelsUsersFragment_DataReceived;
 
             base.OnDestroyView();
         }
@@ -312,7 +312,7 @@ namespace PELNOTOR.Mobile
             ListViewOfUsers = view.FindViewById<ListView>(Resource.Id.LV_Users);
         }
 
-        private void LabelsUsersFragment_asd()
+        private void LabelsUsersFragment_DataReceived()
         {
             FillTheListViewsWithData();
         }

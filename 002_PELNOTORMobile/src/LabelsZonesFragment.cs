@@ -77,7 +77,7 @@ namespace PELNOTOR.Mobile
 
             // The subscription is removed in OnDestroyView.
             if (_parentActivity != null)
-                _parentActivity.DataReceivedEvent += LabelsZonesFragment_asd;
+                _parentActivity.DataReceivedEvent += LabelsZonesFragment_DataReceived;
 
             FillTheListViewsWithData();
         }
@@ -85,7 +85,7 @@ namespace PELNOTOR.Mobile
         public override void OnDestroyView()
         {
             if (_parentActivity != null)
-                _parentActivity.DataReceivedEvent -= LabelsZonesFragment_asd;
+                _parentActivity.DataReceivedEvent -= LabelsZonesFragment_DataReceived;
 
             base.OnDestroyView();
         }
@@ -102,7 +102,7 @@ namespace PELNOTOR.Mobile
             ListViewOfZones = view.FindViewById<ListView>(Resource.Id.LV_Zones);
         }
 
-        private void LabelsZonesFragment_asd()
+        private void LabelsZonesFragment_DataReceived()
         {
             FillTheListViewsWithData();
         }

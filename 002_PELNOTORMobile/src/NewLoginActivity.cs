@@ -2023,8 +2023,7 @@ namespace PELNOTOR.Mobile
 
         private void KillTheApplication()
         {
-            int manyWays = Android.OS.Process.MyPid();
-            Android.OS.Process.KillProcess(manyWays);
+            Android.OS.Process.KillProcess(Android.OS.Process.MyPid());
         }
 
         private void SwitchEndpointURL()
