@@ -1494,7 +1494,7 @@ namespace PELNOTOR.Mobile
                     waitTimeoutCount = waitTimeoutCount - 1;
                 }
 
-                if ((int)(e.Result.ResponseState) == 128 && waitTimeoutCount != null && waitTimeoutCount > 0)
+                if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.ConnectionTimeoutError && waitTimeoutCount != null && waitTimeoutCount > 0)
                 {
                     AllowRemoteAccessUserRequest request = new AllowRemoteAccessUserRequest();
                     request.IMEI = ClientControllerTabsActivity.SelectedIMEI;
@@ -1510,7 +1510,7 @@ namespace PELNOTOR.Mobile
                         ClientPreferences.GetUserName(this.ApplicationContext),
                         ClientPreferences.GetPassword(this.ApplicationContext), request, new object[] { StartUpdateRemainingSecID, (string)state[1] });
                 }
-                else if ((int)(e.Result.ResponseState) == 256 && e.Result.ResponseResult.Equals("PIN REQUIRED"))
+                else if (e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.IncomingDataError && e.Result.ResponseResult.Equals("PIN REQUIRED"))
                 {
                     StopUpdateRemainingSecText();
                     Intent intent = new Intent(this, typeof(PairSettingsActivity));
@@ -1652,7 +1652,7 @@ namespace PELNOTOR.Mobile
                 // With verification mode 0, the pairing guide screen is shown first and a PIN is
                 // collected afterwards. Any other mode requests remote access right away with no
                 // PIN.
-                if (ClientPreferences.GetControlerPINVerificationMode(ApplicationContext, CommonAdministrationClient.IMEI) == 0)
+                if (ClientPreferences.GetControlerPINVerificationMode(ApplicationContext, CommonAdministrationClient.IMEI) == (int)NordaRex.Communication.Metadata.PINVerificationEnum.NONE)
                 {
                     Intent intent = new Intent(this, typeof(PairPrepareActivity));
                     if (intent != null)

@@ -2025,9 +2025,9 @@ namespace PELNOTOR.Mobile
         /// </summary>
         public void OnAuthenticationError(ErrorHandler errorHandler)
         {
-            // Only error code 3 leads to the logout dialog. Other authentication errors are
+            // Only a login failure leads to the logout dialog. Other authentication errors are
             // ignored here.
-            if (errorHandler.ErrorCode == 3)
+            if (errorHandler.ErrorCode == (int)NordaRex.Common.Administration.BLL.ErrorType.LoginFailure)
             {
                 this.RunOnUiThread(() =>
                 {

@@ -259,7 +259,7 @@ namespace PELNOTOR.Mobile
                 {
                     // Only PhoneType 0 unregisters from the push client; every push type clears
                     // the registration flag stored for login.
-                    if (lNotificationChannel.PhoneType == 0)
+                    if (lNotificationChannel.PhoneType == (int)PhoneTypeEnum.Smart)
                     {
                         PushClient.UnRegister(ApplicationContext);
                     }

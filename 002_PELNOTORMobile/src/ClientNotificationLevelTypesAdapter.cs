@@ -169,7 +169,7 @@ namespace PELNOTOR.Mobile
                             ClientNotificationChannelSettingsActivity.ringtoneForSelectedEvent = NotificationLevelTypes[position].AlarmLevelType.Code;
 
                             //https://forums.xamarin.com/discussion/20234/startactivityforresult-doesn-t-work-anymore-in-xamarin-monoandroid44
-                            _activity.StartActivityForResult(i, 1000);
+                            _activity.StartActivityForResult(i, ClientNotificationChannelSettingsActivity.PickAudioId);
                         };
                     }
                 }

@@ -344,15 +344,15 @@ namespace PELNOTOR.Mobile
             {
                 foreach (AlarmZoneUserGroupPartition alarmZoneUserGroupPartition in listOfInformation)
                 {
-                    switch (alarmZoneUserGroupPartition.Type)
+                    switch ((UserZonePartitionEnum)alarmZoneUserGroupPartition.Type)
                     {
-                        case 2:
+                        case UserZonePartitionEnum.Partition:
                             ListOfAllPartitions.Add(alarmZoneUserGroupPartition); //partition
                             break;
-                        case 0:
+                        case UserZonePartitionEnum.Zone:
                             ListOfAllZones.Add(alarmZoneUserGroupPartition); //zone
                             break;
-                        case 1:
+                        case UserZonePartitionEnum.User:
                             // Only users whose numeric Code is 499 or less are kept. For example,
                             // "12" is kept, while "500" or an empty code is skipped. A non-numeric
                             // code makes int.Parse throw, and the catch below then ends the loop,

@@ -32,7 +32,7 @@ namespace PELNOTOR.Mobile
                     else
                     {
                         // The saved entry goes into the shared list its tab refills from when LabelsActivity comes back to the front.
-                        var list = e.Result.Type == 0 ? LabelsActivity.ListOfAllZones : e.Result.Type == 1 ? LabelsActivity.ListOfAllUsers : LabelsActivity.ListOfAllPartitions;
+                        var list = e.Result.Type == (int)UserZonePartitionEnum.Zone ? LabelsActivity.ListOfAllZones : e.Result.Type == (int)UserZonePartitionEnum.User ? LabelsActivity.ListOfAllUsers : LabelsActivity.ListOfAllPartitions;
                         list.RemoveAll(x => x.ID == e.Result.ID);
                         list.Add(e.Result);
                     }

@@ -1326,15 +1326,15 @@ namespace PELNOTOR.Mobile
                     string responseContent = string.Empty;
                     Exception exception = null;
 
-                    if ((int)response.StatusCode == 200)
+                    if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     {
                         responseContent = response.Content.ReadAsStringAsync().Result;
                     }
-                    else if ((int)response.StatusCode == 403)
+                    else if (response.StatusCode == System.Net.HttpStatusCode.Forbidden)
                     {
                         responseContent = "{\"ResponseState\":4}";
                     }
-                    else if ((int)response.StatusCode == 404)
+                    else if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     {
                         exception = new Exception("There was no endpoint listening", new Exception("There was no endpoint listening"));
                     }
@@ -2050,7 +2050,7 @@ namespace PELNOTOR.Mobile
 
             if (requestCode == NOTIFICATION_REGISTRATION_ACTIVITY_ID)
             {
-                if ((int)resultCode == -1)//-1 means "OK"
+                if (resultCode == Result.Ok)
                 {
                     string imei = "All";
                     string text = string.Empty;

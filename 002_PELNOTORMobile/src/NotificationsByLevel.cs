@@ -104,7 +104,7 @@ namespace PELNOTOR.Mobile
             Intent intent = new Intent(this, typeof(ClientNotificationChannelSettingsActivity));
             // Opens the settings screen for a new channel, or for an existing one unless its Type
             // is 32, which is never edited here.
-            if (this.EditNotificationChannel == null || this.EditNotificationChannel.Type != 32)
+            if (this.EditNotificationChannel == null || this.EditNotificationChannel.Type != (int)ChannelTypesEnum.ePushMessage)
             {
                 if (intent != null)
                 {

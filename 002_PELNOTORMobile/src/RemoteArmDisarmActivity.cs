@@ -140,7 +140,7 @@ namespace PELNOTOR.Mobile
                     buttonChangeRemoutePin.Visibility = ViewStates.Gone;
                     // The PIN description is shown only in verification mode 0, which is the mode
                     // where pairing goes through the PIN screens.
-                    if (verificationMode == 0)
+                    if (verificationMode == (int)NordaRex.Communication.Metadata.PINVerificationEnum.NONE)
                         editTextRemotePINDescription.Visibility = Android.Views.ViewStates.Visible;
                     else
                         editTextRemotePINDescription.Visibility = Android.Views.ViewStates.Gone;
@@ -232,7 +232,7 @@ namespace PELNOTOR.Mobile
 
             // In mode 0, pairing first goes through the prepare screen and then the PIN settings
             // screen. In every other mode the access request is sent at once with an empty PIN.
-            if (verificationMode == 0)
+            if (verificationMode == (int)NordaRex.Communication.Metadata.PINVerificationEnum.NONE)
             {
                 buttonAlarmRemotePair.Click += (object sender, System.EventArgs e) =>
                 {
@@ -320,7 +320,7 @@ namespace PELNOTOR.Mobile
                         editTextEnableRemoteArmDisarm.Visibility = Android.Views.ViewStates.Gone;
                         NewLoginActivity.ApplicationRelogin(this, "EnableRemoteArmCompleted: Relogin", CommonAdministrationClient.IMEI);
                     }
-                    else if ((int)result.ResponseState == 128)
+                    else if (result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.ConnectionTimeoutError)
                     {
                         Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(this);
                         builder.SetTitle(PELNOTOR.Mobile.Translations.Language.text_error);
@@ -408,7 +408,7 @@ namespace PELNOTOR.Mobile
                         NewLoginActivity.ApplicationRelogin(this, "EnableRemoteArmCompleted: Relogin", CommonAdministrationClient.IMEI);
 
                     }
-                    else if ((int)result.ResponseState == 128)
+                    else if (result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.ConnectionTimeoutError)
                     {
                         Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(this);
                         builder.SetTitle(PELNOTOR.Mobile.Translations.Language.text_error);
@@ -641,7 +641,7 @@ namespace PELNOTOR.Mobile
                 // A 128 state with attempts left repeats the same request, taking the PIN from the
                 // user state, under a new ID. The countdown keeps running and is not restarted, so
                 // all attempts share one wait window.
-                if (((int)e.Result.ResponseState == 128) && waitTimeoutCount != null && waitTimeoutCount > 0)
+                if ((e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.ConnectionTimeoutError) && waitTimeoutCount != null && waitTimeoutCount > 0)
                 {
                     AllowRemoteAccessUserRequest allowRemoteAccessUserRequest = new AllowRemoteAccessUserRequest();
                     allowRemoteAccessUserRequest.IMEI = ClientControllerTabsActivity.SelectedIMEI;
@@ -655,7 +655,7 @@ namespace PELNOTOR.Mobile
                     client.AllowRemoteAccessUserHAAsync(ClientPreferences.GetUserName(ApplicationContext), ClientPreferences.GetPassword(ApplicationContext), allowRemoteAccessUserRequest, new object[] { StartUpdateRemainingSecID, (string)userState[1] });
                     return;
                 }
-                else if (((int)e.Result.ResponseState == 256) && (e.Result.ResponseResult.Equals("PIN REQUIRED")))
+                else if ((e.Result.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.IncomingDataError) && (e.Result.ResponseResult.Equals("PIN REQUIRED")))
                 {
                     StopUpdateRemainingSecText();
 
@@ -759,7 +759,7 @@ namespace PELNOTOR.Mobile
                    }
 
                }
-               else if ((int)allowRemoteAccessUserResponse.ResponseState == 128)
+               else if (allowRemoteAccessUserResponse.ResponseState == NordaRex.Common.Administration.BLL.ResponseStateEnum.ConnectionTimeoutError)
                {
                    Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(activity);
                    builder.SetTitle(PELNOTOR.Mobile.Translations.Language.text_error);

@@ -348,7 +348,7 @@ namespace PELNOTOR.Mobile
                 {
                     // Only Type 0 entries are kept as zone labels; entries of any other Type are
                     // ignored. An exception part way through keeps the entries added before it.
-                    if (item.Type == 0)
+                    if (item.Type == (int)UserZonePartitionEnum.Zone)
                     {
                         _listOfZonesLabels.Add(item);
                     }

@@ -104,13 +104,13 @@ namespace PELNOTOR.Mobile.FCM
 
                 channel.Description = channelDescription;
                 channel.Address = deviceToken;
-                channel.Type = 32;
+                channel.Type = (int)NotificationTypeEnum.GoogleCloudMessaging;
                 // The server value is one above the local mode, so SMS backup mode 2 is sent as 3.
                 channel.PushMobileType = pushMode + 1;
                 channel.GSMOperatorName = manager.NetworkOperatorName;
                 channel.PhoneNo = phoneNo;
                 channel.PhoneIMEI = phoneId;
-                channel.PhoneType = 0;
+                channel.PhoneType = (int)PhoneTypeEnum.Smart;
                 // Guid.Empty when no user settings are cached.
                 channel.UserID = NordarexCache.UserSettings == null ? Guid.Empty : NordarexCache.UserSettings.ID;
                 channel.AlarmLevelTypes = ClientNotificationLevelTypesAdapter.SelectedNotificationTypes.ToArray();

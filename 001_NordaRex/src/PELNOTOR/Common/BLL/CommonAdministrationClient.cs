@@ -902,11 +902,11 @@ namespace PELNOTOR.Common.BLL
                     HttpResponseMessage response = client.PostAsync("/CommonAdministrationService/api/getalarmcontrolusersettings", content).Result;
                     string alarmControlUserSettingsResponse = string.Empty;
 
-                    if ((int)response.StatusCode == 200)
+                    if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     {
                         alarmControlUserSettingsResponse = response.Content.ReadAsStringAsync().Result;
                     }
-                    else if ((int)response.StatusCode == 403)
+                    else if (response.StatusCode == System.Net.HttpStatusCode.Forbidden)
                     {
                         // For 403, a body carrying only ResponseState 4 is substituted.
                         // Deserialization then yields a settings object rather than null.
@@ -1413,15 +1413,15 @@ namespace PELNOTOR.Common.BLL
                     // ResponseState 4, so a response object is still produced. 404 and every other
                     // status become synthetic exceptions. The completion matches their inner
                     // messages as text, so these strings must stay in step with the checks there.
-                    if ((int)response.StatusCode == 200)
+                    if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     {
                         waitServerResponse = response.Content.ReadAsStringAsync().Result;
                     }
-                    else if ((int)response.StatusCode == 403)
+                    else if (response.StatusCode == System.Net.HttpStatusCode.Forbidden)
                     {
                         waitServerResponse = "{\"ResponseState\":4}";
                     }
-                    else if ((int)response.StatusCode == 404)
+                    else if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
                     {
                         exception = new Exception("There was no endpoint listening", new Exception("There was no endpoint listening"));
                     }

@@ -286,7 +286,7 @@ namespace PELNOTOR.Common.BLL
                 {
                     // The response is only used when bit value 2 of serverEventsMask is set.
                     // Otherwise the method returns without calling any listener.
-                    if ((serverEventsMask & 2) != 2)
+                    if ((serverEventsMask & (int)ServerEventsMask.AlarmMessages) != (int)ServerEventsMask.AlarmMessages)
                     {
                         return;
                     }

@@ -87,7 +87,7 @@ namespace PELNOTOR.Common.BLL
                 { // Camera snapshot requests
                     // When the mask has the bit with value 2, the method returns with no list
                     // change and no event.
-                    if ((serverEventsMask & 2) == 2)
+                    if ((serverEventsMask & (int)ServerEventsMask.AlarmMessages) == (int)ServerEventsMask.AlarmMessages)
                     { // Camera snapshot requests for new connection is not needed here
                         return;
                     }

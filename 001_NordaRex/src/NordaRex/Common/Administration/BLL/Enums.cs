@@ -1,7 +1,7 @@
 namespace NordaRex.Common.Administration.BLL
 {
     /// <summary>
-    /// ErrorHandler.ErrorCode values. LoginFailure is 3: the app's OnAuthenticationError checks for 3.
+    /// ErrorHandler.ErrorCode values. The app's OnAuthenticationError acts on LoginFailure alone.
     /// </summary>
     public enum ErrorType
     {
