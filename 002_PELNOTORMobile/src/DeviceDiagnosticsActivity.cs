@@ -505,11 +505,9 @@ namespace PELNOTOR.Mobile
 			string deviceCurrentConnectedPin = e.Result.DeviceCommonSettings.HardwareSpecification.InputPins;
             long pinOrderMask = e.Result.DeviceCommonSettings.PinOrderMask;
 
-            string somePins = deviceHardwareSpec;
-
-			if(!string.IsNullOrEmpty(somePins))
+			if(!string.IsNullOrEmpty(deviceHardwareSpec))
 			{
-				string[] splittedPins = somePins.Split(',');
+				string[] splittedPins = deviceHardwareSpec.Split(',');
 				// InputPins is split only when the layout is non-empty. The two lists are matched
 				// by order number, not by position.
 				string[] arrayConnectedPins = deviceCurrentConnectedPin.Split(',');
@@ -628,13 +626,11 @@ namespace PELNOTOR.Mobile
 					// message is shown.
 					if(GeneralDeviceDataListeners.Instance.ControllersList != null)
 					{
-						var controller = currentDeviceIMEI;
-
 						// GeneralDeviceData is looked up by the stored IMEI and may be null. The
 						// dashboard request below does not depend on it; it always uses
 						// currentDeviceIMEI.
 						this.GeneralDeviceData = GeneralDeviceDataListeners.Instance.ControllersList.FirstOrDefault (x => x.IMEI == currentDeviceIMEI);
-						clientIMEI = controller;
+						clientIMEI = currentDeviceIMEI;
 
                         
 

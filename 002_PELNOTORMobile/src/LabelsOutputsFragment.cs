@@ -80,8 +80,7 @@ namespace PELNOTOR.Mobile
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            View LabelsOutputsFragment_UX = inflater.Inflate(Resource.Layout.LabelsOutputsFragment_UX, null);
-            return LabelsOutputsFragment_UX;
+            return inflater.Inflate(Resource.Layout.LabelsOutputsFragment_UX, null);
         }
 
         public override void OnAttach(Android.App.Activity activity)

@@ -78,8 +78,7 @@ namespace PELNOTOR.Mobile
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Android.OS.Bundle savedInstanceState)
         {
-            View LabelsPartitionsFragment_UX = inflater.Inflate(Resource.Layout.LabelsPartitionsFragment_UX, null);
-            return LabelsPartitionsFragment_UX;
+            return inflater.Inflate(Resource.Layout.LabelsPartitionsFragment_UX, null);
         }
 
         public override void OnAttach(Android.App.Activity activity)

@@ -77,8 +77,7 @@ namespace PELNOTOR.Mobile
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            View LabelsUIControlsFragment_UX = inflater.Inflate(Resource.Layout.LabelsUIControlsFragment_UX, null);
-            return LabelsUIControlsFragment_UX;
+            return inflater.Inflate(Resource.Layout.LabelsUIControlsFragment_UX, null);
         }
 
         public override void OnAttach(Android.App.Activity activity)

@@ -1350,13 +1350,11 @@ namespace PELNOTOR.Mobile
                     results = new object[] { null, userState, x };
                 }
 
-                object[] results1 = results;
-
-                Exception error = (Exception)results1[2];
+                Exception error = (Exception)results[2];
                 NordaRex.Common.Administration.BLL.HAUserSettingsResponse result = null;
-                if (!string.IsNullOrEmpty((string)results1[0]))
+                if (!string.IsNullOrEmpty((string)results[0]))
                 {
-                    result = JsonConvert.DeserializeObject<NordaRex.Common.Administration.BLL.HAUserSettingsResponse>((string)results1[0], serializerSettings);
+                    result = JsonConvert.DeserializeObject<NordaRex.Common.Administration.BLL.HAUserSettingsResponse>((string)results[0], serializerSettings);
                 }
 
                 if (error != null)
@@ -1369,9 +1367,9 @@ namespace PELNOTOR.Mobile
 
                     try
                     {
-                        if (results1[1] != null)
+                        if (results[1] != null)
                         {
-                            if (HAUserValidationProcID != (int)results1[1])
+                            if (HAUserValidationProcID != (int)results[1])
                             {
                                 return;
                             }

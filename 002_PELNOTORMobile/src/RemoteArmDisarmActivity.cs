@@ -635,7 +635,7 @@ namespace PELNOTOR.Mobile
                 // request; the second 128 lowers it to 0 and falls through to the error handling.
                 if (waitTimeoutCount != null)
                 {
-                    waitTimeoutCount = waitTimeoutCount != null ? (int?)(waitTimeoutCount - 1) : null;
+                    waitTimeoutCount = waitTimeoutCount - 1;
                 }
 
                 // A 128 state with attempts left repeats the same request, taking the PIN from the

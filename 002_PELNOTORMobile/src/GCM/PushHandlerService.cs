@@ -110,7 +110,7 @@ namespace PELNOTOR.Mobile.GCM
 					String manufacturerDescription = (Android.OS.Build.Brand.ToUpper() + " " + Android.OS.Build.Model).Trim();                    
 					notificationChannel.Description = manufacturerDescription;
 					notificationChannel.Address = registrationId;
-					notificationChannel.Type = (byte)NotificationTypeEnum.GoogleCloudMessaging;
+					notificationChannel.Type = (int)NotificationTypeEnum.GoogleCloudMessaging;
 					// Stored modes 0 and 1 map to 1 and 2; the SMS backup mode 2 therefore becomes
 					// 3.
 					notificationChannel.PushMobileType = notificationMode + 1;  // this converts the 0/1 to 1/2 which is for time being.

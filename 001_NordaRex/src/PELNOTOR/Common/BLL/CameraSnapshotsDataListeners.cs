@@ -308,7 +308,7 @@ namespace PELNOTOR.Common.BLL
                                 CameraSnapshots.Add(requestSnapshotRequest);
                                 CameraSnapshotBitmaps.Add(snapshotBitmap);
                             }
-                            else if ((SnapshotNavigationEnum)requestSnapshotRequest.Navigation == SnapshotNavigationEnum.Default)
+                            else if (requestSnapshotRequest.Navigation == SnapshotNavigationEnum.Default)
                             {
                                 // Default navigation on a non-empty window replaces the current
                                 // entry, and the window size does not change.

@@ -1462,7 +1462,7 @@ namespace PELNOTOR.Common.BLL
                     // The completion receives the response as its single result, the mapped
                     // exception as Error, cancelled as false, and the caller's user state
                     // unchanged.
-                    WaitServerEventsCompletedEventArgs _waitServerEventsCompletedEventArgs = new WaitServerEventsCompletedEventArgs(new object[] { _waitServerResponse }, (Exception)results[1], false, (object)results[2]);
+                    WaitServerEventsCompletedEventArgs _waitServerEventsCompletedEventArgs = new WaitServerEventsCompletedEventArgs(new object[] { _waitServerResponse }, (Exception)results[1], false, results[2]);
                     WaitServerEventsCompletedStatic(null, _waitServerEventsCompletedEventArgs);
                 }
                 catch (Exception ex)
@@ -1566,14 +1566,9 @@ namespace PELNOTOR.Common.BLL
                         alarmMessageResponse = e.Result.AlarmMessageResponse;
                     }
 
-                    ErrorHandler error2 = new ErrorHandler();
                     foreach (String key in ServerEventsAlarmMessagesLesteners.Keys)
                     {
-                        IWaitServerEventsAlarmMessages iWaitServerEventsAlarmMessages = ServerEventsAlarmMessagesLesteners[key];
-                        string imei = IMEI;
-                        AlarmMessageResponse alarmMessageResponse2 = alarmMessageResponse;
-                        error2 = default(ErrorHandler);
-                        iWaitServerEventsAlarmMessages.OnAlarmMessagesResponse(imei, alarmMessageResponse2, error2);
+                        ServerEventsAlarmMessagesLesteners[key].OnAlarmMessagesResponse(IMEI, alarmMessageResponse, new ErrorHandler());
                     }
 
                     // Same rule as for alarm messages: init only when the mask asks for snapshots,
@@ -1593,11 +1588,7 @@ namespace PELNOTOR.Common.BLL
 
                     foreach (String key in ServerEventsDBCameraSnapshotLesteners.Keys)
                     {
-                        IWaitServerEventsDBCameraSnapshot iWaitServerEventsDBCameraSnapshot = ServerEventsDBCameraSnapshotLesteners[key];
-                        string imei = IMEI;
-                        DBCameraSnapshotResponse dbCameraSnapshotResponse2 = dbCameraSnapshotResponse;
-                        error2 = default(ErrorHandler);
-                        iWaitServerEventsDBCameraSnapshot.OnDBCameraSnapshotResponse(imei, dbCameraSnapshotResponse2, error2);
+                        ServerEventsDBCameraSnapshotLesteners[key].OnDBCameraSnapshotResponse(IMEI, dbCameraSnapshotResponse, new ErrorHandler());
                     }
 
                     // The session ID from each successful round goes back with the next round and
@@ -1756,8 +1747,7 @@ namespace PELNOTOR.Common.BLL
                 {
                     // Bit 1 of ATCommandListener decides whether this success is delivered. It is
                     // cleared before the callback, so a second completion finds it unset.
-                    int tmpATCommandListener = (ATCommandListener & 1);
-                    if (tmpATCommandListener == 1)
+                    if ((ATCommandListener & 1) == 1)
                     {
                         ATCommandListener = ATCommandListener & (~1);
                         if (IAlarmControlSendCommands != null)
@@ -1818,8 +1808,7 @@ namespace PELNOTOR.Common.BLL
                 else
                 {
                     // Same one-shot rule for bit 1 as in the plain AT completion.
-                    int tmpATCommandListener = ATCommandListener & 1;
-                    if (tmpATCommandListener == 1)
+                    if ((ATCommandListener & 1) == 1)
                     {
                         ATCommandListener = ATCommandListener & (~1);
                         if (IAlarmControlSendCommands != null)
@@ -1882,8 +1871,7 @@ namespace PELNOTOR.Common.BLL
                 else
                 {
                     // Same one-shot rule for bit 1, shared with the other two AT completions.
-                    int tmpATCommandListener = ATCommandListener & 1;
-                    if (tmpATCommandListener == 1)
+                    if ((ATCommandListener & 1) == 1)
                     {
                         ATCommandListener = ATCommandListener & (~1);
                         if (IAlarmControlSendArmDisarmCommands != null)

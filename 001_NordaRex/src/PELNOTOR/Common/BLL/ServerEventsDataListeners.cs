@@ -324,11 +324,7 @@ namespace PELNOTOR.Common.BLL
                 }
                 else if (AlarmMessageItemList == null)
                 {
-                    AlarmItem item = new AlarmItem();
-                    ServerEventsDataListeners serverEventsDataListeners = this;
-                    List<AlarmItem> list = new List<AlarmItem>();
-                    list.Add(item);
-                    serverEventsDataListeners.AlarmMessageItemList = list;
+                    AlarmMessageItemList = new List<AlarmItem> { new AlarmItem() };
                 }
 
                 bool res = false;
