@@ -186,7 +186,7 @@ namespace PELNOTOR.Common.BLL
                     bool onUpdate = false;
                     UpdateLastAlarmControlSettingsFromAlarmMessages(ref onUpdate);
 
-                    bool iExist = false;
+                    bool isArming = false;
                     if (LastAlarmControlSettings != null)
                     {
                         if (LastAlarmControlSettings.ExternalDevices != null && LastAlarmControlSettings.ExternalDevices.Length != 0)
@@ -195,13 +195,13 @@ namespace PELNOTOR.Common.BLL
                             // Polling continues until arming completes.
                             if ((from x in LastAlarmControlSettings.ExternalDevices where x.Regime == (int)ExternalDevice.DeviceRegimeEnum.RCAlarm_Regime && x.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.RCAlarm_WaitExitTime select x).FirstOrDefault() != null)
                             {
-                                iExist = true;
+                                isArming = true;
                             }
                         }
                     }
 
                     // alarm is arming and system should give a response that it is completed
-                    if (iExist)
+                    if (isArming)
                     {
                         StartGettingAlarmControlUserSettings(false, UserID, EndpointUrl);
                     }
@@ -276,7 +276,7 @@ namespace PELNOTOR.Common.BLL
                 this.AlarmControlSendArmDisarmCommandsHandlerEvent(armDisarmATConnandResponse, sendCommand, errorHandler);
             }
 
-            bool iExist = false;
+            bool isArming = false;
 
             lock (AlarmMessagesList)
             {
@@ -286,14 +286,14 @@ namespace PELNOTOR.Common.BLL
                     {
                         if ((from x in LastAlarmControlSettings.ExternalDevices where x.Regime == (int)ExternalDevice.DeviceRegimeEnum.RCAlarm_Regime && x.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.RCAlarm_WaitExitTime select x).FirstOrDefault() != null)
                         {
-                            iExist = true;
+                            isArming = true;
                         }
                     }
                 }
             }// lock (AlarmMessagesList)
 
             // alarm is arming and system should give a response that it is completed
-            if (iExist)
+            if (isArming)
             {
                 StartGettingAlarmControlUserSettings(false, UserID, EndpointUrl);
             }
@@ -315,7 +315,7 @@ namespace PELNOTOR.Common.BLL
                 {
                     // This query is deferred: Count() and the foreach below each re-run the filter
                     // against the current DeviceStateDate values.
-                    var ff = from e in LastAlarmControlSettings.ExternalDevices
+                    var devicesOlderThanMessage = from e in LastAlarmControlSettings.ExternalDevices
                              where alarmMessage.SetTime > e.DeviceStateDate
                              select e;
 
@@ -323,12 +323,12 @@ namespace PELNOTOR.Common.BLL
                     // message, no later message can be newer either. Outside keybus mode each
                     // match stamps the device with the message time, so only the newest matching
                     // message sets a device's state.
-                    if (ff.Count() == 0)
+                    if (devicesOlderThanMessage.Count() == 0)
                     {// already all re new - no need to override them by old information
                         break;
                     }
 
-                    foreach (ExternalDevice externalDevice in ff)
+                    foreach (ExternalDevice externalDevice in devicesOlderThanMessage)
                     {
                         bool found = false;
 
@@ -436,7 +436,7 @@ namespace PELNOTOR.Common.BLL
                                     found = true;
                                 }
                             }
-                    }// foreach (ExternalDevice externalDevice in ff)
+                    }// foreach (ExternalDevice externalDevice in devicesOlderThanMessage)
                 }// foreach (AlarmMessage alarmMessage in this.AlarmMessagesList)
             }// if (AlarmMessagesList != null && LastAlarmControlSettings != null && LastAlarmControlSettings.ExternalDevices != null)
         }

@@ -67,7 +67,7 @@ namespace PELNOTOR.Common.BLL
 
         private static CommonAdministrationServiceClient clientCommonAdministrationService = null;
 
-        private static ICommonAdministrationServiceError CommonAdministrationServiceErrorRaiser = null;
+        private static ICommonAdministrationServiceError CommonAdministrationServiceErrorListener = null;
 
         private static Dictionary<string, IWaitServerEventsAlarmMessages> ServerEventsAlarmMessagesLesteners = new Dictionary<string, IWaitServerEventsAlarmMessages>();
         private static Dictionary<string, IWaitServerEventsDBCameraSnapshot> ServerEventsDBCameraSnapshotLesteners = new Dictionary<string, IWaitServerEventsDBCameraSnapshot>();
@@ -191,7 +191,7 @@ namespace PELNOTOR.Common.BLL
         {
             lock (ServerEventsListenerLock)
             {
-                CommonAdministrationServiceErrorRaiser = consumer;
+                CommonAdministrationServiceErrorListener = consumer;
             }
         }
 
@@ -847,7 +847,7 @@ namespace PELNOTOR.Common.BLL
         /// API. CreateCommonAdministrationServiceClient is still called, so a changed endpointUrl
         /// still rebuilds the client and cancels other pending requests.
         /// </summary>
-        public static void GetAlarmControlUserSettingsAsync(String endpointUrl, String loginUserName, String loginPassword, Guid usedID)
+        public static void GetAlarmControlUserSettingsAsync(String endpointUrl, String loginUserName, String loginPassword, Guid userID)
         {
             lock (ThreadsInProcessLock)
             {
@@ -861,7 +861,7 @@ namespace PELNOTOR.Common.BLL
                 AlarmControlSettingsRequest alarmControlSettingsRequest = new AlarmControlSettingsRequest();
 
                 alarmControlSettingsRequest.IMEI = IMEI;
-                alarmControlSettingsRequest.UserID = usedID;
+                alarmControlSettingsRequest.UserID = userID;
 
                 // The generation ID is captured now. The worker compares it with the current value
                 // when it finishes.
@@ -924,12 +924,11 @@ namespace PELNOTOR.Common.BLL
 
                 AlarmControlSettings alarmControlSettings = null;
 
-                object[] alarmControluserSettinmgs = methodResult_Userstare;
-                if (!string.IsNullOrEmpty((string)alarmControluserSettinmgs[0]))
+                if (!string.IsNullOrEmpty((string)methodResult_Userstare[0]))
                 {
                     try
                     {
-                        alarmControlSettings = JsonConvert.DeserializeObject<AlarmControlSettings>((string)alarmControluserSettinmgs[0], jsonSerializerSettings);
+                        alarmControlSettings = JsonConvert.DeserializeObject<AlarmControlSettings>((string)methodResult_Userstare[0], jsonSerializerSettings);
                     }
                     catch (Exception ex)
                     {
@@ -940,7 +939,7 @@ namespace PELNOTOR.Common.BLL
                 {
                     try
                     {
-                        if (ThreadsInProcessAlarmControlID != (int)alarmControluserSettinmgs[1])
+                        if (ThreadsInProcessAlarmControlID != (int)methodResult_Userstare[1])
                         {
                             return;
                         }
@@ -1509,9 +1508,9 @@ namespace PELNOTOR.Common.BLL
                             dnsNameResolutionFailureError.ErrorCode = (int)NordaRex.Common.Administration.BLL.ErrorType.NoConnection;
                             dnsNameResolutionFailureError.ErrorMessage = e.Error.InnerException.Message;
 
-                            if (CommonAdministrationServiceErrorRaiser != null)
+                            if (CommonAdministrationServiceErrorListener != null)
                             {
-                                CommonAdministrationServiceErrorRaiser.OnDnsNameResolutionFailureError(dnsNameResolutionFailureError);
+                                CommonAdministrationServiceErrorListener.OnDnsNameResolutionFailureError(dnsNameResolutionFailureError);
                             }
                         }
                     }
@@ -1534,9 +1533,9 @@ namespace PELNOTOR.Common.BLL
                             error.ErrorCode = (int)NordaRex.Common.Administration.BLL.ErrorType.LoginFailure;
                             error.ErrorMessage = responseErrorMessage;
 
-                            if (CommonAdministrationServiceErrorRaiser != null)
+                            if (CommonAdministrationServiceErrorListener != null)
                             {
-                                CommonAdministrationServiceErrorRaiser.OnAuthenticationError(error);
+                                CommonAdministrationServiceErrorListener.OnAuthenticationError(error);
                                 return;
                             }
                         }
@@ -1627,9 +1626,9 @@ namespace PELNOTOR.Common.BLL
                             noEndpointListeningError.ErrorCode = (int)NordaRex.Common.Administration.BLL.ErrorType.NoEndpointListening;
                             noEndpointListeningError.ErrorMessage = e.Error.InnerException.Message;
 
-                            if (CommonAdministrationServiceErrorRaiser != null)
+                            if (CommonAdministrationServiceErrorListener != null)
                             {
-                                CommonAdministrationServiceErrorRaiser.OnNoEndpointListeningError(noEndpointListeningError);
+                                CommonAdministrationServiceErrorListener.OnNoEndpointListeningError(noEndpointListeningError);
                             }
                         }
                         else
@@ -1648,9 +1647,9 @@ namespace PELNOTOR.Common.BLL
                         connectionRefusedError.ErrorCode = (int)NordaRex.Common.Administration.BLL.ErrorType.ConnectionRefused;
                         connectionRefusedError.ErrorMessage = e.Error.InnerException.Message;
 
-                        if (CommonAdministrationServiceErrorRaiser != null)
+                        if (CommonAdministrationServiceErrorListener != null)
                         {
-                            CommonAdministrationServiceErrorRaiser.OnConnectionRefusedError(connectionRefusedError);
+                            CommonAdministrationServiceErrorListener.OnConnectionRefusedError(connectionRefusedError);
                         }
                     } 
                     else
@@ -1995,9 +1994,9 @@ namespace PELNOTOR.Common.BLL
                             error.ErrorCode = (int)NordaRex.Common.Administration.BLL.ErrorType.LoginFailure;
                             error.ErrorMessage = responseErrorMessage;
 
-                            if (CommonAdministrationServiceErrorRaiser != null)
+                            if (CommonAdministrationServiceErrorListener != null)
                             {
-                                CommonAdministrationServiceErrorRaiser.OnAuthenticationError(error);
+                                CommonAdministrationServiceErrorListener.OnAuthenticationError(error);
                                 return;
                             }
                         }
