@@ -64,14 +64,14 @@ namespace PELNOTOR.Mobile
 
                 var externalDeviceExtended = ExternalDeviceExtendedList[position];
 
-                var isNotReadyOrTroubles = false;
+                var isInPanicOrAlarm = false;
                 // This code treats bit value 4 of the partition troubles mask as panic. Panic and
                 // the Alarm extended state both switch the row into cancel-button mode.
                 var inPanicPartITrouble = (externalDeviceExtended.ExternalDevice.PartitionTroublesMask & 4) != 0;
                 var inAlarmPartIAlarm = externalDeviceExtended.ExternalDevice.DeviceStateExt == ExternalDevice.DeviceStateExtEnum.RCAlarm_InAlarm;
 
                 if (inPanicPartITrouble || inAlarmPartIAlarm)
-                    isNotReadyOrTroubles = true;
+                    isInPanicOrAlarm = true;
 
 
                 View view = null;
@@ -189,7 +189,7 @@ namespace PELNOTOR.Mobile
                                 // Panic or alarm overrides the normal arm button. Only the cancel
                                 // button is shown, and the state text comes from
                                 // ProcessPanicOrInAlarmStatus rather than from the branches below.
-                                if (isNotReadyOrTroubles)
+                                if (isInPanicOrAlarm)
                                 {
                                     ShowCancelButtonForInPanicOrInAlarmStatus(ButtonAlarmControlArmDisarm, LinearLayoutArmDisarmAndStayArmButtons, ButtonPanicInAlarmCancel, externalDeviceExtended);
 
@@ -239,7 +239,7 @@ namespace PELNOTOR.Mobile
                                     ImageViewAlarmControlState.SetImageResource(Resource.Drawable.image_state_armed);
                                 }
 
-                                if (isNotReadyOrTroubles)
+                                if (isInPanicOrAlarm)
                                 {
                                     ShowCancelButtonForInPanicOrInAlarmStatus(ButtonAlarmControlArmDisarm, LinearLayoutArmDisarmAndStayArmButtons, ButtonPanicInAlarmCancel, externalDeviceExtended);
 

@@ -6,7 +6,7 @@ using PELNOTOR.Mobile.Translations;
 namespace PELNOTOR.Mobile
 {
     /// <summary>
-    /// Completion handlers the save paths subscribe (missing part of the partial class, written after the Delete handler in LabelsActivity).
+    /// Completion handlers of the label save calls, which the save paths subscribe.
     /// </summary>
     public partial class LabelsAddNewOrEditActivity
     {
