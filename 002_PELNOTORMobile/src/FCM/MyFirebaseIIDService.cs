@@ -154,7 +154,12 @@ namespace PELNOTOR.Mobile.FCM
                 NordarexCache nordaRexCache = new NordarexCache(true);
                 NotificationManager nManager = context.GetSystemService(Context.NotificationService) as NotificationManager;
 
-                Notification simpleNotification = new Notification(17301647, title);
+                Notification simpleNotification = new Notification.Builder(context)
+                    .SetSmallIcon(17301647)
+                    .SetTicker(title)
+                    .SetContentTitle(title)
+                    .SetContentText(desc)
+                    .Build();
 
                 // From API 26, sound is a channel property. Only a channel ID is set here; older
                 // versions get the sound on the notification.
@@ -184,12 +189,6 @@ namespace PELNOTOR.Mobile.FCM
                 }
                 else
                 {
-                    simpleNotification = new Notification.Builder(context)
-                        .SetSmallIcon(17301647)
-                        .SetTicker(title)
-                        .SetContentTitle(title)
-                        .SetContentText(desc)
-                        .Build();
                     NotificationRingtone oRingtone = nordaRexCache.GetRingtoneByType("Info");
                     if (oRingtone != null && !String.IsNullOrEmpty(oRingtone.Uri))
                     {
