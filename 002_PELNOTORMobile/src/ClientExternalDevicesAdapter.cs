@@ -25,6 +25,7 @@ namespace PELNOTOR.Mobile
         static IList<AlarmControlLabel> cachedAlarmControlValues = new List<AlarmControlLabel>();
 
         bool continueThreadWork = false;
+        DateTime lastPanicButtonDownTimeStamp;
 
         public ClientExternalDevicesAdapter(Activity activity, List<ExternalDeviceExtended> externalDeviceExtendedList)
         {
@@ -512,7 +513,7 @@ namespace PELNOTOR.Mobile
                 // current press.
                 if (continueThreadWork == false)
                 {
-                    var panicButtonDownTimeStamp = DateTime.Now;
+                    var panicButtonDownTimeStamp = lastPanicButtonDownTimeStamp = DateTime.Now;
 
                     continueThreadWork = true;
 
@@ -525,8 +526,9 @@ namespace PELNOTOR.Mobile
                         System.Threading.Thread.Sleep(1400);
 
                         // PanicButtonClick runs on this background thread, not on the UI thread.
-                        // After firing, the flag stays set until the next up or cancel event.
-                        while (continueThreadWork)
+                        // After firing, the flag stays set until the next up or cancel event. A new
+                        // press ends this thread, as its own thread times it.
+                        while (continueThreadWork && panicButtonDownTimeStamp == lastPanicButtonDownTimeStamp)
                         {
                             //If the button has been held for more than 2.8 seconds then:
                             if ((DateTime.Now - panicButtonDownTimeStamp).TotalMilliseconds > 2800)

@@ -57,6 +57,33 @@ namespace PELNOTOR.Tests
         }
 
         [Fact]
+        public void APanicButtonPressedAgainAfterAShortPressSendsThePanicOnlyWhenThatPressIsHeldLongEnough()
+        {
+            // A controller whose COM1 reports panic, without the app-wide panic button, gets a panic row.
+            using var phone = Phone.OnTab<ClientAlarmControlActivity>(0, s =>
+            {
+                var home = s.ControllerByIMEI("356000000000001").Device;
+                home.PanicButtonInMobile = false;
+                home.sotEventTypes = new NordaRex.Common.Administration.BLL.SOTEventTypes { COM1EventType = NordaRex.Common.Administration.BLL.EventTypesEnum.Panic };
+            });
+            View Button() => Row(phone, Resource.Id.listViewExternalDevices, 3, Resource.Id.ImageViewPanicButton);
+            phone.WaitFor(() => Button() != null, "the panic row after Garage door");
+            void Finger(MotionEventActions action) => Button().DispatchTouchEvent(MotionEvent.Obtain(0, 0, action, 10, 10, 0));
+
+            Finger(MotionEventActions.Down);
+            phone.Settle(0.2);
+            Finger(MotionEventActions.Up);
+            phone.Settle(0.8);
+            Finger(MotionEventActions.Down);
+            phone.Settle(2.4); // 3.4 s after the first press, 2.4 s into this one
+            Assert.Null(phone.LastDialog);
+            phone.Settle(1.2);
+            Finger(MotionEventActions.Up);
+            // The server stand-in runs no panic command; its answer shows that the panic was sent.
+            phone.Answer("The system does not support this feature");
+        }
+
+        [Fact]
         public void AnotherUsersArmingAndDisarmingChangeThatPartitionAloneThroughTheLongPoll()
         {
             using var phone = HomeStatus();
