@@ -112,17 +112,19 @@ namespace PELNOTOR.Mobile
                     textViewType.Text = GetNotificationChanelDesc((NotificationTypeEnum)this.NotificationChannelsList[position].Type);
 
                     imageViewDelete.Enabled = this.LastResponseState == ResponseStateEnum.OK;
+                    // The position is stored in the tag because recycled views keep their first
+                    // click handler; the handler reads the current tag.
+                    imageViewDelete.Tag = position;
 
                     if (this.LastResponseState == ResponseStateEnum.OK)
                     {
-                        // The click handler is attached only when the row is first inflated. A
-                        // recycled row keeps the handler it got then, including the position
-                        // captured at that time.
+                        // The click handler is attached only when the row is first inflated, so
+                        // recycling never stacks duplicate handlers.
                         if (convertView == null)
                         {
                             imageViewDelete.Click += delegate (object sender, EventArgs e)
                             {
-                                ((ClientNotificationChannelsActivity)_activity).ImageViewNotificationChannelDeleteClick(_activity, position);
+                                ((ClientNotificationChannelsActivity)_activity).ImageViewNotificationChannelDeleteClick(_activity, (int)((View)sender).Tag);
                             };
                         }
                     }
