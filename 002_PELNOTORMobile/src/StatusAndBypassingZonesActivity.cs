@@ -479,7 +479,7 @@ namespace PELNOTOR.Mobile
             // Stays -1 when no AlarmIMEIUserNumber matches the current IMEI or the list is null.
             // The server receives -1 as the alarm user ID in that case.
             int userID = -1;
-            AlarmIMEIUserNumber device = new AlarmIMEIUserNumber();
+            AlarmIMEIUserNumber device = null;
             if (NordarexCache.UserSettings.AlarmIMEIUserNumbers != null)
             {
                 device = NordarexCache.UserSettings.AlarmIMEIUserNumbers.FirstOrDefault(c => c.IMEI == _currentSelectedImei);
